@@ -1,0 +1,22 @@
+using Android.Content;
+using Android.Graphics;
+using Android.Widget;
+
+using Infragistics.Portable;
+using Infragistics.Controls.Grid;
+using Android.Views;
+using Infragistics.Portable.Graphics.Media;
+using Android.Text;
+
+namespace Infragistics.Controls.Grids
+{
+    /// <summary>
+    /// Empty cell used to draw the line between columns. It has no content and no placeholder.
+    /// </summary>
+    internal class VerticalSeparatorCell : GridCellBase
+    {
+        public VerticalSeparatorCell(Context context) : base(context)
+        {
+        }
+    }
+}

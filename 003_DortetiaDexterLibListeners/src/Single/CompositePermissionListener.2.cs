@@ -1,0 +1,161 @@
+namespace Dortetia.DexterLib.Listeners.Single
+{
+	using System;
+	using Android.Runtime;
+	using Java.Interop;
+
+	[global::Android.Runtime.Register("com/dortetia/dexter/listener/single/CompositePermissionListener", DoNotGenerateAcw=true)]
+	public partial class CompositePermissionListener : global::Java.Lang.Object, global::Dortetia.DexterLib.Listeners.Single.IPermissionListener
+	{
+		/// <summary>
+		/// One shared member cache per Java class, used for all method and constructor lookups on
+		/// this type.
+		/// </summary>
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/dortetia/dexter/listener/single/CompositePermissionListener", typeof (CompositePermissionListener));
+
+		internal new static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		/// <summary>
+		/// ThresholdClass and ThresholdType let the runtime tell a direct instance of this class
+		/// from a managed subclass when deciding between a virtual and a non-virtual call.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		/// <summary>
+		/// Used by the runtime to wrap an existing Java object; the ownership argument decides
+		/// whether this peer takes over the reference.
+		/// </summary>
+		protected CompositePermissionListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		/// <summary>
+		/// The delegate is cached on first use so every native callback for this method reuses the
+		/// same marshaling wrapper.
+		/// </summary>
+		static Delegate cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_;
+#pragma warning disable 0169
+		/// <summary>
+		/// Named in the Register attribute below; the runtime calls it by name, so renaming it
+		/// breaks the Java-to-managed override hook.
+		/// </summary>
+		static Delegate GetOnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_Handler ()
+		{
+			if (cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_ == null)
+				cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_);
+			return cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_;
+		}
+
+		/// <summary>
+		/// Java calls this entry point when a managed subclass overrides OnPermissionDenied; it
+		/// looks up the managed peers without taking over the references Java still owns.
+		/// </summary>
+		static void n_OnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_ (IntPtr jnienv, IntPtr native__this, IntPtr native_response)
+		{
+			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.Listeners.PermissionDeniedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.PermissionDeniedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
+			__this.OnPermissionDenied (response);
+		}
+#pragma warning restore 0169
+
+		/// <summary>
+		/// The JNI signature must match the Java method exactly or the call lookup fails at run
+		/// time.
+		/// </summary>
+		[Register ("onPermissionDenied", "(Lcom/dortetia/dexter/listener/PermissionDeniedResponse;)V", "GetOnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_Handler")]
+		public virtual unsafe void OnPermissionDenied (global::Dortetia.DexterLib.Listeners.PermissionDeniedResponse response)
+		{
+			const string __id = "onPermissionDenied.(Lcom/dortetia/dexter/listener/PermissionDeniedResponse;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			// A null response is passed to Java as a null reference rather than raising an
+			// exception here.
+			__args [0] = new JniArgumentValue ((response == null) ? IntPtr.Zero : response.Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			// Keeps the response peer alive until the Java call returns, so its handle stays valid
+			// during the call.
+			GC.KeepAlive (response);
+		}
+
+		static Delegate cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_;
+#pragma warning disable 0169
+		static Delegate GetOnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_Handler ()
+		{
+			if (cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_ == null)
+				cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_);
+			return cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_;
+		}
+
+		/// <summary>
+		/// Same callback pattern as the denied case, for grant events.
+		/// </summary>
+		static void n_OnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_ (IntPtr jnienv, IntPtr native__this, IntPtr native_response)
+		{
+			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.Listeners.PermissionGrantedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.PermissionGrantedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
+			__this.OnPermissionGranted (response);
+		}
+#pragma warning restore 0169
+
+		[Register ("onPermissionGranted", "(Lcom/dortetia/dexter/listener/PermissionGrantedResponse;)V", "GetOnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_Handler")]
+		public virtual unsafe void OnPermissionGranted (global::Dortetia.DexterLib.Listeners.PermissionGrantedResponse response)
+		{
+			const string __id = "onPermissionGranted.(Lcom/dortetia/dexter/listener/PermissionGrantedResponse;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((response == null) ? IntPtr.Zero : response.Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			GC.KeepAlive (response);
+		}
+
+		static Delegate cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_;
+#pragma warning disable 0169
+		static Delegate GetOnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_Handler ()
+		{
+			if (cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_ == null)
+				cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_);
+			return cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_;
+		}
+
+		/// <summary>
+		/// Unwraps both the request and the token; the token comes through as an interface, so its
+		/// peer type is picked at run time.
+		/// </summary>
+		static void n_OnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_ (IntPtr jnienv, IntPtr native__this, IntPtr native_permission, IntPtr native_token)
+		{
+			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.Listeners.PermissionRequest permission = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.PermissionRequest> (native_permission, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.IPermissionToken token = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.IPermissionToken> (native_token, JniHandleOwnership.DoNotTransfer);
+			__this.OnPermissionRationaleShouldBeShown (permission, token);
+		}
+#pragma warning restore 0169
+
+		[Register ("onPermissionRationaleShouldBeShown", "(Lcom/dortetia/dexter/listener/PermissionRequest;Lcom/dortetia/dexter/PermissionToken;)V", "GetOnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_Handler")]
+		public virtual unsafe void OnPermissionRationaleShouldBeShown (global::Dortetia.DexterLib.Listeners.PermissionRequest permission, global::Dortetia.DexterLib.IPermissionToken token)
+		{
+			const string __id = "onPermissionRationaleShouldBeShown.(Lcom/dortetia/dexter/listener/PermissionRequest;Lcom/dortetia/dexter/PermissionToken;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((permission == null) ? IntPtr.Zero : permission.Handle);
+			// The interface has no Handle of its own, so it is cast to Java.Lang.Object to reach
+			// the reference.
+			__args [1] = new JniArgumentValue ((token == null) ? IntPtr.Zero : ((global::Java.Lang.Object) token).Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			// Both arguments are kept alive until the Java call finishes.
+			GC.KeepAlive (permission);
+			GC.KeepAlive (token);
+		}
+
+	}
+}
