@@ -7,9 +7,4 @@ namespace Android.Views
 
         public Android.Content.Context Context { get; }
     }
-
-    public partial class ViewGroup : View
-    {
-        public ViewGroup(Android.Content.Context context) : base(context) { }
-    }
 }

@@ -16,8 +16,3 @@ namespace Java.Lang
         protected virtual void Dispose(bool disposing) { }
     }
 }
-
-namespace Android.Runtime
-{
-    public enum JniHandleOwnership { DoNotTransfer = 0, TransferLocalRef = 1, TransferGlobalRef = 2 }
-}
