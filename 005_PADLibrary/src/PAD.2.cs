@@ -13,7 +13,8 @@ namespace PAD_Library
         Disconnected,
         Reconnecting,
         Connected,
-        UnableToReconnect
+        UnableToReconnect,
+        NotConnected, AutoDisconnected, Timeout, Connecting, NotFound
     }
 
     /// <summary>
@@ -30,7 +31,8 @@ namespace PAD_Library
         Third_Counting,
         Third_Frequency,
         Fourth_Counting,
-        Fourth_Frequency
+        Fourth_Frequency,
+        Indexed
     }
 
     /// <summary>

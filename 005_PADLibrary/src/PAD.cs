@@ -1316,7 +1316,8 @@ namespace PAD_Library
         /// </summary>
         public enum Led_Blink_Modes
         {
-            None, Slow, Fast
+            None, Slow, Fast,
+            No_Blinking = None, Slow_Blinking = Slow, Fast_Blinking = Fast
         }
 
         /// <summary>
@@ -1410,7 +1411,8 @@ namespace PAD_Library
 
         public enum PAD_Models
         {
-            Pad728, Pad837, PadRTX
+            Pad728, Pad837, PadRTX,
+            Industrial_Edition
         }
 
         public enum RelayAction
@@ -1418,7 +1420,8 @@ namespace PAD_Library
             /// <summary>
             /// None means "keep the cached state" in the relay setters.
             /// </summary>
-            Close, Open, None
+            Close, Open, None,
+            Closed = Close, ON = Close, Up = Close, OFF = Open, Off = Open, Down = Open, Lasts_State = None, NO_CHANGE = None
         }
 
         /// <summary>
