@@ -88,7 +88,7 @@ namespace PAD_Library
         public int TCP_PORT { get; set; } = 1999;
         public PAD_Models Pad_Model { get; set; } = PAD_Models.Pad837;
         /// <summary>Connect and reply timeout in milliseconds.</summary>
-        public int Timeout { get; set; } = 3000;
+        private const int Reply_Timeout = 3000;
         public bool Fast_Acquisition_Running { get; private set; }
 
         private int getStatusRequestTime;
@@ -143,7 +143,7 @@ namespace PAD_Library
             {
                 tcp = new TcpClient();
                 Task connecting = tcp.ConnectAsync(IP, TCP_PORT);
-                if (!connecting.Wait(Timeout))
+                if (!connecting.Wait(Reply_Timeout))
                 {
                     failure = ConnectionStatus.Timeout;
                     throw new TimeoutException("No answer from " + IP + ":" + TCP_PORT);
@@ -428,7 +428,7 @@ namespace PAD_Library
                 try
                 {
                     Send(line);
-                    if (!reply.Task.Wait(Timeout)) throw new TimeoutException("No answer to " + command);
+                    if (!reply.Task.Wait(Reply_Timeout)) throw new TimeoutException("No answer to " + command);
                 }
                 finally
                 {
