@@ -1,0 +1,28 @@
+using Uno.UI.DataBinding;
+using Windows.UI.Xaml;
+
+namespace Brarano
+{
+	internal static partial class MetadataBuilder_170
+	{
+		internal static Uno.UI.DataBinding.IBindableType Build()
+			=> Build(null);
+
+		internal static Uno.UI.DataBinding.IBindableType Build(Uno.UI.DataBinding.BindableType parent)
+		{
+			var type = parent ??
+				new Uno.UI.DataBinding.BindableType(4, typeof(global::Windows.UI.Xaml.Controls.ContentPresenter));
+
+			MetadataBuilder_023.Build(type);
+
+			if (parent == null)
+			{
+				type.AddActivator(CreateInstance);
+			}
+			return type;
+
+			static object CreateInstance()
+				=> new global::Windows.UI.Xaml.Controls.ContentPresenter();
+		}
+	}
+}

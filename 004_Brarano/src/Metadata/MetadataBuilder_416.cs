@@ -1,0 +1,40 @@
+using Uno.UI.DataBinding;
+using Windows.UI.Xaml;
+
+namespace Brarano
+{
+	internal static partial class MetadataBuilder_416
+	{
+		internal static Uno.UI.DataBinding.IBindableType Build()
+			=> Build(null);
+
+		internal static Uno.UI.DataBinding.IBindableType Build(Uno.UI.DataBinding.BindableType parent)
+		{
+			var type = parent ??
+				new Uno.UI.DataBinding.BindableType(4, typeof(global::Windows.UI.Xaml.Controls.RowDefinition));
+
+			if (parent == null)
+			{
+				type.AddActivator(CreateInstance);
+			}
+			type.AddProperty(
+				"Dispatcher",
+				typeof(global::Windows.UI.Core.CoreDispatcher),
+				(instance, precedence) => ((global::Windows.UI.Xaml.Controls.RowDefinition)instance).Dispatcher,
+				default
+			);
+			type.AddProperty(
+				"IsStoreInitialized",
+				typeof(bool),
+				(instance, precedence) => ((global::Windows.UI.Xaml.Controls.RowDefinition)instance).IsStoreInitialized,
+				default
+			);
+			type.AddProperty(global::Windows.UI.Xaml.Controls.RowDefinition.DataContextProperty);
+			type.AddProperty(global::Windows.UI.Xaml.Controls.RowDefinition.TemplatedParentProperty);
+			return type;
+
+			static object CreateInstance()
+				=> new global::Windows.UI.Xaml.Controls.RowDefinition();
+		}
+	}
+}
