@@ -33,7 +33,7 @@ namespace Infragistics.Controls.Grid.ExportData
 		Descending
 	}
 }
-namespace Infragistics.Controls.Grid.Implementation
+namespace Infragistics.Controls.Grids
 {
 	/// <summary>
 	/// Internal twin of ExportData.CellContentHorizontalAlignment with the same member order;
@@ -42,7 +42,7 @@ namespace Infragistics.Controls.Grid.Implementation
 	[WpfWidget]
 	[XamWidget]
 	[DontHide]
-	internal enum CellContentHorizontalAlignment
+	public enum CellContentHorizontalAlignment
 	{                                      
 		Left,
 		Center,
@@ -57,7 +57,7 @@ namespace Infragistics.Controls.Grid.Implementation
 	[WpfWidget]
 	[XamWidget]
 	[DontHide]
-	internal enum CellContentVerticalAlignment
+	public enum CellContentVerticalAlignment
 	{
 		Top,
 		Center,
@@ -69,7 +69,7 @@ namespace Infragistics.Controls.Grid.Implementation
 	[WpfWidget]
 	[XamWidget]
 	[DontHide]
-	internal enum CellPropertyAnimationType
+	public enum CellPropertyAnimationType
 	{
 		DoubleValue,
 		NumberValue,
@@ -88,7 +88,7 @@ namespace Infragistics.Controls.Grid.Implementation
 	[WpfWidget]
 	[XamWidget]
 	[DontHide]
-	internal enum CellDataLoadedAnimationMode
+	public enum CellDataLoadedAnimationMode
 	{
 		Auto,
 		None,
@@ -97,7 +97,7 @@ namespace Infragistics.Controls.Grid.Implementation
 	[WpfWidget]
 	[XamWidget]
 	[DontHide]
-	internal enum CellSelectionAnimationMode
+	public enum CellSelectionAnimationMode
 	{
 		Auto,
 		None,
@@ -108,7 +108,7 @@ namespace Infragistics.Controls.Grid.Implementation
 	[WpfWidget]
 	[XamWidget]
 	[DontHide]
-	internal enum ColumnExchangingAnimationMode
+	public enum ColumnExchangingAnimationMode
 	{
 		Auto,
 		None,
@@ -120,8 +120,14 @@ namespace Infragistics.Controls.Grid.Implementation
 		SlideToLeftAndCrossfade,
 		SlideToRightAndCrossfade,
 		SlideToTopAndCrossfade,
-		SlideToBottomAndCrossfade
+		SlideToBottomAndCrossfade,
+		// Auto leaves the choice to the column; the grid-level code tests for it as Inherit or NotSet.
+		Inherit = Auto,
+		NotSet = Auto,
 	}
+}
+namespace Infragistics.Controls.Grid.Implementation
+{
     internal delegate void CellModelReconcilingEventHandler(CellModel model);
 
 	[WpfWidget]

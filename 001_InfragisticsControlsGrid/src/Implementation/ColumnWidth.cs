@@ -1,5 +1,4 @@
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Rendering;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,4 @@
 using Infragistics.Core.Controls.DataSource;
-using Infragistics.Core.Layouts;
-using Infragistics.Core.Primitives;
 
 using System;
 using System.Collections.Generic;

@@ -439,7 +439,7 @@ namespace Infragistics.Controls.Grid.Implementation
         #endregion // ActualActivationBorder
         #region StickyRowBackground
 
-        internal const string StickyRowBackgroundPropertyName = "PinnedBackground";
+        internal const string StickyRowBackgroundPropertyName = "StickyRowBackground";
         
         Brush _stickyRowBackground;
         public Brush StickyRowBackground
@@ -707,7 +707,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
         #region ActualVerticalAlignment
 
-        internal const string ActualVerticalAlignmentPropertyName = "VerticalAlignment";
+        internal const string ActualVerticalAlignmentPropertyName = "ActualVerticalAlignment";
 
         CellContentVerticalAlignment _actualVerticalAlignment = CellContentVerticalAlignment.Center;
 

@@ -2,9 +2,7 @@ using System;
 
 namespace Infragistics.Controls.Grid.Implementation
 {
-    using Infragistics.Controls.Grid.Primitives;
     using Infragistics.Portable.Runtime;
-    using Infragistics.Portable.Base;
     using Infragistics.Core.Controls.DataSource;
 
     [XamWidget]

@@ -6,15 +6,11 @@ using System.Linq;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics.Media;
-using Infragistics.Portable.Components;
 using Infragistics;
 using Infragistics.Controls.Grid;
 using Infragistics.Controls.Grid.Implementation;
 using Infragistics.Core.Controls;
 using Infragistics.Core.Controls.DataSource;
-using Infragistics.Core.Controls.Vectors;
-using Infragistics.Core.Controls.Icons;
-using Infragistics.Portable.Scheduler;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

@@ -1,12 +1,8 @@
 using System;
-using Infragistics.Controls.Grid.Engines;
-using Infragistics.Controls.Grid.Engines.Rendering;
 using Infragistics.Core;
 using System.ComponentModel;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Persistence;
 using System.Collections.Specialized;
-using Infragistics.Portable.UITypes;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

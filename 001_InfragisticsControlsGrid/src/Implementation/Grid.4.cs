@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using Infragistics.Portable;
-using Infragistics.Portable.DataSources;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;
 using System.ComponentModel;

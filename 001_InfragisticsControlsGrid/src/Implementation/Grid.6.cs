@@ -1,15 +1,12 @@
 #nullable enable
 
-using Infragistics.Controls.LayoutEngine;
 using Infragistics.Core.Controls.DataSource;
 using Infragistics.Portable;
 using Infragistics.Portable.Runtime;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Infragistics.Controls.EventArgsInternal;
 using Infragistics.Core.Controls;
-using Infragistics.Internal;
 
 
 namespace Infragistics.Controls.Grid.Implementation
@@ -784,7 +781,7 @@ namespace Infragistics.Controls.Grid.Implementation
 			this.ActiveCell = new GridCellPosition { RowIndex = currentRowIndex, ColumnUniqueKey = currentKey };
 
 			// Pinned columns are always on screen, so moving onto one does not scroll.
-			if (column.Pinned == ColumnPinnedPosition.None)
+			if (column.Pinned == PinnedPositions.None)
 			{
 				this.BringCellIntoView(currentRowIndex, this.Model.Columns[newIndex].RenderedIndex, false);
 			}
@@ -890,7 +887,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
 			this.ActiveCell = new GridCellPosition { RowIndex = currentRowIndex, ColumnUniqueKey = currentKey };
 
-			if (column.Pinned == ColumnPinnedPosition.None)
+			if (column.Pinned == PinnedPositions.None)
 			{
 				this.BringCellIntoView(currentRowIndex, this.Model.Columns[newIndex].RenderedIndex, false);
 			}

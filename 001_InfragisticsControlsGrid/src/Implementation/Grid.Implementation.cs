@@ -23,6 +23,8 @@ namespace Infragistics.Controls.Grid.Implementation
         Visible,
         
         Moving,
+        // The state of a column that has not been given one yet.
+        None = Detached,
     }
     
     
@@ -450,8 +452,8 @@ namespace Infragistics.Controls.Grid.Implementation
         
         void OnAttachedToUI();
 
-        event Infragistics.Controls.Grid.Implementation.DragSelectEventHandler OnDrag;
-        event Infragistics.Controls.Grid.Implementation.DragSelectEventHandler OnDragEnd;
+        event Infragistics.Controls.Grid.DragSelectEventHandler OnDrag;
+        event Infragistics.Controls.Grid.DragSelectEventHandler OnDragEnd;
     }
     
     /// <summary>
@@ -499,15 +501,15 @@ namespace Infragistics.Controls.Grid.Implementation
 
         Infragistics.Core.Controls.DataSource.IDataSource CreateLocalDataSource(object itemsSource);
 
-        Infragistics.Controls.Grid.TextColumn CreateTextColumn(string key);
+        Infragistics.Controls.Grid.Implementation.TextColumn CreateTextColumn(string key);
         
-        Infragistics.Controls.Grid.NumericColumn CreateNumericColumn(string key);
+        Infragistics.Controls.Grid.Implementation.NumericColumn CreateNumericColumn(string key);
         
-        Infragistics.Controls.Grid.DateTimeColumn CreateDateTimeColumn(string key);
+        Infragistics.Controls.Grid.Implementation.DateTimeColumn CreateDateTimeColumn(string key);
         
-        Infragistics.Controls.Grid.ImageColumn CreateImageColumn(string key);
+        Infragistics.Controls.Grid.Implementation.ImageColumn CreateImageColumn(string key);
         
-        Infragistics.Controls.Grid.TemplateColumn CreateTemplateColumn(string key);
+        Infragistics.Controls.Grid.Implementation.TemplateColumn CreateTemplateColumn(string key);
         
         void FocusScroller();
         
@@ -585,6 +587,8 @@ namespace Infragistics.Controls.Grid.Implementation
         VerticalSeparator,
         
         ResizeSeparator,
+        // Name the header-click code tests for; headers are created as ColumnHeader.
+        Header = ColumnHeader,
     }
     
     /// <summary>
@@ -617,8 +621,11 @@ namespace Infragistics.Controls.Grid.Implementation
     
     
     
+}
+namespace Infragistics.Controls.Grids
+{
     [Infragistics.Portable.Runtime.WidgetAttribute()]
-    internal enum TextCellLineBreakMode
+    public enum TextCellLineBreakMode
     {
         
         Ellipsis,
@@ -639,7 +646,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum GridActivationMode
+    public enum GridActivationMode
     {
         
         None,
@@ -650,7 +657,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum GridEasingFunctionType
+    public enum GridEasingFunctionType
     {
         
         Linear,
@@ -669,7 +676,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum GroupSummaryDisplayMode
+    public enum GroupSummaryDisplayMode
     {
         
         List,
@@ -688,7 +695,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum ImageResourceType
+    public enum ImageResourceType
     {
         
         Unspecified,
@@ -701,6 +708,9 @@ namespace Infragistics.Controls.Grid.Implementation
         
         RemoteResource,
     }
+}
+namespace Infragistics.Controls.Grid.Implementation
+{
     
     
     
@@ -717,10 +727,13 @@ namespace Infragistics.Controls.Grid.Implementation
         None,
     }
     
+}
+namespace Infragistics.Controls.Grids
+{
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum PinnedPositions
+    public enum PinnedPositions
     {
         
         None,
@@ -734,7 +747,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum RowSelectionAnimationMode
+    public enum RowSelectionAnimationMode
     {
         
         Auto,
@@ -750,7 +763,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum SortIndicatorStyle
+    public enum SortIndicatorStyle
     {
         
         Default,
@@ -766,7 +779,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum ColumnHidingAnimationMode
+    public enum ColumnHidingAnimationMode
     {
         
         Auto,
@@ -790,12 +803,14 @@ namespace Infragistics.Controls.Grid.Implementation
         SlideToTopAndFadeOut,
         
         SlideToBottomAndFadeOut,
+        // Auto leaves the choice to the column; the grid-level code tests for it as Inherit.
+        Inherit = Auto,
     }
     
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum ColumnMovingAnimationMode
+    public enum ColumnMovingAnimationMode
     {
         
         Auto,
@@ -803,7 +818,12 @@ namespace Infragistics.Controls.Grid.Implementation
         None,
         
         SlideOver,
+        // Auto leaves the choice to the column; the grid-level code tests for it as Inherit.
+        Inherit = Auto,
     }
+}
+namespace Infragistics.Controls.Grid.Implementation
+{
     /// <summary>
     /// Deferred moves the column only when the drag is released.
     /// </summary>
@@ -818,10 +838,13 @@ namespace Infragistics.Controls.Grid.Implementation
         None,
     }
     
+}
+namespace Infragistics.Controls.Grids
+{
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum ColumnPropertyUpdatingAnimationMode
+    public enum ColumnPropertyUpdatingAnimationMode
     {
         
         Auto,
@@ -835,7 +858,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum ColumnResizingAnimationMode
+    public enum ColumnResizingAnimationMode
     {
         
         Auto,
@@ -843,7 +866,12 @@ namespace Infragistics.Controls.Grid.Implementation
         None,
         
         Interpolate,
+        // Auto leaves the choice to the column; the grid-level code tests for it as Inherit.
+        Inherit = Auto,
     }
+}
+namespace Infragistics.Controls.Grid.Implementation
+{
     /// <summary>
     /// Deferred applies the new width when the drag ends; Immediate resizes while dragging.
     /// </summary>
@@ -858,11 +886,16 @@ namespace Infragistics.Controls.Grid.Implementation
         Immediate,
         
         None,
+        // The resize line drawn by the grid itself while a deferred resize is dragged.
+        OwnerDrawn = Deferred,
     }
+}
+namespace Infragistics.Controls.Grids
+{
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum ColumnShowingAnimationMode
+    public enum ColumnShowingAnimationMode
     {
         
         Auto,
@@ -886,11 +919,13 @@ namespace Infragistics.Controls.Grid.Implementation
         SlideFromTopAndFadeIn,
         
         SlideFromBottomAndFadeIn,
+        // Auto leaves the choice to the column; the grid-level code tests for it as Inherit.
+        Inherit = Auto,
     }
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum ColumnSortDirection
+    public enum ColumnSortDirection
     {
         
         None,
@@ -903,7 +938,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum DateTimeFormats
+    public enum DateTimeFormats
     {
         
         DateShort,
@@ -918,6 +953,9 @@ namespace Infragistics.Controls.Grid.Implementation
         
         DateTimeLong,
     }
+}
+namespace Infragistics.Controls.Grid.Implementation
+{
     
     /// <summary>
     /// Toggle flips the selection state on each click; ModifierBased uses the Control and Shift
@@ -932,12 +970,17 @@ namespace Infragistics.Controls.Grid.Implementation
         Toggle,
         
         ModifierBased,
+        // Name the click code tests for: plain clicks toggle, which is what Toggle does.
+        Automatic = Toggle,
     }
     
+}
+namespace Infragistics.Controls.Grids
+{
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum GridSelectionMode
+    public enum GridSelectionMode
     {
         
         None,
@@ -952,6 +995,9 @@ namespace Infragistics.Controls.Grid.Implementation
         
         RangeCell,
     }
+}
+namespace Infragistics.Controls.Grid.Implementation
+{
     
     
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
@@ -969,6 +1015,9 @@ namespace Infragistics.Controls.Grid.Implementation
     internal delegate void ResponsiveStateExitedEventHandler(object sender, ResponsiveStateExitedEventArgs eventArgs);
     
     
+}
+namespace Infragistics.Controls.Grids
+{
     /// <summary>
     /// The TriState variants cycle from ascending to descending and then back to unsorted, instead
     /// of switching only between ascending and descending.
@@ -976,7 +1025,7 @@ namespace Infragistics.Controls.Grid.Implementation
     [Infragistics.Portable.Runtime.XamWidgetAttribute()]
     [Infragistics.Portable.Runtime.WpfWidgetAttribute()]
     [Infragistics.Portable.Runtime.DontHideAttribute()]
-    internal enum HeaderClickAction
+    public enum HeaderClickAction
     {
         
         SortByOneColumnOnly,
@@ -989,4 +1038,7 @@ namespace Infragistics.Controls.Grid.Implementation
         
         None,
     }
+}
+namespace Infragistics.Controls.Grid.Implementation
+{
 }

@@ -287,7 +287,8 @@ namespace Infragistics.Controls.Grid.Implementation {
         /// <summary>
         /// The column models for the grid.
         /// </summary>
-        internal ColumnController ColumnController { get; set; }
+        // Left out: Grid.3.cs declares ColumnController over _columnController, the field the constructor sets.
+        // internal ColumnController ColumnController { get; set; }
 
         /// <summary>
         /// The cross-platform external object wrapping this grid.

@@ -2,7 +2,6 @@ using Infragistics.Controls.Grid.Implementation;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Infragistics.Controls.Grid.Primitives;
 using Infragistics.Core.Controls.DataSource;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics;

@@ -5,7 +5,6 @@ namespace Infragistics.Controls.Grid.Implementation
 	using System.ComponentModel;
 
 
-using Infragistics.Controls.Charts;
 
     /// <summary>
     /// Describes the desired animation characteristics for a single animation phase.

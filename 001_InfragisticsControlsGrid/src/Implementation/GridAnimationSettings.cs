@@ -5,7 +5,6 @@ namespace Infragistics.Controls.Grid.Implementation
 	using System.ComponentModel;
 
 
-using Infragistics.Controls.Charts;
 
     /// <summary>
     /// Describes the animation settings used by the grid for its animated operations.

@@ -281,7 +281,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
             if (propertyName == SortIndicatorStylePropertyName)
             {
-                this.SortIndicatorStyle = (Infragistics.Controls.Grid.SortIndicatorStyle)value;
+                this.SortIndicatorStyle = (Infragistics.Controls.Grids.SortIndicatorStyle)value;
             }
 
         }

@@ -6,14 +6,10 @@ using System.ComponentModel;
 using System.Linq;
 using Infragistics.Portable.Runtime;
 using Infragistics.Portable;
-using Infragistics.Controls.Grid.Primitives;
 using Infragistics.Controls.Grid.ExportData;
 using Infragistics.Portable.VisualData;
-using Infragistics.Core;
 using Infragistics.Core.Controls;
 using Infragistics.Core.Controls.DataSource;
-using Infragistics.Core.Windows;
-using Infragistics.Controls.Grid.Controls;
 using EventArgs = System.EventArgs;
 
 namespace Infragistics.Controls.Grid.Implementation

@@ -2,13 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using Infragistics.Collections;
-using Infragistics.Controls.Grid.Primitives;
-using Infragistics.Controls.Grid.Resources;
 using Infragistics.Portable.Runtime;
-using Infragistics.Portable.Base;
 using Infragistics.Core.Controls.DataSource;
-using Infragistics.Core.Controls.DataSource.Query;
-using Infragistics.Core.Controls.DataSource.Schema;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

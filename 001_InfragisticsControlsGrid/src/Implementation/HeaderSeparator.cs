@@ -1,4 +1,3 @@
-using Infragistics.Controls.Grid.Primitives;
 using Infragistics.Portable;
 using Infragistics.Portable.Graphics.Media;
 using Infragistics.Portable.Runtime;

@@ -1,4 +1,3 @@
-using Infragistics.Portable.Styles;
 
 using System;
 

@@ -3,13 +3,9 @@ using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics;
 using Infragistics.Core.Controls.DataSource;
 using Infragistics.Core;
-using Infragistics.Core.Media;
-using Infragistics.Core.Layouts;
 using System.Reflection;
-using Infragistics.Core.Collections;
 using Infragistics.Controls.Grid.Implementation;
 using Infragistics.Core.Controls;
-using Infragistics.Core.Editors;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Infragistics.Core;
-using Infragistics.Core.Layouts;
-using Infragistics.Core.Primitives;
-using Infragistics.Core.Primitives.Expressions;
 using Infragistics.Core.Controls.DataSource;
 
 

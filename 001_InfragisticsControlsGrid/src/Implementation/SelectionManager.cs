@@ -1,19 +1,12 @@
 using System.Linq;
 using System.Collections.Generic;
 using System;
-using Infragistics.Controls.Interactions;
 using Infragistics.Controls.DataSource.Implementation;
 using Infragistics.Portable;
 using Infragistics.Core;
-using Infragistics.Portable.Component;
-using Infragistics.Controls.Editors.Primitives;
-using Infragistics.Core.Interactions;
-using Infragistics.Controls.Editors;
 using Infragistics.Controls.DataSource;
-using Infragistics.Core.DataSource;
 using Infragistics.Core.Controls;
 using Infragistics.Core.Controls.DataSource;
-using Infragistics.Controls.DataSource.Implementation.Common;
 namespace Infragistics.Controls.Grid.Implementation
 {
     /// <summary>

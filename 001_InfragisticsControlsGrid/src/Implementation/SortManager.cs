@@ -1,7 +1,5 @@
 using Infragistics.Core;
 using Infragistics.Core.Controls.DataSource;
-using Infragistics.Core.Layouts;
-using Infragistics.Core.Primitives;
 using System;
 using System.Collections.Generic;
 

@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Infragistics.Core.Layouts;
-using Infragistics.Core.Primitives;
 using Infragistics.Core;
-using Infragistics.Core.Primitives.Expressions;
 using Infragistics.Controls;
 using Infragistics.Core.Controls.DataSource;
 using Infragistics.Controls.Grid;
-using Infragistics.Controls.Editors;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

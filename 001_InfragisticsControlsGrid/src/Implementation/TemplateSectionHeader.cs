@@ -1,5 +1,4 @@
 using Infragistics.Controls.Grid;
-using Infragistics.Controls.Grid.Primitives;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

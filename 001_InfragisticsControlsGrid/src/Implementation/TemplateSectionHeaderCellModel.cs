@@ -2,8 +2,6 @@ using Infragistics.Portable.Runtime;
 using Infragistics.Portable.Graphics;
 using Infragistics.Core.Controls.DataSource;
 using Infragistics.Core;
-using Infragistics.Core.Media;
-using Infragistics.Core.Layouts;
 using System.Reflection;
 using Infragistics.Controls.Grid.Implementation;
 using Infragistics.Core.Controls;

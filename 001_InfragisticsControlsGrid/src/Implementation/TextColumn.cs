@@ -1,4 +1,3 @@
-using Infragistics.Controls.Grid.Primitives;
 
 namespace Infragistics.Controls.Grid.Implementation
 {

@@ -1,5 +1,4 @@
 using Infragistics.Controls;
-using Infragistics.Controls.Grid.Virtual;
 using Infragistics.Core.Controls.DataSource;
 using Infragistics.Portable;
 using System;
