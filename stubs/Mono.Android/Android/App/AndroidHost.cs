@@ -97,6 +97,8 @@ namespace Android.App
         internal static Application EnsureApplication()
         {
             if (Application.Context is Application app) return app;
+            // Android makes an installed app's files folder; on .NET the personal folder ($HOME/Documents) is "" until it exists.
+            System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create);
             app = new Application();
             Application.SetCurrent(app);
             return app;
@@ -192,7 +194,7 @@ namespace Android.App
         internal static void RequestLayout(Spinner spinner)
         {
             var host = current;
-            if (host == null) spinner.Layout();
+            if (host == null) spinner.ReportSelection();
             else if (!host.IsUiThread) host.Enqueue(() => { });
         }
 
@@ -202,7 +204,7 @@ namespace Android.App
             var root = Activity?.ContentView;
             if (root == null) return;
             foreach (var view in Walk(root, true))
-                if (view is Spinner spinner) spinner.Layout();
+                if (view is Spinner spinner) spinner.ReportSelection();
         }
 
         internal static bool IsGranted(string permission)

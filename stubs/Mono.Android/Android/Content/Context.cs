@@ -26,8 +26,8 @@ namespace Android.Content
 
         public virtual string PackageName => GetType().Assembly.GetName().Name?.ToLowerInvariant();
 
-        /// <summary>The app's private files folder; on this host it is the personal folder ($HOME), as Xamarin's Personal folder is.</summary>
-        public virtual Java.IO.File FilesDir => new Java.IO.File(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal));
+        /// <summary>The app's private files folder: the personal folder, as on Xamarin (on .NET here $HOME/Documents), made if missing as Android makes it at install.</summary>
+        public virtual Java.IO.File FilesDir => new Java.IO.File(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create));
 
         public virtual Java.Lang.Object GetSystemService(string name)
         {

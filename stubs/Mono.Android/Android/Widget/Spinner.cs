@@ -44,7 +44,7 @@ namespace Android.Widget
         internal string ItemText(int position) => adapter?.GetItem(position)?.ToString() ?? "";
 
         /// <summary>The layout pass: reports a selection not yet reported to ItemSelected.</summary>
-        internal void Layout()
+        internal void ReportSelection()
         {
             if (selected == reported || selected == InvalidPosition) return;
             reported = selected;
