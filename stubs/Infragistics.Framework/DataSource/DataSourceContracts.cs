@@ -216,10 +216,16 @@ namespace Infragistics.Core.Controls.DataSource
     {
     }
 
+    /// <summary>A custom summary calculation a ProvideCalculator handler supplies; it is shown by its display name.</summary>
+    public class SummaryCalculator
+    {
+        public string DisplayName { get; set; }
+    }
+
     public class ProvideCalculatorEventArgs : EventArgs
     {
         /// <summary>The calculator the handler supplies for a custom summary.</summary>
-        public object Calculator { get; set; }
+        public SummaryCalculator Calculator { get; set; }
     }
 
     public delegate void ProvideCalculatorEventHandler(object sender, ProvideCalculatorEventArgs args);
@@ -244,7 +250,7 @@ namespace Infragistics.Core.Controls.DataSource
         public event ProvideCalculatorEventHandler ProvideCalculator;
 
         /// <summary>Asks the handlers for a custom calculator; null when none gives one.</summary>
-        public object RequestCalculator()
+        public SummaryCalculator RequestCalculator()
         {
             ProvideCalculatorEventHandler handler = ProvideCalculator;
             if (handler == null)
