@@ -67,6 +67,13 @@ namespace Brarano.Metadata.Tests
 			hostMetadata.GetProperty("ScrollViewer").Setter(host, scrollViewer, null);
 			Assert.Same(scrollViewer, host.ScrollViewer);
 			Assert.Same(scrollViewer, hostMetadata.GetProperty("ScrollViewer").Getter(host, null));
+
+			// 622's Count setter ignores null and keeps the value.
+			var keyFramesMetadata = BindableMetadata.Provider.GetBindableTypeByFullName("Windows.UI.Xaml.Media.Animation.ColorKeyFrameCollection");
+			var keyFrames = (Windows.UI.Xaml.Media.Animation.ColorKeyFrameCollection)keyFramesMetadata.CreateInstance();
+			keyFramesMetadata.GetProperty("Count").Setter(keyFrames, 3, null);
+			keyFramesMetadata.GetProperty("Count").Setter(keyFrames, null, null);
+			Assert.Equal(3, keyFrames.Count);
 		}
 
 		// Only the builder called without a parent adds an activator, so a derived type's metadata
