@@ -67,7 +67,7 @@ namespace Dortetia.DexterLib.Listeners.Single
 		static void n_OnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_ (IntPtr jnienv, IntPtr native__this, IntPtr native_response)
 		{
 			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Dortetia.DexterLib.Listeners.PermissionDeniedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.PermissionDeniedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.PermissionDeniedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.PermissionDeniedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
 			__this.OnPermissionDenied (response);
 		}
 #pragma warning restore 0169
@@ -77,7 +77,7 @@ namespace Dortetia.DexterLib.Listeners.Single
 		/// time.
 		/// </summary>
 		[Register ("onPermissionDenied", "(Lcom/dortetia/dexter/listener/PermissionDeniedResponse;)V", "GetOnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_Handler")]
-		public virtual unsafe void OnPermissionDenied (global::Dortetia.DexterLib.Listeners.PermissionDeniedResponse response)
+		public virtual unsafe void OnPermissionDenied (global::Dortetia.DexterLib.PermissionDeniedResponse response)
 		{
 			const string __id = "onPermissionDenied.(Lcom/dortetia/dexter/listener/PermissionDeniedResponse;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -105,13 +105,13 @@ namespace Dortetia.DexterLib.Listeners.Single
 		static void n_OnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_ (IntPtr jnienv, IntPtr native__this, IntPtr native_response)
 		{
 			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Dortetia.DexterLib.Listeners.PermissionGrantedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.PermissionGrantedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.PermissionGrantedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.PermissionGrantedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
 			__this.OnPermissionGranted (response);
 		}
 #pragma warning restore 0169
 
 		[Register ("onPermissionGranted", "(Lcom/dortetia/dexter/listener/PermissionGrantedResponse;)V", "GetOnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_Handler")]
-		public virtual unsafe void OnPermissionGranted (global::Dortetia.DexterLib.Listeners.PermissionGrantedResponse response)
+		public virtual unsafe void OnPermissionGranted (global::Dortetia.DexterLib.PermissionGrantedResponse response)
 		{
 			const string __id = "onPermissionGranted.(Lcom/dortetia/dexter/listener/PermissionGrantedResponse;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
@@ -136,14 +136,14 @@ namespace Dortetia.DexterLib.Listeners.Single
 		static void n_OnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_ (IntPtr jnienv, IntPtr native__this, IntPtr native_permission, IntPtr native_token)
 		{
 			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
-			global::Dortetia.DexterLib.Listeners.PermissionRequest permission = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.PermissionRequest> (native_permission, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.PermissionRequest permission = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.PermissionRequest> (native_permission, JniHandleOwnership.DoNotTransfer);
 			global::Dortetia.DexterLib.IPermissionToken token = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.IPermissionToken> (native_token, JniHandleOwnership.DoNotTransfer);
 			__this.OnPermissionRationaleShouldBeShown (permission, token);
 		}
 #pragma warning restore 0169
 
 		[Register ("onPermissionRationaleShouldBeShown", "(Lcom/dortetia/dexter/listener/PermissionRequest;Lcom/dortetia/dexter/PermissionToken;)V", "GetOnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_Handler")]
-		public virtual unsafe void OnPermissionRationaleShouldBeShown (global::Dortetia.DexterLib.Listeners.PermissionRequest permission, global::Dortetia.DexterLib.IPermissionToken token)
+		public virtual unsafe void OnPermissionRationaleShouldBeShown (global::Dortetia.DexterLib.PermissionRequest permission, global::Dortetia.DexterLib.IPermissionToken token)
 		{
 			const string __id = "onPermissionRationaleShouldBeShown.(Lcom/dortetia/dexter/listener/PermissionRequest;Lcom/dortetia/dexter/PermissionToken;)V";
 			JniArgumentValue* __args = stackalloc JniArgumentValue [2];

@@ -20,7 +20,7 @@ namespace Android.Runtime.JavaClasses
         {
             ParseSignature (signature, out var kinds, out _);
             for (var c = cls; c != null; c = c.Super) {
-                var m = c.Implementation == null ? null : FindMethod (c.Implementation, name, kinds, true);
+                var m = c.Implementation == null ? null : FindMethod (c.Implementation, name, kinds, args, true);
                 if (m != null)
                     return m.Invoke (null, args);
             }
@@ -34,7 +34,7 @@ namespace Android.Runtime.JavaClasses
             if (impl == null)
                 return new JavaPeerObject (cls);
             ParseSignature (signature, out var kinds, out _);
-            var ctor = impl.GetConstructors ().FirstOrDefault (c => Matches (c.GetParameters (), kinds));
+            var ctor = impl.GetConstructors ().FirstOrDefault (c => Matches (c.GetParameters (), kinds, args));
             if (ctor == null)
                 throw new MissingMethodException ($"java.lang.NoSuchMethodError: {cls.Name}.<init>{signature}");
             var o = (JavaObject) ctor.Invoke (args);
@@ -53,7 +53,7 @@ namespace Android.Runtime.JavaClasses
                     if (connector != null)
                         return CallManaged (connector, target, kinds, ret, args);
                 }
-                var m = c.Implementation == null ? null : FindMethod (c.Implementation, name, kinds, false);
+                var m = c.Implementation == null ? null : FindMethod (c.Implementation, name, kinds, args, false);
                 if (m != null)
                     return m.Invoke (target, args);
             }
@@ -129,20 +129,22 @@ namespace Android.Runtime.JavaClasses
             }
         }
 
-        static MethodInfo FindMethod (Type impl, string name, char[] kinds, bool isStatic)
+        static MethodInfo FindMethod (Type impl, string name, char[] kinds, object[] args, bool isStatic)
         {
             var flags = BindingFlags.Public | (isStatic ? BindingFlags.Static | BindingFlags.DeclaredOnly : BindingFlags.Instance);
-            return impl.GetMethods (flags).FirstOrDefault (m => m.Name == name && Matches (m.GetParameters (), kinds));
+            return impl.GetMethods (flags).FirstOrDefault (m => m.Name == name && Matches (m.GetParameters (), kinds, args));
         }
 
-        static bool Matches (ParameterInfo[] ps, char[] kinds)
+        /// <summary>Parameters fit the signature's kinds, and each reference argument fits its parameter's type.</summary>
+        static bool Matches (ParameterInfo[] ps, char[] kinds, object[] args)
         {
             if (ps.Length != kinds.Length)
                 return false;
-            for (int i = 0; i < ps.Length; i++)
-                if (ps [i].ParameterType != TypeOf (kinds [i]))
-                    if (!(IsReference (kinds [i]) && !ps [i].ParameterType.IsValueType))
-                        return false;
+            for (int i = 0; i < ps.Length; i++) {
+                var t = ps [i].ParameterType;
+                if (!IsReference (kinds [i]) ? t != TypeOf (kinds [i]) : t.IsValueType || (args [i] != null && !t.IsInstanceOfType (args [i])))
+                    return false;
+            }
             return true;
         }
 
