@@ -35,9 +35,15 @@ namespace Com.Dortetia.Dexter.Listener.Multi
 
             public Builder withTitle (string title) { this.title = title; return this; }
 
+            public Builder withTitle (int resId) => withTitle (context.Resources.GetString (resId));
+
             public Builder withMessage (string message) { this.message = message; return this; }
 
+            public Builder withMessage (int resId) => withMessage (context.Resources.GetString (resId));
+
             public Builder withButtonText (string buttonText) { this.buttonText = buttonText; return this; }
+
+            public Builder withButtonText (int resId) => withButtonText (context.Resources.GetString (resId));
 
             public Builder withIcon (object icon) { this.icon = (Drawable) JavaHeap.PeerOf (icon); return this; }
 
