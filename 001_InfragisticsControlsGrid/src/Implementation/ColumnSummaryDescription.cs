@@ -81,7 +81,7 @@ namespace Infragistics.Controls.Grid.Implementation
         /// </summary>
         public SummaryCalculator Calculator
         {
-            get { return this.RequestCalculator() as SummaryCalculator; }
+            get { return this.RequestCalculator(); }
         }
 
         internal DataSourceSchemaPropertyType ResolvedPropertySchema { get; set; }
