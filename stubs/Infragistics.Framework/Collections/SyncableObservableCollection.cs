@@ -49,9 +49,12 @@ namespace Infragistics.Core
                     _syncing = true;
                     try
                     {
-                        _syncTarget.Clear();
-                        foreach (T item in this)
-                            _syncTarget.Add(item);
+                        if (!SyncHelper.SameItems(_syncTarget, this, x => x))
+                        {
+                            _syncTarget.Clear();
+                            foreach (T item in this)
+                                _syncTarget.Add(item);
+                        }
                     }
                     finally { _syncing = false; }
                     _syncTarget.CollectionChanged += Target_CollectionChanged;
@@ -116,9 +119,12 @@ namespace Infragistics.Core
                     _syncing = true;
                     try
                     {
-                        _syncTarget.Clear();
-                        foreach (T item in this)
-                            _syncTarget.Add(ToTarget(item));
+                        if (!SyncHelper.SameItems(_syncTarget, this, ToTarget))
+                        {
+                            _syncTarget.Clear();
+                            foreach (T item in this)
+                                _syncTarget.Add(ToTarget(item));
+                        }
                     }
                     finally { _syncing = false; }
                     _syncTarget.CollectionChanged += Target_CollectionChanged;
@@ -149,6 +155,17 @@ namespace Infragistics.Core
 
     internal static class SyncHelper
     {
+        /// <summary>Whether <paramref name="dest"/> already holds the converted items of <paramref name="source"/>, in order.</summary>
+        internal static bool SameItems<TS, TD>(IList<TD> dest, IList<TS> source, Func<TS, TD> convert)
+        {
+            if (dest.Count != source.Count)
+                return false;
+            for (int i = 0; i < source.Count; i++)
+                if (!Equals(dest[i], convert(source[i])))
+                    return false;
+            return true;
+        }
+
         /// <summary>Applies a change seen on <paramref name="source"/> to <paramref name="dest"/>, converting new items.</summary>
         internal static void Apply<TS, TD>(NotifyCollectionChangedEventArgs e, IList<TD> dest, IList<TS> source, Func<TS, TD> convert)
         {
