@@ -1,7 +1,9 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.App;
 using Android.Content;
+using Android.Runtime;
 using Dortetia.DexterLib;
 using Dortetia.DexterLib.Listeners.Multi;
 using Dortetia.DexterLib.Listeners.Single;
@@ -66,6 +68,12 @@ namespace Dortetia.DexterLib.Listeners.Tests
             Assert.Equal (("Storage", "Needed for reports", "OK"), (dialog.Title, dialog.Message, dialog.GetButtonText ((int) DialogButtonType.Positive)));
             Assert.True (dialog.Click ((int) DialogButtonType.Positive));
             Assert.False (dialog.IsShowing);
+        }
+
+        [Fact]
+        public void AJavaObjectThatIsNoListenerIsNotTakenForOne ()
+        {
+            Assert.Throws<InvalidCastException> (() => Java.Lang.Object.GetObject<IPermissionListener> (JNIEnv.NewString ("not a listener"), JniHandleOwnership.TransferLocalRef));
         }
 
         [Fact]

@@ -98,7 +98,12 @@ namespace Android.Runtime.JavaClasses
                 return s;
             }
             var type = PeerTypeFor (JavaClass.Of (o), target);
-            return Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null);
+            try {
+                return Activator.CreateInstance (type, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, transfer }, null);
+            } catch (TargetInvocationException e) when (e.InnerException != null) {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
+                throw;
+            }
         }
 
         static void Release (IntPtr handle, JniHandleOwnership transfer)
