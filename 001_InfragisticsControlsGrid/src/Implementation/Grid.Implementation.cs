@@ -1039,6 +1039,3 @@ namespace Infragistics.Controls.Grids
         None,
     }
 }
-namespace Infragistics.Controls.Grid.Implementation
-{
-}
