@@ -58,16 +58,16 @@ namespace Infragistics.Controls.Grids
 					textView.SetSingleLine(false);
 					switch (model.LineBreakMode)
 					{
-						case TextCellLineBreakMode.NoWrapping:
+						case TextCellLineBreakMode.Ellipsis:
 							textView.SetMaxLines(1);
 							textView.Ellipsize = Android.Text.TextUtils.TruncateAt.End;
 							break;
-						case TextCellLineBreakMode.Wrapping:
-						case TextCellLineBreakMode.WrappingDoNotCut:
+						case TextCellLineBreakMode.WordWrap:
+						case TextCellLineBreakMode.CharacterWrap:
 							textView.SetMaxLines(int.MaxValue);
 							textView.Ellipsize = null;
 							break;
-						case TextCellLineBreakMode.FixedDoNotCut:
+						case TextCellLineBreakMode.NoWrap:
 							textView.SetMaxLines(1);
 							textView.Ellipsize = null;
 							break;
@@ -103,7 +103,7 @@ namespace Infragistics.Controls.Grids
 					{
 						newGravity = newGravity | GravityFlags.Top;
 					}
-					if (VerticalAlignment == CellContentVerticalAlignment.Middle)
+					if (VerticalAlignment == CellContentVerticalAlignment.Center)
 					{
 						newGravity = newGravity | GravityFlags.CenterVertical;
 					}

@@ -238,7 +238,7 @@ namespace Infragistics.Controls.Grids {
                             zVersionSet = true;
                         }
                         // if we are setting a z version this is the first pass so we just need to check the indivual cells state
-                        if (item.State == ModelStates.Reused && item.ZVersion != zVersion) {
+                        if (item.State == ModelStates.Recycled && item.ZVersion != zVersion) {
                             zVersionSet = true;
                         }
                     }
@@ -264,7 +264,7 @@ namespace Infragistics.Controls.Grids {
                             // If the cell is freshly added, we need to add it to the hierarchy and measure it.
                             AddView(childCell);
                         }
-                        item.State = ModelStates.Reconciling;
+                        item.State = ModelStates.Inview;
                         // let the cell know it's about to redraw
                         item.NotifyReconciling();
                         // update the cell with the current state of the model
@@ -288,7 +288,7 @@ namespace Infragistics.Controls.Grids {
             if (_model.IsClipRectEnabled) {
                 GridCellBase cell = child as GridCellBase;
                 if (cell != null) {
-                    if (cell.Pinned != Infragistics.Controls.Grid.Implementation.PinnedPositions.None) {
+                    if (cell.Pinned != Infragistics.Controls.Grids.PinnedPositions.None) {
                         // Clip the cells.
                         RectF clip = GetClipRect(child, cell.Pinned);
                         canvas.ClipRect(clip);
@@ -299,10 +299,10 @@ namespace Infragistics.Controls.Grids {
             canvas.Restore();
             return result;
         }
-        private RectF GetClipRect(View cell, Infragistics.Controls.Grid.Implementation.PinnedPositions position) {
+        private RectF GetClipRect(View cell, Infragistics.Controls.Grids.PinnedPositions position) {
             double left = this._model.Left + this._model.InsetLeft;
             int width = this._model.FixedColumnWidthLeft;
-            if (position == Infragistics.Controls.Grid.Implementation.PinnedPositions.Right) {
+            if (position == Infragistics.Controls.Grids.PinnedPositions.Right) {
                 left = (Math.Min(this._model.FullWidth, this._model.Right) - this._model.FixedColumnWidthRight) - this._model.InsetRight;
                 width = this._model.FixedColumnWidthRight;
             }

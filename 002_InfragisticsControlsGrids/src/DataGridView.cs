@@ -3,39 +3,16 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using Infragistics.Portable.Runtime;
 using Infragistics.Controls.Grids;
-using Infragistics.Controls.Charts;
-using Infragistics.Controls.Schedules;
-using Infragistics.Controls.Menus;
-using Infragistics.Controls.Combos;
-using Infragistics.Controls.Editors;
-using Infragistics.Controls.Interactions;
 using Infragistics.Core;
-using Infragistics.Core.Actions;
 using Infragistics.Core.Controls;
-using Infragistics.Core.DataSource;
-using Infragistics.Data;
 #if INTERACTIONS_THIN || INTERACTIONS_THIN_INTERNAL
 using Infragistics.DataSource;
 #endif
-using Infragistics.Core.Layouts;
 #if TABLES_INTERNAL || INTERACTIONS_THIN_INTERNAL || SCHEDULES_INTERNAL  || CHARTS_INTERNAL || FINANCIALCHART_INTERNAL || SPARKLINE_INTERNAL
 using Infragistics.Layouts;
 #endif
-using Infragistics.Behaviors;
-using Infragistics.Core.Commands;
 using Infragistics.Core.Graphics;
-using Infragistics.Core.Graphics.Effects;
-using Infragistics.Core.Media;
-using Infragistics.Controls.RadialGauge;
-using Infragistics.Controls.BulletGraph;
-using Infragistics.Controls.BarcodeGauge;
-using Infragistics.Controls.DataVisualization;
-using Infragistics.Portable.Widgets;
 using Infragistics.Portable;
-using Infragistics.Controls.Maps;
-using Infragistics.Portable.Widgets.StateSettings;
-using Infragistics.Controls.Grids.ExportData;
-using Infragistics.Controls.Grids.ExportData.ContractModel;
 using Android.Views;
 using Android.Content;
 using Android.Util;

@@ -83,12 +83,12 @@ namespace Infragistics.Controls.Grids
         {
             get
             { 
-                return this.Implementation.ImageStretchOption;
+                return (Infragistics.Core.Graphics.ImageStretchOptions)this.Implementation.ImageStretchOption;
             }
 
             set
             { 
-                this.Implementation.ImageStretchOption = value;
+                this.Implementation.ImageStretchOption = (Infragistics.Controls.Grid.Implementation.ImageStretchOptions)value;
             }
         }
 

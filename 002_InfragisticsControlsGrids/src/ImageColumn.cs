@@ -4,11 +4,8 @@ namespace Infragistics.Controls.Grids
 
     using Android.Util;
     using Infragistics.Core;
-    using Infragistics.Core.Accessibility;
     using Infragistics.Core.Graphics;
     using Infragistics.Portable.Runtime;
-    using Infragistics.Shared;
-    using Infragistics.Shared.Serialization;
 
     /// <summary>
     /// Defines a type of column that displays image data in a grid control.
@@ -56,12 +53,12 @@ namespace Infragistics.Controls.Grids
         {
             get
             { 
-                return this.Implementation.ImageStretchOption;
+                return (Infragistics.Core.Graphics.ImageStretchOptions)this.Implementation.ImageStretchOption;
             }
 
             set
             { 
-                this.Implementation.ImageStretchOption = value;
+                this.Implementation.ImageStretchOption = (Infragistics.Controls.Grid.Implementation.ImageStretchOptions)value;
             }
         }
 
