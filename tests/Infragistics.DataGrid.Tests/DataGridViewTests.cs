@@ -74,10 +74,14 @@ namespace Infragistics.DataGrid.Tests
 
             Assert.True(raised > 0);
             Assert.Equal(new object[] { entries[1] }, grid.SelectedItems.ToArray());
+            var plain = GridScreen.Background(grid, "P000");
+            Assert.NotEqual(plain, GridScreen.Background(grid, "P001"));
 
             GridScreen.Tap(grid, ShortDate(entries[2].Fecha));
 
             Assert.Equal(new object[] { entries[2] }, grid.SelectedItems.ToArray());
+            Assert.Equal(plain, GridScreen.Background(grid, "P001"));
+            Assert.NotEqual(plain, GridScreen.Background(grid, "P002"));
         }
 
         [Fact]

@@ -92,6 +92,17 @@ namespace Infragistics.DataGrid.Tests
             cell.OnTouchEvent(MotionEvent.Obtain(0, 50, MotionEventActions.Up, 5, 5, 0));
         }
 
+        /// <summary>
+        /// The background of the cell on screen that shows the text, once the animation frames
+        /// queued on the main looper have run.
+        /// </summary>
+        public static Android.Graphics.Color? Background(DataGridView grid, string text)
+        {
+            Android.OS.Looper.MainLooper.RunUntilIdle();
+            Layout(grid);
+            return VisibleTextCells(grid).First(c => Text(c) == text).BackgroundColor;
+        }
+
         private static IEnumerable<ViewGroup> VisibleTextCells(DataGridView grid)
         {
             int left = grid.ScrollX, top = grid.ScrollY;
