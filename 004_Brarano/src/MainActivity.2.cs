@@ -187,18 +187,20 @@ namespace Brarano
                 Initialize_UI_Elements();
                 Initialize_Database();
                 CALIBRATION.Import();
+                BraketesterController.PADConnectionStatusChanged += BraketesterController_PADConnectionStatusChanged;
                 Load_Settings();
                 ConfigureLeftGauge();
                 ConfigureRightGauge();
                 ConfigureDifferenceGauge();
                 ConfigureChart();
 
+                FindViewById(Resource.Id.ViewActivation).Visibility = Android.Views.ViewStates.Gone;
+                FindViewById(Resource.Id.ViewMain).Visibility = Android.Views.ViewStates.Visible;
                 ScreenControl(Screens.Main);
                 New_Brake();
 
                 BraketesterController.BraketesterStatusChanged += BraketesterController_BraketesterStatusChanged;
                 BraketesterController.BraketesterValuesReceived += BraketesterController_BraketesterValuesReceived;
-                BraketesterController.PADConnectionStatusChanged += BraketesterController_PADConnectionStatusChanged;
                 Suspensiontester.SuspensiontesterStatusChanged += Suspensiontester_SuspensiontesterStatusChanged;
                 Suspensiontester.SuspensiontesterWeightReceived += Suspensiontester_SuspensiontesterWeightReceived;
                 Suspensiontester.SuspensiontesterTestValuesReceived += Suspensiontester_SuspensiontesterTestValuesReceived;

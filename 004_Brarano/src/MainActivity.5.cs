@@ -20,8 +20,6 @@ using Dortetia.DexterLib.Listeners.Multi;
 using Dortetia.DexterLib.Listeners.Single;
 using Zeroconf;
 
-using static Brarano.vars;
-using static Brarano.UTILS;
 
 namespace Brarano
 {
@@ -385,7 +383,7 @@ namespace Brarano
 
                 //SIDESLIP
 
-                TryParseDouble(txtSideslipMinimumDisplacement.Text, out SETTINGS.CURRENT.SIDESLIP_MINIMUM_DISPLACEMENT);
+                UTILS.TryParseDouble(txtSideslipMinimumDisplacement.Text, out SETTINGS.CURRENT.SIDESLIP_MINIMUM_DISPLACEMENT);
 
                 Int32.TryParse(txtSideslipReadTime.Text, out SETTINGS.CURRENT.SIDESLIP_READ_TIME);
 

@@ -2,22 +2,16 @@ using System;
 using System.IO;
 using Android;
 using Android.App;
-using Android.Bluetooth;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics;
 using Android.OS;
-using Android.Text;
-using Android.Text.Style;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
 using AndroidX.AppCompat.Widget;
-using AndroidX.Core.Content;
 
 using System.Linq;
-using Android.Bluetooth.LE;
-using Android.Text.Method;
 using Android.Util;
 using AndroidX.RecyclerView.Widget;
 using Dortetia.DexterLib.Listeners.Single;
@@ -25,7 +19,6 @@ using Dortetia.DexterLib.Listeners.Single;
 using Brarano.Classes;
 
 using Google.Android.Material.Navigation;
-using Google.Android.Material.Snackbar;
 
 using AndroidX.ViewPager.Widget;
 using AndroidX.DrawerLayout.Widget;
@@ -38,16 +31,12 @@ using Android.Runtime;
 using Android.Net;
 using Zeroconf;
 using Renci.SshNet;
-using Infragistics.Android.DataGrid;
-using Com.Infragistics.Controls;
 using Xamarin.Essentials;
 
-using Infragistics.Android.Gauges;
 using static Brarano.Classes.Sideslip_Test;
 using static Brarano.Classes.Suspensiontester;
 using static Brarano.Classes.BraketesterController;
 using Android.Content.Res;
-using Refractored.Controls;
 
 
 namespace Brarano
@@ -281,34 +270,6 @@ namespace Brarano
             {
                 DEBUG.Exception(error);
             }
-        }
-
-        /// <summary>
-        /// Show does not block, so this method returns before the user answers. The answer is left
-        /// in MEMORY.DELETE (true for positive, false for negative), and callers must read it from
-        /// a later event.
-        /// </summary>
-        private async void DisplayCustomDialog(string dialogTitle, string dialogMessage, string dialogPositiveBtnLabel, string dialogNegativeBtnLabel)
-        {
-            // Build the dialog
-            Android.App.AlertDialog dialog = new Android.App.AlertDialog.Builder(this).Create();
-            dialog.SetTitle(dialogTitle);
-            dialog.SetMessage(dialogMessage);
-            dialog.SetButton((int)DialogButtonType.Negative, dialogNegativeBtnLabel, (s, e) =>
-            {
-                // Either button closes the dialog. If it is dismissed any other way, MEMORY.DELETE
-                // keeps its previous value.
-                Xamarin.Essentials.Vibration.Vibrate(100); // Feedback háptico
-                dialog.Dismiss();
-                MEMORY.DELETE = false;
-            });
-            dialog.SetButton((int)DialogButtonType.Positive, dialogPositiveBtnLabel, (s, e) =>
-            {
-                Xamarin.Essentials.Vibration.Vibrate(100); // Feedback háptico
-                dialog.Dismiss();
-                MEMORY.DELETE = true;
-            });
-            dialog.Show();
         }
 
         private void NavigationView_NavigationItemSelected(object sender, NavigationView.NavigationItemSelectedEventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading;
 using Android;
-using Android.Annotation;
 using Android.App;
 using Android.Content;
 using Android.Content.PM;

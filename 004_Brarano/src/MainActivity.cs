@@ -6,27 +6,19 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.Graphics;
-using Android.Hardware.Camera2;
 using Android.OS;
 using Android.Print;
 using Android.Provider;
 using Android.Runtime;
-using Android.Text.Method;
 using Android.Util;
 using Android.Views;
 using Android.Widget;
 using AndroidX.AppCompat.App;
-using AndroidX.Core.Graphics.Typeface;
 using AndroidX.DrawerLayout.Widget;
 using AndroidX.Fragment.App;
 using Google.Android.Material.Navigation;
-using Infragistics.Controls.Charts.Util;
-using Infragistics.Controls.Editors;
 using Infragistics.Controls.Gauges;
-using Infragistics.Controls.Gauges.Management;
 using Infragistics.Controls.Grids;
-using Infragistics.Controls.Grids.Primitives;
-using Infragistics.Controls.Menus;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using iTextSharp.text.pdf.draw;
@@ -37,6 +29,8 @@ using Brarano.Classes;
 using Brarano.Common;
 using OxyPlot;
 using OxyPlot.Xamarin.Android;
+using Element = iTextSharp.text.Element;
+using PageSize = iTextSharp.text.PageSize;
 
 namespace Brarano
 {
@@ -58,7 +52,7 @@ namespace Brarano
         //Clase que gestiona los ajustes de la aplicación.
         private Settings_Manager SETTINGS;
         //Clase que gestiona la depuración
-        private Debug_Manager DEBUG;
+        private Debug_Manager DEBUG = Debug_Manager.Instance;
         //Clase que gestiona la calibración
         private Calibration_Manager CALIBRATION;
         //Clase que gestiona la notificación de valores del frenómetro.
@@ -696,8 +690,6 @@ namespace Brarano
         //Clase de greación y gestión de la base de datos.
         private Classes.Database_Manager DATABASE_MANAGER;
 
-        public static string fileName;
-
         /// <summary>
         /// Se ejecuta al inicio de la aplicación.
         /// </summary>
@@ -856,7 +848,7 @@ namespace Brarano
                     document.AddCreator("Zendetix");
 
                     //Creamos una fuente personalizada
-                    iTextSharp.text.Color color = new iTextSharp.text.Color(0, 153, 204, 255);
+                    iTextSharp.text.BaseColor color = new iTextSharp.text.BaseColor(0, 153, 204, 255);
                     float fontSize = 14.0f;
                     float valueFontSize = 14.0f;
                     //Fuentes
@@ -865,7 +857,7 @@ namespace Brarano
                     BaseFont baseFont = BaseFont.CreateFont(
                             Brarano.Common.Common.GetFilePath(this, "arial.ttf"), BaseFont.IDENTITY_H, true);
 
-                    Font supTitleFont = new Font(baseFont, 18.0f, Font.NORMAL, iTextSharp.text.Color.BLACK);
+                    Font supTitleFont = new Font(baseFont, 18.0f, Font.NORMAL, iTextSharp.text.BaseColor.Black);
                     AddNewItem(document, "Frenómetro", Element.ALIGN_CENTER, supTitleFont);
 
                     Font orderIdFont = new Font(baseFont, fontSize, Font.NORMAL, color);
@@ -873,10 +865,10 @@ namespace Brarano
                     // the report is built.
                     AddNewItem(document, "Matrícula: " + RESULTS.LICENSE_PLATE, Element.ALIGN_LEFT, orderIdFont);
 
-                    Font headerFont = new Font(baseFont, valueFontSize, Font.NORMAL, iTextSharp.text.Color.BLACK);
+                    Font headerFont = new Font(baseFont, valueFontSize, Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                     AddLineSpace(document);
-                    // AddBrakeResultsTable currently adds nothing to the document.
+                    // AddBrakeResultsTable adds the brake results of every axle as an 8-column table.
                     AddBrakeResultsTable(document, orderIdFont);
 
                     //Linea Test
@@ -886,15 +878,26 @@ namespace Brarano
                     AddLineSeparator(document);
                     // Each row puts the label in the left font and the value in the right font, on
                     // a single line.
-                    AddNewItemWithLeftAndRight(document, "Fuerza frenado izq", "12000.0", supTitleFont, orderIdFont);
-                    AddNewItemWithLeftAndRight(document, "Eficacia", "0.0%", supTitleFont, orderIdFont);
+                    // Each side sums the service brake forces of the measured axles (kN); its
+                    // efficiency sets that force against the weight the suspension tester put on
+                    // the side (kg x 9.81 N/kg) and stays blank while no weight is measured.
+                    double leftForce = 0, rightForce = 0, leftWeight = 0, rightWeight = 0;
+                    foreach (Results.AXLE axle in RESULTS.Axles)
+                    {
+                        if (axle.Service_Left > 0) leftForce += axle.Service_Left;
+                        if (axle.Service_Right > 0) rightForce += axle.Service_Right;
+                        if (axle.SuspensionLeftWeight > 0) leftWeight += axle.SuspensionLeftWeight;
+                        if (axle.SuspensionRightWeight > 0) rightWeight += axle.SuspensionRightWeight;
+                    }
+                    AddNewItemWithLeftAndRight(document, "Fuerza frenado izq", UTILS.DoubleToString(leftForce, 2), supTitleFont, orderIdFont);
+                    AddNewItemWithLeftAndRight(document, "Eficacia", leftWeight > 0 ? UTILS.DoubleToString(leftForce * 100000 / (leftWeight * 9.81), 1) + "%" : "", supTitleFont, orderIdFont);
                     AddLineSeparator(document);
-                    AddNewItemWithLeftAndRight(document, "Fuerza frenado der", "12000.0", supTitleFont, orderIdFont);
-                    AddNewItemWithLeftAndRight(document, "Eficacia", "0.0%", supTitleFont, orderIdFont);
+                    AddNewItemWithLeftAndRight(document, "Fuerza frenado der", UTILS.DoubleToString(rightForce, 2), supTitleFont, orderIdFont);
+                    AddNewItemWithLeftAndRight(document, "Eficacia", rightWeight > 0 ? UTILS.DoubleToString(rightForce * 100000 / (rightWeight * 9.81), 1) + "%" : "", supTitleFont, orderIdFont);
                     AddLineSeparator(document);
                     AddLineSpace(document);
                     AddLineSeparator(document);
-                    AddNewItemWithLeftAndRight(document, "Total", "24000.0", supTitleFont, orderIdFont);
+                    AddNewItemWithLeftAndRight(document, "Total", UTILS.DoubleToString(leftForce + rightForce, 2), supTitleFont, orderIdFont);
 
                     // The document must be closed before printing, so the file on disk is complete
                     // when the print adapter reads it.
@@ -973,7 +976,7 @@ namespace Brarano
             LineSeparator lineSeparator = new LineSeparator();
             // An alpha of 68 out of 255 makes the black line about 27% opaque, so it prints as
             // light grey.
-            lineSeparator.LineColor = new iTextSharp.text.Color(0, 0, 0, 68);
+            lineSeparator.LineColor = new iTextSharp.text.BaseColor(0, 0, 0, 68);
             AddLineSpace(document);
             document.Add(new Chunk(lineSeparator));
             AddLineSpace(document);
@@ -1003,8 +1006,13 @@ namespace Brarano
         {
             
             PdfPTable table = new PdfPTable(8);
-
-            
+            // A header row, then one row per axle; a value never measured (-1) stays blank.
+            foreach (string header in new[] { "Servicio izq", "Servicio der", "Estac. izq", "Estac. der", "Rodadura izq", "Rodadura der", "Ovalidad izq", "Ovalidad der" })
+                table.AddCell(new Phrase(header, font));
+            foreach (Results.AXLE axle in RESULTS.Axles)
+                foreach (double value in new[] { axle.Service_Left, axle.Service_Right, axle.Parking_Left, axle.Parking_Right, axle.Rolling_Resistance_Left, axle.Rolling_Resistance_Right, axle.Ovalisation_Left, axle.Ovalisation_Right })
+                    table.AddCell(new Phrase(value < 0 ? "" : UTILS.DoubleToString(value, 2), font));
+            document.Add(table);
         }
 
         public void OnPermissionRationaleShouldBeShown(PermissionRequest permission, IPermissionToken token)
@@ -1045,7 +1053,7 @@ namespace Brarano
                 // matches this device and this INCREMENTAL value.
                 string Code = Get_Activation_Code();
 
-                FindViewById<TextView>(Resource.Id.lblIdentificationCode).Text = Code;
+                FindViewById<TextView>(Resource.Id.txtIdentificationCode).Text = Code;
                 BtnValidateActivation = FindViewById<TextView>(Resource.Id.btnValidateActivation);
                 // These click handlers are attached only on this path, which is reached when no
                 // stored key validated.
@@ -1127,7 +1135,7 @@ namespace Brarano
                     else
                     {
                         // The entry field is cleared so the next attempt starts empty.
-                        FindViewById<TextView>(Resource.Id.lblIntroduceCode).Text = "";
+                        FindViewById<TextView>(Resource.Id.txtNewActivationKey).Text = "";
                     }
                 }
             }

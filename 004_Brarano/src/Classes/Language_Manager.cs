@@ -150,6 +150,23 @@ namespace Brarano.Classes
             return returnString;
         }
 
+        // Named entries, by their position in the default table (Load_Default_Language).
+        public enum Entries
+        {
+            Delete_Vehicle = 69,
+            Yes = 71,
+            No = 72,
+            Are_You_Sure_You_Want_To_Delete_This_Entry = 97,
+            License_Plate = 98,
+            Test_Date = 99,
+            Invalid_File = 107
+        }
+
+        public string Get_Entrie(Entries entrie)
+        {
+            return Get_Entrie((int)entrie);
+        }
+
         //agrega un idioma nuvo a la lista
         public bool Add_Language(string Language, List<string> Entries)
         {
