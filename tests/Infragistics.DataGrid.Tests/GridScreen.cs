@@ -103,6 +103,13 @@ namespace Infragistics.DataGrid.Tests
             return VisibleTextCells(grid).First(c => Text(c) == text).BackgroundColor;
         }
 
+        /// <summary>The text view on screen that shows the text.</summary>
+        public static TextView TextViewShowing(DataGridView grid, string text)
+        {
+            Layout(grid);
+            return VisibleTextCells(grid).Select(c => TextViewOf(c)).First(t => t.Text == text);
+        }
+
         private static IEnumerable<ViewGroup> VisibleTextCells(DataGridView grid)
         {
             int left = grid.ScrollX, top = grid.ScrollY;
