@@ -69,15 +69,16 @@ namespace Android.App
         /// <summary>Typing into a text field: its text becomes the given text.</summary>
         public void Type(string idName, string text) => Act(() =>
         {
-            if (!(OnScreen(idName) is TextView textView)) throw new InvalidOperationException(idName + " takes no text");
-            textView.Text = text;
+            if (!(OnScreen(idName) is EditText edit)) throw new InvalidOperationException(idName + " takes no typing");
+            if (!edit.Enabled) throw new InvalidOperationException(idName + " is disabled");
+            edit.Text = text;
         });
 
         /// <summary>The keyboard's action key in a text field: raises its EditorAction.</summary>
         public void Enter(string idName) => Act(() =>
         {
-            if (!(OnScreen(idName) is TextView textView)) throw new InvalidOperationException(idName + " takes no text");
-            textView.OnEditorAction(Android.Views.InputMethods.ImeAction.Done);
+            if (!(OnScreen(idName) is EditText edit)) throw new InvalidOperationException(idName + " takes no typing");
+            edit.OnEditorAction(Android.Views.InputMethods.ImeAction.Done);
         });
 
         /// <summary>Picking the item at position in a spinner's list.</summary>

@@ -18,7 +18,7 @@ namespace Android.Content
         /// <summary>The application context: the host's Application once one runs, else this context.</summary>
         public virtual Context ApplicationContext => (Context)Android.App.Application.Context ?? this;
 
-        public virtual Android.Content.Res.Resources Resources => resources ??= new Android.Content.Res.Resources(GetType().Assembly);
+        public virtual Android.Content.Res.Resources Resources => resources ??= Android.Content.Res.Resources.For(GetType().Assembly);
 
         public virtual Android.Content.Res.AssetManager Assets => assets ??= new Android.Content.Res.AssetManager();
 

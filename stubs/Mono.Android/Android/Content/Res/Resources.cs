@@ -46,14 +46,24 @@ namespace Android.Content.Res
         }
 
         /// <summary>The resources of the app that runs here (the host's app, else the first loaded assembly with a Resource class).</summary>
-        public static Resources System => system ??= For(Android.App.AndroidHost.AppAssembly ?? typeof(Resources).Assembly);
+        public static Resources System
+        {
+            get
+            {
+                var r = system ?? For(Android.App.AndroidHost.AppAssembly ?? typeof(Resources).Assembly);
+                if (r.entries.Count > 0) system = r;
+                return r;
+            }
+        }
 
         internal static Resources For(Assembly assembly)
         {
             lock (byAssembly)
             {
-                if (!byAssembly.TryGetValue(assembly, out var r))
-                    byAssembly[assembly] = r = new Resources(assembly);
+                if (byAssembly.TryGetValue(assembly, out var r)) return r;
+                r = new Resources(assembly);
+                // Kept only once the app's Resource class was found (it may load later than the first ask).
+                if (r.entries.Count > 0) byAssembly[assembly] = r;
                 return r;
             }
         }
