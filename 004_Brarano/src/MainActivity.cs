@@ -1007,7 +1007,7 @@ namespace Brarano
             
             PdfPTable table = new PdfPTable(8);
             // A header row, then one row per axle; a value never measured (-1) stays blank.
-            foreach (string header in new[] { "Servicio izq", "Servicio der", "Estac. izq", "Estac. der", "Rodadura izq", "Rodadura der", "Ovalidad izq", "Ovalidad der" })
+            foreach (string header in new[] { "Serv. izq", "Serv. der", "Est. izq", "Est. der", "Rod. izq", "Rod. der", "Oval. izq", "Oval. der" })
                 table.AddCell(new Phrase(header, font));
             foreach (Results.AXLE axle in RESULTS.Axles)
                 foreach (double value in new[] { axle.Service_Left, axle.Service_Right, axle.Parking_Left, axle.Parking_Right, axle.Rolling_Resistance_Left, axle.Rolling_Resistance_Right, axle.Ovalisation_Left, axle.Ovalisation_Right })
