@@ -51,11 +51,15 @@ namespace Android.App
             return view;
         }
 
-        void Act(Action onUiThread)
+        // The view is checked on the UI thread; the input itself then runs there as posted work, as Android's input
+        // events do, so an exception from the app's handler ends the app (Crashed) instead of coming back here.
+        void Act(Func<Action> check)
         {
             if (Crash != null) throw new InvalidOperationException("the app has crashed: " + Crash.Message);
-            Run(onUiThread);
+            var input = Run(check);
+            Enqueue(input);
             WaitIdle();
+            if (Crash != null) throw new InvalidOperationException("the app crashed: " + Crash.GetType().Name + ": " + Crash.Message);
         }
 
         /// <summary>A tap on the view: PerformClick when it is on screen and enabled.</summary>
@@ -63,7 +67,7 @@ namespace Android.App
         {
             var view = OnScreen(idName);
             if (!view.Enabled) throw new InvalidOperationException(idName + " is disabled");
-            view.PerformClick();
+            return () => view.PerformClick();
         });
 
         /// <summary>Typing into a text field: its text becomes the given text.</summary>
@@ -71,14 +75,14 @@ namespace Android.App
         {
             if (!(OnScreen(idName) is EditText edit)) throw new InvalidOperationException(idName + " takes no typing");
             if (!edit.Enabled) throw new InvalidOperationException(idName + " is disabled");
-            edit.Text = text;
+            return () => edit.Text = text;
         });
 
         /// <summary>The keyboard's action key in a text field: raises its EditorAction.</summary>
         public void Enter(string idName) => Act(() =>
         {
             if (!(OnScreen(idName) is EditText edit)) throw new InvalidOperationException(idName + " takes no typing");
-            edit.OnEditorAction(Android.Views.InputMethods.ImeAction.Done);
+            return () => edit.OnEditorAction(Android.Views.InputMethods.ImeAction.Done);
         });
 
         /// <summary>Picking the item at position in a spinner's list.</summary>
@@ -86,7 +90,7 @@ namespace Android.App
         {
             if (!(OnScreen(idName) is Spinner spinner)) throw new InvalidOperationException(idName + " is not a spinner");
             if (position < 0 || position >= spinner.Count) throw new InvalidOperationException(idName + " has no item " + position + " (it has " + spinner.Count + ")");
-            spinner.SetSelection(position);
+            return () => spinner.SetSelection(position);
         });
 
         /// <summary>A tap on the menu item of an open navigation drawer.</summary>
@@ -95,7 +99,7 @@ namespace Android.App
             int id = IdOf(itemIdName);
             var navigation = Walk(Activity.ContentView, true).OfType<NavigationView>().FirstOrDefault(n => n.Menu.FindItem(id) != null)
                 ?? throw new InvalidOperationException("no open menu has " + itemIdName);
-            navigation.SelectItem(id);
+            return () => navigation.SelectItem(id);
         });
 
         /// <summary>A press on a button ("positive", "negative", "neutral") of the dialog shown last.</summary>
@@ -109,14 +113,15 @@ namespace Android.App
                 "neutral" => (int)Android.Content.DialogButtonType.Neutral,
                 _ => throw new InvalidOperationException("buttons are positive, negative, neutral")
             };
-            if (!dialog.Press(which)) throw new InvalidOperationException("the dialog has no " + button + " button");
+            if (dialog is AlertDialog alert && alert.GetButtonText(which) == null) throw new InvalidOperationException("the dialog has no " + button + " button");
+            return () => dialog.Press(which);
         });
 
         /// <summary>The views on screen, one a line: id, kind, text or value; then open dialogs and the toasts shown since the last screen.</summary>
         public string Screen()
         {
             var sb = new StringBuilder();
-            Run(() =>
+            Action read = () =>
             {
                 if (Activity?.ContentView != null)
                     foreach (var view in Walk(Activity.ContentView, true))
@@ -124,7 +129,9 @@ namespace Android.App
                         var line = Describe(view);
                         if (line != null) sb.AppendLine(line);
                     }
-            });
+            };
+            // After a crash the UI thread runs nothing more; the views are read as they were left.
+            if (Crash != null) read(); else Run(read);
             foreach (var dialog in OpenDialogs) sb.AppendLine("dialog: " + dialog.Describe());
             var all = Toasts;
             for (int i = toastsSeen; i < all.Count; i++) sb.AppendLine("toast: " + Quote(all[i]));

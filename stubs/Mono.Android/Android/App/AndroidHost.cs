@@ -19,7 +19,7 @@ namespace Android.App
         static readonly List<string> toasts = new List<string>();
         static readonly List<Dialog> dialogs = new List<Dialog>();
 
-        readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        readonly BlockingCollection<(Action Work, Action Skip)> queue = new BlockingCollection<(Action, Action)>();
         readonly Thread uiThread;
         readonly object idleLock = new object();
         int pending;
@@ -107,7 +107,7 @@ namespace Android.App
         void Loop()
         {
             SynchronizationContext.SetSynchronizationContext(new UiContext(this));
-            foreach (var work in queue.GetConsumingEnumerable())
+            foreach (var (work, skip) in queue.GetConsumingEnumerable())
             {
                 try
                 {
@@ -116,6 +116,7 @@ namespace Android.App
                         work();
                         LayoutPass();
                     }
+                    else skip?.Invoke();
                 }
                 catch (Exception e)
                 {
@@ -130,11 +131,11 @@ namespace Android.App
             }
         }
 
-        void Enqueue(Action work)
+        void Enqueue(Action work, Action skip = null)
         {
             lock (idleLock) pending++;
-            try { queue.Add(work); }
-            catch (InvalidOperationException) { lock (idleLock) pending--; }
+            try { queue.Add((work, skip)); }
+            catch (InvalidOperationException) { lock (idleLock) pending--; skip?.Invoke(); }
         }
 
         /// <summary>Runs the work on the UI thread and waits for it; its exception comes back to the caller.</summary>
@@ -146,7 +147,7 @@ namespace Android.App
             {
                 try { work(); done.SetResult(true); }
                 catch (Exception e) { done.SetException(e); }
-            });
+            }, () => done.TrySetException(new InvalidOperationException("the app has crashed or stopped: " + Crash?.Message)));
             done.Task.GetAwaiter().GetResult();
         }
 
