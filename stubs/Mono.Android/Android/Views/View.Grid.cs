@@ -157,6 +157,23 @@ namespace Android.Views
 
         protected virtual void OnScrollChanged(int l, int t, int oldl, int oldt) { }
 
+        Android.Graphics.Drawables.Drawable background;
+
+        /// <summary>
+        /// The drawable background; setting it replaces a background colour or resource, and
+        /// SetBackgroundColor/SetBackgroundResource replace it (at most one of the three is set).
+        /// </summary>
+        public Android.Graphics.Drawables.Drawable Background
+        {
+            get => BackgroundColor == null && BackgroundResource == 0 ? background : null;
+            set
+            {
+                background = value;
+                BackgroundColor = null;
+                BackgroundResource = 0;
+            }
+        }
+
         public virtual float Alpha
         {
             get => alpha;
