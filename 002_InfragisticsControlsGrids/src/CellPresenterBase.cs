@@ -11,7 +11,10 @@ namespace Infragistics.Controls.Grids
     {
         private readonly GridCellBase _cell;
         private Brush _background;
+        private Brush _border;
+        private (int Left, int Top, int Right, int Bottom) _borderWidths;
         private bool _backgroundSet;
+        private CellBorderDrawable _borderDrawable;
 
         protected CellPresenterBase(GridCellBase cell)
         {
@@ -44,17 +47,47 @@ namespace Infragistics.Controls.Grids
             }
 
             // The resolved background already carries the selection blend and the pinned and
-            // sticky row colours; it is only pushed to the view when it changed.
+            // sticky row colours, and the resolved border the activation blend; they are only
+            // pushed to the view when they changed.
             Brush background = model.ActualBackground;
-            if (!_backgroundSet || !Equals(background, _background))
+            Brush border = model.ActualBorder;
+            var borderWidths = (model.BorderLeftWidth, model.BorderTopWidth, model.BorderRightWidth, model.BorderBottomWidth);
+            if (!_backgroundSet || !Equals(background, _background) || !Equals(border, _border) || borderWidths != _borderWidths)
             {
                 _backgroundSet = true;
                 _background = background;
-                _cell.SetBackgroundColor(AndroidAPIConverter.GetDroidColor(background));
+                _border = border;
+                _borderWidths = borderWidths;
+                UpdateBackground();
             }
 
             _cell.Alpha = (float)model.ActualOpacity;
             _cell.SetPadding(model.ActualPaddingLeft, model.ActualPaddingTop, model.ActualPaddingRight, model.ActualPaddingBottom);
+        }
+
+        /// <summary>
+        /// A cell without a border gets a plain background colour; one with a border gets a
+        /// drawable that paints both.
+        /// </summary>
+        private void UpdateBackground()
+        {
+            if (_border == null || _borderWidths == (0, 0, 0, 0))
+            {
+                _cell.SetBackgroundColor(AndroidAPIConverter.GetDroidColor(_background));
+                return;
+            }
+
+            if (_borderDrawable == null)
+            {
+                _borderDrawable = new CellBorderDrawable();
+            }
+            _borderDrawable.BackgroundColor = AndroidAPIConverter.GetDroidColor(_background);
+            _borderDrawable.BorderColor = AndroidAPIConverter.GetDroidColor(_border);
+            _borderDrawable.BorderLeftWidth = _borderWidths.Left;
+            _borderDrawable.BorderTopWidth = _borderWidths.Top;
+            _borderDrawable.BorderRightWidth = _borderWidths.Right;
+            _borderDrawable.BorderBottomWidth = _borderWidths.Bottom;
+            _cell.Background = _borderDrawable;
         }
 
         /// <summary>
