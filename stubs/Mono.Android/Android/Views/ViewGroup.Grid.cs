@@ -45,6 +45,54 @@ namespace Android.Views
             }
         }
 
+        /// <summary>The measure spec of a child from its parent's spec, the parent's padding and the child's LayoutParams size.</summary>
+        public static int GetChildMeasureSpec(int spec, int padding, int childDimension)
+        {
+            int size = System.Math.Max(0, MeasureSpec.GetSize(spec) - padding);
+            var mode = MeasureSpec.GetMode(spec);
+            if (childDimension >= 0)
+                return MeasureSpec.MakeMeasureSpec(childDimension, MeasureSpecMode.Exactly);
+            if (mode == MeasureSpecMode.Unspecified)
+                return MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified);
+            if (childDimension == LayoutParams.MatchParent && mode == MeasureSpecMode.Exactly)
+                return MeasureSpec.MakeMeasureSpec(size, MeasureSpecMode.Exactly);
+            return MeasureSpec.MakeMeasureSpec(size, MeasureSpecMode.AtMost);
+        }
+
+        /// <summary>
+        /// A group without a layout of its own stacks its children as a frame does: each child is
+        /// measured by its LayoutParams (match-parent width, wrap-content height when it has none)
+        /// and the group wraps the largest.
+        /// </summary>
+        protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
+        {
+            int maxW = 0, maxH = 0;
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                if (child.Visibility == ViewStates.Gone)
+                    continue;
+                var lp = child.LayoutParameters;
+                int cw = lp?.Width ?? LayoutParams.MatchParent, ch = lp?.Height ?? LayoutParams.WrapContent;
+                child.Measure(GetChildMeasureSpec(widthMeasureSpec, PaddingLeft + PaddingRight, cw), GetChildMeasureSpec(heightMeasureSpec, PaddingTop + PaddingBottom, ch));
+                maxW = System.Math.Max(maxW, child.MeasuredWidth);
+                maxH = System.Math.Max(maxH, child.MeasuredHeight);
+            }
+            SetMeasuredDimension(ResolveSize(maxW + PaddingLeft + PaddingRight, widthMeasureSpec), ResolveSize(maxH + PaddingTop + PaddingBottom, heightMeasureSpec));
+        }
+
+        /// <summary>Places every child at the top-left of the padded area with its measured size.</summary>
+        protected override void OnLayout(bool changed, int l, int t, int r, int b)
+        {
+            for (int i = 0; i < ChildCount; i++)
+            {
+                var child = GetChildAt(i);
+                if (child.Visibility == ViewStates.Gone)
+                    continue;
+                child.Layout(PaddingLeft, PaddingTop, PaddingLeft + child.MeasuredWidth, PaddingTop + child.MeasuredHeight);
+            }
+        }
+
         /// <summary>Draws one child (this host renders nothing; the child's Draw is still called).</summary>
         protected virtual bool DrawChild(Android.Graphics.Canvas canvas, View child, long drawingTime)
         {
