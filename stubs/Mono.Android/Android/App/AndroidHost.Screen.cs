@@ -57,6 +57,7 @@ namespace Android.App
         {
             if (Crash != null) throw new InvalidOperationException("the app has crashed: " + Crash.Message);
             var input = Run(check);
+            if (IsUiThread) { input(); return; }
             Enqueue(input);
             WaitIdle();
             if (Crash != null) throw new InvalidOperationException("the app crashed: " + Crash.GetType().Name + ": " + Crash.Message);

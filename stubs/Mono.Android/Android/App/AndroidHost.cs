@@ -99,6 +99,8 @@ namespace Android.App
             if (Application.Context is Application app) return app;
             // Android makes an installed app's files folder; on .NET the personal folder ($HOME/Documents) is "" until it exists.
             System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal, System.Environment.SpecialFolderOption.Create);
+            // The device's shared storage with its standard Download folder, as a device has them.
+            _ = Android.OS.Environment.ExternalStorageDirectory;
             app = new Application();
             Application.SetCurrent(app);
             return app;
@@ -161,6 +163,8 @@ namespace Android.App
         /// <summary>Waits until the UI thread has had nothing to do for settleMs (work posted from other threads included).</summary>
         public bool WaitIdle(int settleMs = 50, int timeoutMs = 10000)
         {
+            // On the UI thread the work that calls this is itself pending: nothing can run until it returns.
+            if (IsUiThread) return false;
             var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
             lock (idleLock)
             {
