@@ -321,7 +321,8 @@ namespace Brarano
 						{
 							// The brake was held long enough and is now released: the test ends.
 							BRAKE.BrakeTestStatus = Brake.Brake_Status.Finished;
-							Brake_End();
+							// Ended once this sample is shown, so the live display does not overwrite the maximum values.
+							new Handler(Looper.MainLooper).Post(Brake_End);
 						}
 						else if (BRAKE.Brake_Minimum_Force_Aproved)
 						{
@@ -356,7 +357,8 @@ namespace Brarano
 							BRAKE.Ovalisation_Done = true;
 							BRAKE.OvalisationStatus = Brake.OVALISATION_STATUS.Finished;
 							BRAKE.BrakeTestStatus = Brake.Brake_Status.Finished;
-							Brake_End();
+							// Ended once this sample is shown, so the live display does not overwrite the maximum values.
+							new Handler(Looper.MainLooper).Post(Brake_End);
 						}
 						break;
 				}
@@ -598,13 +600,18 @@ namespace Brarano
 						break;
 					case BraketesterController.Braketester_Status.Test_End:
 						// The rollers stopped or the vehicle left while measuring.
-						if (Brake_Is_Measuring()) { Brake_End(); }
+						if (Brake_Is_Measuring())
+						{
+							BRAKE.BrakeTestStatus = Brake.Brake_Status.Finished;
+							Brake_End();
+						}
 						break;
 					case BraketesterController.Braketester_Status.Emergency_Stop_Active:
 						BRAKETESTER.Stop_Brake_Tester_Motors();
 						if (Brake_Is_Measuring())
 						{
 							BRAKE.Brake_Is_Valid = false;
+							BRAKE.BrakeTestStatus = Brake.Brake_Status.Finished;
 							Brake_End();
 						}
 						TopBarMessage.Text = LANGUAGE.Get_Entrie(133);

@@ -122,14 +122,14 @@ namespace Brarano
             }
         }
         /// <summary>
-        /// Runs on a System.Timers thread, not the UI thread. It resets the brake screen and then
-        /// enables the brake tester again for the next test.
+        /// Runs on a System.Timers thread, not the UI thread, so the screen is reset on the UI
+        /// thread; then it enables the brake tester again for the next test.
         /// </summary>
         private void TimerDisplayResults_Elapsed(object sender, ElapsedEventArgs e)
         {
             try
             {
-                Reset_Brake_Screen();
+                RunOnUiThread(() => Reset_Brake_Screen());
                 BRAKETESTER.Enable_Braketester_Process();
             }
             catch (Exception exc)

@@ -767,19 +767,19 @@ namespace Brarano.Classes
                                     // DELAY_BETWEEN_MOTORS_START ms apart, rather than at the same
                                     // moment. This blocks the calling thread for 300 ms.
                                     Thread.Sleep(DELAY_BETWEEN_MOTORS_START);
-                                    PAD.Relays_Control(PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);
+                                    PAD.Relays_Control(PAD_Library.PAD.RelayAction.Lasts_State, PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);
                                     BRAKETESTER_STATUS = Braketester_Status.Test_Started;
                                     break;
                                 case Test_Side.Left_4x4:
                                     PAD.Relays_Control(PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);  //Derecho
                                     Thread.Sleep(DELAY_BETWEEN_MOTORS_START);
-                                    PAD.Relays_Control(PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);
+                                    PAD.Relays_Control(PAD_Library.PAD.RelayAction.Lasts_State, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);
                                     BRAKETESTER_STATUS = Braketester_Status.Test_Started;
                                     break;
                                 case Test_Side.Right_4x4:
                                     PAD.Relays_Control(PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);  //Izquierdo
                                     Thread.Sleep(DELAY_BETWEEN_MOTORS_START);
-                                    PAD.Relays_Control(PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);
+                                    PAD.Relays_Control(PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Lasts_State, PAD_Library.PAD.RelayAction.Closed, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, PAD_Library.PAD.RelayAction.Open, false);
                                     BRAKETESTER_STATUS = Braketester_Status.Test_Started;
                                     break;
                             }

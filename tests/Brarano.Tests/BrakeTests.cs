@@ -1,0 +1,153 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Android.App;
+using Brarano.Classes;
+using Infragistics.Controls.Gauges;
+using OxyPlot.Series;
+using OxyPlot.Xamarin.Android;
+using Xunit;
+
+namespace Brarano.Tests
+{
+    /// <summary>
+    /// The brake test behind the licence check, played on the PAD unit stand-in: presence on inputs
+    /// 1 and 3, roller pulses on counters 0 and 1, forces on analog 0 (left) and 1 (right) calibrated
+    /// at 1 V = 1 kN, emergency stop on input 7; motors on relays 2 (left) and 3 (right).
+    /// </summary>
+    [Collection("app")]
+    public class BrakeTests : IDisposable
+    {
+        readonly PadUnit.Pad_Unit unit = new PadUnit.Pad_Unit("127.0.0.1", 0);
+        readonly string calibration = Path.Combine(App.Home, "Documents") + @"\Calibration\calibration.xml";
+        AndroidHost host;
+
+        public BrakeTests()
+        {
+            unit.Start();
+            File.WriteAllText(Path.Combine(App.Home, "Documents", "SETTINGS", "settings.xml"),
+                "<?xml version=\"1.0\"?>\n<Settings_Values>\n  <PAD_PORT>" + unit.Port + "</PAD_PORT>\n  <PAD_IP>127.0.0.1</PAD_IP>\n" +
+                "  <PAD_READ_STATUS_FREQUENCY>50</PAD_READ_STATUS_FREQUENCY>\n  <EMERGENCY_STOP_CHANNEL>8</EMERGENCY_STOP_CHANNEL>\n" +
+                "  <VEHICLE_DETECTION_TIME>0</VEHICLE_DETECTION_TIME>\n  <ROLLING_RESISTANCE_TIME>1</ROLLING_RESISTANCE_TIME>\n" +
+                "  <MINIMUM_BRAKE_TIME>1</MINIMUM_BRAKE_TIME>\n  <RESULTS_DISPLAY_TIME>2</RESULTS_DISPLAY_TIME>\n" +
+                "  <OVALITY_PREPARATION_TIME>0</OVALITY_PREPARATION_TIME>\n  <OVALITY_TIME>1</OVALITY_TIME>\n</Settings_Values>\n");
+            File.WriteAllText(calibration,
+                "<?xml version=\"1.0\"?>\n<Calibration_Values>\n  <BRAKE_TESTER_CAL_LEFT_FACTOR>0.001</BRAKE_TESTER_CAL_LEFT_FACTOR>\n" +
+                "  <BRAKE_TESTER_CAL_RIGHT_FACTOR>0.001</BRAKE_TESTER_CAL_RIGHT_FACTOR>\n</Calibration_Values>\n");
+            Unsubscribe_All();
+            unit.Apply("f 0 200");
+            unit.Apply("f 1 200");
+        }
+
+        public void Dispose()
+        {
+            // The tester is a singleton the next start finds as this test left it: re-armed, and no results timer pending.
+            if (host?.Activity != null)
+            {
+                ((System.Timers.Timer)typeof(MainActivity).GetField("TimerDisplayResults", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host.Activity)).Stop();
+                BraketesterController.Instance.Enable_Braketester_Process();
+            }
+            Unsubscribe_All();
+            PAD_Manager.Instance.Disconnect();
+            unit.Dispose();
+            host?.Dispose();
+            App.Write_Settings(App.Home, App.PadPort);
+            File.Delete(calibration);
+        }
+
+        /// <summary>
+        /// A finished test's activity stays subscribed to the testers' static events, and each start
+        /// subscribes the controller once more to the PAD data: these tests start from none.
+        /// </summary>
+        static void Unsubscribe_All()
+        {
+            foreach (var field in typeof(MainActivity).Assembly.GetTypes().Where(t => t.Namespace == "Brarano.Classes")
+                .SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                field.SetValue(null, null);
+        }
+
+        void Start()
+        {
+            host = App.Start();
+            App.Initialize_All(host);
+            Assert.True(PAD_Manager.Instance.isConnected());
+            // As at a fresh start, whatever screen an earlier test left the tester in (e.g. calibration).
+            host.Run(() => BraketesterController.Instance.Enable_Braketester_Process());
+        }
+
+        static void Until(Func<bool> condition, int timeoutMs = 10000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out");
+                Thread.Sleep(10);
+            }
+        }
+
+        void Forces(double left, double right)
+        {
+            unit.Apply("a 0 " + left.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            unit.Apply("a 1 " + right.ToString(System.Globalization.CultureInfo.InvariantCulture));
+        }
+
+        bool Relay_Closed(int relay) => (unit.Relays & (1 << relay)) == 0;
+
+        string Title() => App.Text(host, "TopBarMessage");
+
+        static string Entry(int entry) => Language_Manager.Instance.Get_Entrie(entry);
+
+        double Gauge(string id) => host.Run(() => host.Find<RadialGaugeView>(id).Value);
+
+        /// <summary>A vehicle drives on, the brake screen opens, the button starts the motors, the rolling resistance is measured at the given forces.</summary>
+        void Start_Brake(string button, double rollingLeft, double rollingRight)
+        {
+            Forces(rollingLeft, rollingRight);
+            unit.Apply("d 10");
+            Start();
+            Until(() => App.Shown(host, "Braketest_Layout") && BraketesterController.Instance.BRAKETESTER_STATUS == BraketesterController.Braketester_Status.Vehicle_In_Waiting_Start);
+            host.Tap(button);
+            Assert.True(Relay_Closed(2) && Relay_Closed(3), "motor relays closed");
+            Assert.True(App.Shown(host, "Button_Stop_Brake") && App.Shown(host, "Button_Ovality"));
+            Until(() => Title() == Entry(77));
+            Until(() => Title() == Entry(78));
+        }
+
+        [Theory]
+        [InlineData("Button_Service_Front", 0, false)]
+        [InlineData("Button_Service_Rear", 1, false)]
+        [InlineData("Button_Parking", 1, true)]
+        public void A_brake_is_measured_from_rolling_resistance_to_release_and_stored_for_its_axle(string button, int axle, bool parking)
+        {
+            Start_Brake(button, 0.2, 0.3);
+
+            Forces(1.2, 0.9);
+            Until(() => App.Text(host, "LeftBrakeValue") == "  1.20" && App.Text(host, "RightBrakeValue") == "  0.90");
+            Assert.Equal(Entry(80), Title());
+            Forces(4, 3.6);
+            Until(() => Gauge("Left_Brake_Gauge") == 4 && Gauge("Right_Brake_Gauge") == 3.6);
+            Until(() => Title() == Entry(79));
+            Forces(0.2, 0.3);
+            Until(() => Title() == Entry(85));
+
+            Assert.False(Relay_Closed(2) || Relay_Closed(3), "motor relays open");
+            Assert.Equal("4.00", App.Text(host, "LeftBrakeValue"));
+            Assert.Equal("3.60", App.Text(host, "RightBrakeValue"));
+            Assert.Equal(-5, Gauge("Difference_Brake_Gauge"), 6);
+            var result = Results.Instance.Axles[axle];
+            Assert.Equal(4, parking ? result.Parking_Left : result.Service_Left, 6);
+            Assert.Equal(3.6, parking ? result.Parking_Right : result.Service_Right, 6);
+            Assert.True(parking ? result.Parking_Done : result.Service_Done);
+            if (!parking)
+            {
+                Assert.Equal(0.2, result.Rolling_Resistance_Left, 6);
+                Assert.Equal(0.3, result.Rolling_Resistance_Right, 6);
+            }
+            string colour = button.Replace("Button_", "Rounded_Button_") + "_Green";
+            Assert.Equal(typeof(Resource.Drawable).GetField(colour).GetValue(null), host.Run(() => host.Find(button).BackgroundResource));
+        }
+    }
+}
