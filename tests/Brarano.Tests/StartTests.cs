@@ -143,6 +143,9 @@ namespace Brarano.Tests
         [Fact]
         public void The_database_button_shows_the_saved_results_in_the_grid()
         {
+            // Other app tests of this process may have saved results: this one starts with none.
+            string data = Path.Combine(App.Home, "Documents", "DATA");
+            if (Directory.Exists(data)) Directory.Delete(data, true);
             using var host = App.Start();
             App.Initialize_All(host);
             var grid = host.Find<DataGridView>("Database_Grid");
