@@ -14,7 +14,7 @@ namespace Brarano.Tests
 {
     /// <summary>
     /// The suspension, sideslip and calibration jobs behind the licence check, against the PAD unit
-    /// stand-in on loopback, with short times in settings.xml (status every 50 ms, 1 s read times).
+    /// stand-in on loopback, with short times in settings.xml (status every 50 ms, 1 s read times, 2 s of results).
     /// </summary>
     [Collection("app")]
     public class SuspensionSideslipTests : IDisposable
@@ -27,7 +27,7 @@ namespace Brarano.Tests
         {
             File.WriteAllText(Path.Combine(App.Home, "Documents", "SETTINGS", "settings.xml"),
                 "<Settings_Values><PAD_PORT>" + App.PadPort + "</PAD_PORT><PAD_IP>127.0.0.1</PAD_IP>" +
-                "<PAD_READ_STATUS_FREQUENCY>50</PAD_READ_STATUS_FREQUENCY><RESULTS_DISPLAY_TIME>1</RESULTS_DISPLAY_TIME>" +
+                "<PAD_READ_STATUS_FREQUENCY>50</PAD_READ_STATUS_FREQUENCY><RESULTS_DISPLAY_TIME>2</RESULTS_DISPLAY_TIME>" +
                 "<SUSPENSION_MINIMUM_WEIGHT>100</SUSPENSION_MINIMUM_WEIGHT><SUSPENSION_READ_TIME>1</SUSPENSION_READ_TIME>" +
                 "<SIDESLIP_READ_TIME>1</SIDESLIP_READ_TIME></Settings_Values>");
             unit.Start();
@@ -128,7 +128,7 @@ namespace Brarano.Tests
             Assert.Equal(180, Series("suspension_Results_graphic", 1).Points.Min(p => p.Y), 6);
             Assert.Empty(Series("suspension_Results_graphic", 2).Points);
             // Every frame of the results time queued a reset; let them pass.
-            Thread.Sleep(1200);
+            Thread.Sleep(2200);
         }
 
         [Fact]
