@@ -33,7 +33,7 @@ namespace Brarano.Tests
                 "  <PAD_READ_STATUS_FREQUENCY>50</PAD_READ_STATUS_FREQUENCY>\n  <EMERGENCY_STOP_CHANNEL>8</EMERGENCY_STOP_CHANNEL>\n" +
                 "  <VEHICLE_DETECTION_TIME>0</VEHICLE_DETECTION_TIME>\n  <ROLLING_RESISTANCE_TIME>1</ROLLING_RESISTANCE_TIME>\n" +
                 "  <MINIMUM_BRAKE_TIME>1</MINIMUM_BRAKE_TIME>\n  <RESULTS_DISPLAY_TIME>2</RESULTS_DISPLAY_TIME>\n" +
-                "  <OVALITY_PREPARATION_TIME>0</OVALITY_PREPARATION_TIME>\n  <OVALITY_TIME>1</OVALITY_TIME>\n</Settings_Values>\n");
+                "  <OVALITY_PREPARATION_TIME>0</OVALITY_PREPARATION_TIME>\n  <OVALITY_TIME>2</OVALITY_TIME>\n</Settings_Values>\n");
             File.WriteAllText(calibration,
                 "<?xml version=\"1.0\"?>\n<Calibration_Values>\n  <BRAKE_TESTER_CAL_LEFT_FACTOR>0.001</BRAKE_TESTER_CAL_LEFT_FACTOR>\n" +
                 "  <BRAKE_TESTER_CAL_RIGHT_FACTOR>0.001</BRAKE_TESTER_CAL_RIGHT_FACTOR>\n</Calibration_Values>\n");
@@ -116,6 +116,37 @@ namespace Brarano.Tests
             Until(() => Title() == Entry(78));
         }
 
+        /// <summary>Holds the forces past the minimum time, then releases: the brake ends approved.</summary>
+        void Brake(double left, double right)
+        {
+            Forces(left, right);
+            Until(() => Title() == Entry(79));
+            Forces(0.2, 0.3);
+            Until(() => Title() == Entry(85));
+        }
+
+        string Background(string id) => host.Run(() => host.Activity.Resources.GetResourceEntryName(host.Find(id).BackgroundResource));
+
+        [Fact]
+        public void A_vehicle_on_both_rollers_opens_the_brake_screen_and_leaving_returns_to_main()
+        {
+            Start();
+            unit.Apply("d 2");
+            Thread.Sleep(300);
+            Assert.True(App.Shown(host, "Main_Layout"));
+
+            unit.Apply("d 10");
+            Until(() => App.Shown(host, "Braketest_Layout"));
+            Assert.True(App.Shown(host, "Brake_Selection_Buttons_Layout"));
+            Assert.False(App.Shown(host, "Main_Layout"));
+            Assert.Equal(Entry(76), Title());
+
+            unit.Apply("d 0");
+            Until(() => App.Shown(host, "Main_Layout"));
+            Assert.False(App.Shown(host, "Braketest_Layout"));
+            Assert.Equal(Entry(73), Title());
+        }
+
         [Theory]
         [InlineData("Button_Service_Front", 0, false)]
         [InlineData("Button_Service_Rear", 1, false)]
@@ -146,8 +177,102 @@ namespace Brarano.Tests
                 Assert.Equal(0.2, result.Rolling_Resistance_Left, 6);
                 Assert.Equal(0.3, result.Rolling_Resistance_Right, 6);
             }
-            string colour = button.Replace("Button_", "Rounded_Button_") + "_Green";
-            Assert.Equal(typeof(Resource.Drawable).GetField(colour).GetValue(null), host.Run(() => host.Find(button).BackgroundResource));
+            Assert.Equal(button.Replace("Button_", "Rounded_Button_") + "_Green", Background(button));
+        }
+
+        [Fact]
+        public void Ovality_asked_during_a_brake_measures_the_force_variation_of_each_wheel()
+        {
+            Start_Brake("Button_Service_Front", 0.2, 0.3);
+            Forces(0.9, 0.9);
+            Until(() => Title() == Entry(79));
+
+            host.Tap("Button_Ovality");
+            Until(() => Title() == Entry(82));
+            Forces(0.8, 0.9);
+            Until(() => App.Text(host, "LeftBrakeValue") == "11.1" && Gauge("Left_Brake_Gauge") > 11);
+            Assert.Equal("0.0", App.Text(host, "RightBrakeValue"));
+            Forces(1.0, 0.9);
+            Until(() => Title() == Entry(85));
+
+            Assert.False(Relay_Closed(2) || Relay_Closed(3));
+            Assert.Equal(20, Results.Instance.Axles[0].Ovalisation_Left, 6);
+            Assert.Equal(0, Results.Instance.Axles[0].Ovalisation_Right, 6);
+            Assert.Equal(1, Results.Instance.Axles[0].Service_Left, 6);
+        }
+
+        [Theory]
+        [InlineData("stop")]
+        [InlineData("emergency stop")]
+        public void Stop_and_the_emergency_stop_end_the_brake_and_switch_the_motors_off(string how)
+        {
+            Start_Brake("Button_Service_Front", 0.2, 0.3);
+            Forces(2, 2);
+            Until(() => Title() == Entry(80));
+
+            if (how == "stop") host.Tap("Button_Stop_Brake"); else unit.Apply("d 7 1");
+            Until(() => Title() == Entry(how == "stop" ? 84 : 133));
+
+            Assert.False(Relay_Closed(2) || Relay_Closed(3), "motor relays open");
+            Assert.False(App.Shown(host, "Braketest_Buttons_Layout"));
+            Assert.True(App.Shown(host, "Brake_Selection_Buttons_Layout"));
+            Assert.False(Results.Instance.Axles[0].Service_Done);
+            Assert.Equal("2.00", App.Text(host, "LeftBrakeValue"));
+        }
+
+        [Fact]
+        public void After_the_results_time_the_tester_rearms_and_the_results_screen_shows_the_table_and_the_curves()
+        {
+            Start_Brake("Button_Service_Front", 0.2, 0.3);
+            Brake(4, 3.6);
+
+            Until(() => BraketesterController.Instance.BRAKETESTER_STATUS == BraketesterController.Braketester_Status.Vehicle_In_Waiting_Start);
+            Until(() => App.Text(host, "LeftBrakeValue") == "" && Gauge("Left_Brake_Gauge") == 0);
+            Assert.True(App.Shown(host, "Braketest_Layout"));
+
+            host.Tap("Button_Brake_Results");
+            Assert.True(App.Shown(host, "Braketest_Results_Table_Layout"));
+            Assert.False(App.Shown(host, "braketest_Results_graphic"));
+            foreach (var (id, text) in new[] { ("RollingResistanceFrontLeft", "0.20"), ("RollingResistanceFrontRight", "0.30"), ("MaximumForceFrontLeft", "4.00"),
+                ("MaximumForceFrontRight", "3.60"), ("ImbalanceFront", "10"), ("MaximumForceRearLeft", ""), ("ImbalanceParking", ""), ("OvalityFrontLeft", "") })
+            {
+                Assert.Equal(text, App.Text(host, "Results" + id));
+                Assert.Equal(text, App.Text(host, "Report_Results" + id));
+            }
+
+            host.Tap("Button_Brake_Table_Results");
+            Assert.True(App.Shown(host, "braketest_Results_graphic"));
+            var curves = host.Run(() => host.Find<PlotView>("braketest_Results_graphic").Model.Series.Cast<LineSeries>().Select(c => c.Points.Select(p => p.Y).ToList()).ToList());
+            Assert.Equal(Results.Instance.Axles[0].ServiceLeftBrakePoints, curves[0]);
+            Assert.Equal(Results.Instance.Axles[0].ServiceRightBrakePoints, curves[1]);
+            Assert.Equal(4, curves[0].Max(), 6);
+            Assert.All(curves.Skip(2), Assert.Empty);
+        }
+
+        [Theory]
+        [InlineData(0.4)]
+        [InlineData(2)]
+        public void A_brake_too_weak_or_released_too_soon_is_not_approved(double force)
+        {
+            Start_Brake("Button_Service_Front", 0.2, 0.3);
+            Forces(force, force);
+            if (force < 0.5) Thread.Sleep(1500); else Until(() => Title() == Entry(80));
+            Forces(0.2, 0.3);
+            Until(() => Title() == Entry(78));
+
+            host.Tap("Button_Stop_Brake");
+            Assert.Equal(Entry(84), Title());
+            Assert.False(Results.Instance.Axles[0].Service_Done);
+        }
+
+        [Fact]
+        public void An_imbalance_above_the_limit_colours_the_axle_red()
+        {
+            Start_Brake("Button_Service_Front", 0.2, 0.3);
+            Brake(4, 2);
+
+            Assert.Equal(25, Gauge("Difference_Brake_Gauge") * -1, 6);
+            Assert.Equal("Rounded_Button_Service_Front_Red", Background("Button_Service_Front"));
         }
     }
 }
