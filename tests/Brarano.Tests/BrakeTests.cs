@@ -204,14 +204,15 @@ namespace Brarano.Tests
         [Theory]
         [InlineData("stop")]
         [InlineData("emergency stop")]
-        public void Stop_and_the_emergency_stop_end_the_brake_and_switch_the_motors_off(string how)
+        [InlineData("rollers stop")]
+        public void Stop_the_emergency_stop_and_stopped_rollers_end_the_brake_and_switch_the_motors_off(string how)
         {
             Start_Brake("Button_Service_Front", 0.2, 0.3);
             Forces(2, 2);
             Until(() => Title() == Entry(80));
 
-            if (how == "stop") host.Tap("Button_Stop_Brake"); else unit.Apply("d 7 1");
-            Until(() => Title() == Entry(how == "stop" ? 84 : 133));
+            if (how == "stop") host.Tap("Button_Stop_Brake"); else unit.Apply(how == "rollers stop" ? "f 0 0" : "d 7 1");
+            Until(() => Title() == Entry(how == "emergency stop" ? 133 : 84));
 
             Assert.False(Relay_Closed(2) || Relay_Closed(3), "motor relays open");
             Assert.False(App.Shown(host, "Braketest_Buttons_Layout"));
