@@ -596,7 +596,8 @@ namespace Brarano
 						}
 						break;
 					case BraketesterController.Braketester_Status.Waiting_vehicle:
-						if (CurrentScreen == Screens.BrakeTest) { ScreenControl(Screens.Main); }
+						// Main is shown again too, so its title replaces an emergency stop message.
+						if (CurrentScreen == Screens.BrakeTest || CurrentScreen == Screens.Main) { ScreenControl(Screens.Main); }
 						break;
 					case BraketesterController.Braketester_Status.Test_End:
 						// The rollers stopped or the vehicle left while measuring.

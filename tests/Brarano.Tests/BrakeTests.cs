@@ -147,6 +147,17 @@ namespace Brarano.Tests
             Assert.Equal(Entry(73), Title());
         }
 
+        [Fact]
+        public void The_emergency_stop_input_is_told_on_the_main_screen_until_it_is_released()
+        {
+            Start();
+            unit.Apply("d 7 1");
+            Until(() => Title() == Entry(133));
+            unit.Apply("d 7 0");
+            Until(() => Title() == Entry(73));
+            Assert.True(App.Shown(host, "Main_Layout"));
+        }
+
         [Theory]
         [InlineData("Button_Service_Front", 0, false)]
         [InlineData("Button_Service_Rear", 1, false)]
