@@ -443,6 +443,8 @@ namespace Brarano
 		{
 			try
 			{
+				// However it ended (e.g. by Stop), the brake no longer counts as measuring.
+				BRAKE.BrakeTestStatus = Brake.Brake_Status.Finished;
 				Braketest_Buttons_Layout.Visibility = ViewStates.Gone;
 				Brake_Selection_Buttons_Layout.Visibility = ViewStates.Visible;
 				// The tester process is stopped before the results are shown, so no more readings
@@ -601,18 +603,13 @@ namespace Brarano
 						break;
 					case BraketesterController.Braketester_Status.Test_End:
 						// The rollers stopped or the vehicle left while measuring.
-						if (Brake_Is_Measuring())
-						{
-							BRAKE.BrakeTestStatus = Brake.Brake_Status.Finished;
-							Brake_End();
-						}
+						if (Brake_Is_Measuring()) { Brake_End(); }
 						break;
 					case BraketesterController.Braketester_Status.Emergency_Stop_Active:
 						BRAKETESTER.Stop_Brake_Tester_Motors();
 						if (Brake_Is_Measuring())
 						{
 							BRAKE.Brake_Is_Valid = false;
-							BRAKE.BrakeTestStatus = Brake.Brake_Status.Finished;
 							Brake_End();
 						}
 						TopBarMessage.Text = LANGUAGE.Get_Entrie(133);

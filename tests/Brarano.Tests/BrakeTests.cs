@@ -233,6 +233,21 @@ namespace Brarano.Tests
         }
 
         [Fact]
+        public void A_brake_ended_by_stop_is_over_for_an_emergency_stop_after_the_rearm()
+        {
+            Start_Brake("Button_Service_Front", 0.2, 0.3);
+            Forces(2, 2);
+            Until(() => Title() == Entry(80));
+            host.Tap("Button_Stop_Brake");
+            Until(() => BraketesterController.Instance.BRAKETESTER_STATUS == BraketesterController.Braketester_Status.Vehicle_In_Waiting_Start);
+            Until(() => App.Text(host, "LeftBrakeValue") == "");
+            unit.Apply("d 7 1");
+            Until(() => Title() == Entry(133));
+            Thread.Sleep(300);
+            Assert.Equal("", App.Text(host, "LeftBrakeValue"));
+        }
+
+        [Fact]
         public void After_the_results_time_the_tester_rearms_and_the_results_screen_shows_the_table_and_the_curves()
         {
             Start_Brake("Button_Service_Front", 0.2, 0.3);
