@@ -879,8 +879,8 @@ namespace Brarano
                     // Each row puts the label in the left font and the value in the right font, on
                     // a single line.
                     // Each side sums the service brake forces of the measured axles (kN); its
-                    // efficiency sets that force against the weight the suspension tester put on
-                    // the side (kg x 9.81 N/kg) and stays blank while no weight is measured.
+                    // efficiency (Efficiency_Text) sets that force against the weight the suspension
+                    // tester put on the side and stays blank while no weight is measured.
                     double leftForce = 0, rightForce = 0, leftWeight = 0, rightWeight = 0;
                     foreach (Results.AXLE axle in RESULTS.Axles)
                     {
@@ -890,10 +890,10 @@ namespace Brarano
                         if (axle.SuspensionRightWeight > 0) rightWeight += axle.SuspensionRightWeight;
                     }
                     AddNewItemWithLeftAndRight(document, "Fuerza frenado izq", UTILS.DoubleToString(leftForce, 2), supTitleFont, orderIdFont);
-                    AddNewItemWithLeftAndRight(document, "Eficacia", leftWeight > 0 ? UTILS.DoubleToString(leftForce * 100000 / (leftWeight * 9.81), 1) + "%" : "", supTitleFont, orderIdFont);
+                    AddNewItemWithLeftAndRight(document, "Eficacia", (Efficiency_Text(leftForce, 0, leftWeight) + "%").TrimStart('%'), supTitleFont, orderIdFont);
                     AddLineSeparator(document);
                     AddNewItemWithLeftAndRight(document, "Fuerza frenado der", UTILS.DoubleToString(rightForce, 2), supTitleFont, orderIdFont);
-                    AddNewItemWithLeftAndRight(document, "Eficacia", rightWeight > 0 ? UTILS.DoubleToString(rightForce * 100000 / (rightWeight * 9.81), 1) + "%" : "", supTitleFont, orderIdFont);
+                    AddNewItemWithLeftAndRight(document, "Eficacia", (Efficiency_Text(rightForce, 0, rightWeight) + "%").TrimStart('%'), supTitleFont, orderIdFont);
                     AddLineSeparator(document);
                     AddLineSpace(document);
                     AddLineSeparator(document);

@@ -59,7 +59,7 @@ namespace Brarano.Tests
             using var pdf = PdfDocument.Open(job.OutputFile);
             string text = string.Join(" ", pdf.GetPages().Select(p => p.Text));
             Assert.Contains("8841-KLM", text);
-            foreach (string value in new[] { "3.21", "2.87", "1.46", "65.4%", "6.08" })
+            foreach (string value in new[] { "3.21", "2.87", "1.46", "65%", "6.08" })
                 Assert.Contains(value, text);
             Assert.DoesNotContain("12000.0", text);
         }
