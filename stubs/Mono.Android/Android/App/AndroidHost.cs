@@ -203,11 +203,18 @@ namespace Android.App
             else if (!host.IsUiThread) host.Enqueue(() => { });
         }
 
-        // Android reports a spinner's new selection when it is laid out, i.e. while it is on screen.
+        // The frame's layout pass: a view tree that asked for a layout is measured to the screen and laid out; Android
+        // reports a spinner's new selection when it is laid out, i.e. while it is on screen.
         void LayoutPass()
         {
             var root = Activity?.ContentView;
             if (root == null) return;
+            if (root.IsLayoutRequested)
+            {
+                var metrics = Activity.Resources.DisplayMetrics;
+                root.Measure(View.MeasureSpec.MakeMeasureSpec(metrics.WidthPixels, MeasureSpecMode.Exactly), View.MeasureSpec.MakeMeasureSpec(metrics.HeightPixels, MeasureSpecMode.Exactly));
+                root.Layout(0, 0, metrics.WidthPixels, metrics.HeightPixels);
+            }
             foreach (var view in Walk(root, true))
                 if (view is Spinner spinner) spinner.ReportSelection();
         }

@@ -17,7 +17,19 @@ namespace Android.Views
 
         public virtual Java.Lang.Object Tag { get; set; }
 
-        public virtual ViewStates Visibility { get; set; } = ViewStates.Visible;
+        ViewStates visibility = ViewStates.Visible;
+
+        /// <summary>Showing or hiding a view to or from Gone asks for a new layout pass, as on Android.</summary>
+        public virtual ViewStates Visibility
+        {
+            get => visibility;
+            set
+            {
+                var old = visibility;
+                visibility = value;
+                if (old != value && (old == ViewStates.Gone || value == ViewStates.Gone)) RequestLayout();
+            }
+        }
 
         public virtual bool Enabled { get; set; } = true;
 

@@ -22,17 +22,19 @@ namespace Android.Views
             if (child.Parent != null) throw new Java.Lang.IllegalStateException("The specified child already has a parent. You must call removeView() on the child's parent first.");
             if (index < 0 || index > children.Count) children.Add(child); else children.Insert(index, child);
             child.Parent = this;
+            RequestLayout();
         }
 
         public virtual void RemoveView(View view)
         {
-            if (children.Remove(view)) view.Parent = null;
+            if (children.Remove(view)) { view.Parent = null; RequestLayout(); }
         }
 
         public virtual void RemoveAllViews()
         {
             foreach (var c in children) c.Parent = null;
             children.Clear();
+            RequestLayout();
         }
 
         internal override View FindViewTraversal(int id)
