@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Xml.Linq;
 using Android.App;
@@ -30,12 +31,14 @@ namespace Brarano.Tests
                 "<PAD_READ_STATUS_FREQUENCY>50</PAD_READ_STATUS_FREQUENCY><RESULTS_DISPLAY_TIME>2</RESULTS_DISPLAY_TIME>" +
                 "<SUSPENSION_MINIMUM_WEIGHT>100</SUSPENSION_MINIMUM_WEIGHT><SUSPENSION_READ_TIME>1</SUSPENSION_READ_TIME>" +
                 "<SIDESLIP_READ_TIME>1</SIDESLIP_READ_TIME></Settings_Values>");
+            Unsubscribe_All();
             unit.Start();
         }
 
         /// <summary>The managers are process-wide: the next test finds them as the app starts them (no calibration, the sideslip plate to be zeroed).</summary>
         public void Dispose()
         {
+            Unsubscribe_All();
             PAD_Manager.Instance.Disconnect();
             unit.Dispose();
             host?.Dispose();
@@ -44,6 +47,14 @@ namespace Brarano.Tests
             Calibration_Manager.Instance.Initialize();
             Suspensiontester.Instance.SUSPENSIONTESTER_STATUS = Suspensiontester.Suspensiontester_Status.Waiting_vehicle;
             Sideslip_Test.Instance.SIDESLIP_STATUS = Sideslip_Test.Sideslip_Test_Status.First_Measure_Zero;
+        }
+
+        /// <summary>Earlier tests' activities stay subscribed to the testers' static events (and write the shared results): start from none.</summary>
+        static void Unsubscribe_All()
+        {
+            foreach (var field in typeof(MainActivity).Assembly.GetTypes().Where(t => t.Namespace == "Brarano.Classes")
+                .SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                field.SetValue(null, null);
         }
 
         /// <summary>Plates: zero 0.5 V and 0.005 V/kg (2.5 V = 400 kg). Sideslip: zero 2 V and 0.2 V per m/km.</summary>
