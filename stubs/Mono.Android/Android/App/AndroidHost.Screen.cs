@@ -174,8 +174,63 @@ namespace Android.App
             var source = type.GetProperty("ItemsSource", BindingFlags.Public | BindingFlags.Instance);
             if (source?.GetValue(view) is System.Collections.IEnumerable list) sb.Append(" items=" + list.Cast<object>().Count());
             if (view.HasClickHandlers) sb.Append(" [tap]");
+            // What a custom view group (a grid) shows: the texts inside its area, row by row.
+            foreach (var row in VisibleTexts(view).GroupBy(t => t.Y).OrderBy(r => r.Key))
+                sb.Append("\n  | " + string.Join(" | ", row.OrderBy(t => t.X).Select(t => t.View.Text)) + " |");
             return sb.ToString();
         }
+
+        /// <summary>The text views with text inside a custom view group's area, at their place in it.</summary>
+        static IEnumerable<(TextView View, int X, int Y)> VisibleTexts(View custom)
+        {
+            if (!(custom is ViewGroup) || IsAndroidContainer(custom)) yield break;
+            foreach (var view in Descendants(custom).OfType<TextView>())
+            {
+                if (view.Text.Length == 0 || !PositionIn(custom, view, out int x, out int y)) continue;
+                if (x < custom.Width && x + view.Width > 0 && y < custom.Height && y + view.Height > 0) yield return (view, x, y);
+            }
+        }
+
+        static IEnumerable<View> Descendants(View view)
+        {
+            if (!(view is ViewGroup group)) yield break;
+            for (int i = 0; i < group.ChildCount; i++)
+            {
+                var child = group.GetChildAt(i);
+                yield return child;
+                foreach (var d in Descendants(child)) yield return d;
+            }
+        }
+
+        /// <summary>Where the view lies in the ancestor's coordinates (scrolling included); false if it or a parent between is hidden.</summary>
+        static bool PositionIn(View ancestor, View view, out int x, out int y)
+        {
+            x = 0;
+            y = 0;
+            for (View v = view; v != ancestor; v = v.Parent as View)
+            {
+                var parent = v?.Parent as View;
+                if (parent == null || v.Visibility != ViewStates.Visible) return false;
+                x += v.Left - parent.ScrollX;
+                y += v.Top - parent.ScrollY;
+            }
+            return true;
+        }
+
+        /// <summary>A finger's tap (down, up) on the text a custom view (a grid) shows: the touch goes through the view's own dispatch.</summary>
+        public void Touch(string idName, string text) => Act(() =>
+        {
+            var view = OnScreen(idName);
+            var (target, x, y) = VisibleTexts(view).FirstOrDefault(t => t.View.Text == text);
+            if (target == null) throw new InvalidOperationException(idName + " shows no " + Quote(text));
+            float cx = x + target.Width / 2f, cy = y + target.Height / 2f;
+            return () =>
+            {
+                long now = Environment.TickCount64;
+                view.DispatchTouchEvent(MotionEvent.Obtain(now, now, MotionEventActions.Down, cx, cy, 0));
+                view.DispatchTouchEvent(MotionEvent.Obtain(now, now + 50, MotionEventActions.Up, cx, cy, 0));
+            };
+        });
 
         string SafeEntryName(int id)
         {
@@ -205,7 +260,7 @@ namespace Android.App
         }
 
         /// <summary>
-        /// One line of the launcher: tap ID | type ID TEXT | enter ID | pick ID N | menu ID | dialog positive|negative|neutral | screen | wait MS.
+        /// One line of the launcher: tap ID | type ID TEXT | enter ID | pick ID N | menu ID | touch ID TEXT | dialog positive|negative|neutral | screen | wait MS.
         /// Returns the screen after it, or the error and the screen.
         /// </summary>
         public string Execute(string line)
@@ -225,13 +280,14 @@ namespace Android.App
                         Pick(parts[1], position);
                         break;
                     case "menu": Menu(Arg(parts, 1)); break;
+                    case "touch": Touch(Arg(parts, 1), Arg(parts, 2)); break;
                     case "dialog": Dialog(Arg(parts, 1)); break;
                     case "wait":
                         System.Threading.Thread.Sleep(int.TryParse(Arg(parts, 1), out int ms) ? ms : 1000);
                         WaitIdle();
                         break;
                     case "screen": break;
-                    default: throw new InvalidOperationException("commands: tap ID, type ID TEXT, enter ID, pick ID N, menu ID, dialog positive|negative|neutral, wait MS, screen, quit");
+                    default: throw new InvalidOperationException("commands: tap ID, type ID TEXT, enter ID, pick ID N, menu ID, touch ID TEXT, dialog positive|negative|neutral, wait MS, screen, quit");
                 }
             }
             catch (InvalidOperationException e) { error = e.Message; }
