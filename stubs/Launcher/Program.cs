@@ -11,7 +11,7 @@ namespace Launcher
     static class Program
     {
         const string Usage = "usage: Launcher [--deny-permissions] [--app <assembly.dll>]\n"
-            + "lines: tap ID | type ID TEXT | enter ID | pick ID N | menu ID | dialog positive|negative|neutral | wait MS | screen | quit";
+            + "lines: tap ID | type ID TEXT | enter ID | pick ID N | menu ID | touch ID TEXT | dialog positive|negative|neutral | wait MS | screen | quit";
 
         static int Main(string[] args)
         {
