@@ -120,6 +120,7 @@ namespace Brarano.Tests
             Assert.False(Relay_Closed(4));
             Until(() => App.Text(host, "SuspensionEfficiencyDifference") != "");
             Assert.Equal(new[] { "30", "50", "20" }, new[] { "SuspensionEfficiencyLeft", "SuspensionEfficiencyRight", "SuspensionEfficiencyDifference" }.Select(id => App.Text(host, id)));
+            Assert.True(App.Shown(host, "SuspensionEfficiencyDifference") && App.Shown(host, "Suspension_Test_Plot_View"));
             Assert.Equal(120, Series("Suspension_Test_Plot_View", 0).Points.Min(p => p.Y), 6);
             Assert.Equal(180, Series("Suspension_Test_Plot_View", 1).Points.Min(p => p.Y), 6);
 
