@@ -489,8 +489,8 @@ namespace Brarano
                 // DATABASE_MANAGER.Selected_Entry, set when the grid selection changes.
                 if (Database_Grid.SelectedItems.Count > 0)
                 {
-                    // The whole RESULTS object is replaced, so any unsaved results from the
-                    // current vehicle are discarded.
+                    // The results are replaced by the loaded ones, so any unsaved results from
+                    // the current vehicle are discarded.
                     RESULTS = DATABASE_MANAGER.Import_Results();
                     ScreenControl(Screens.Results_Selection);
                 }

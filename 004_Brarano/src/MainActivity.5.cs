@@ -405,11 +405,9 @@ namespace Brarano
                 // Export runs after the clamp so the stored value is never below 1.
                 SETTINGS.Export();
 
-                // Reconnects with the newly saved address and port only if no link is open.
-                if (!PAD.isConnected())
-                {
-                    PAD.Connect();
-                }
+                // Reconnects with the newly saved address, port and status period (Connect closes
+                // an open link first).
+                PAD.Connect();
 
 
             }

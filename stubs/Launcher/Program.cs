@@ -11,7 +11,8 @@ namespace Launcher
     static class Program
     {
         const string Usage = "usage: Launcher [--deny-permissions] [--app <assembly.dll>]\n"
-            + "lines: tap ID | type ID TEXT | enter ID | pick ID N | menu ID | touch ID TEXT | dialog positive|negative|neutral | wait MS | screen | quit";
+            + "lines: tap ID | type ID TEXT | enter ID | pick ID N | menu ID | touch ID TEXT | dialog positive|negative|neutral | wait MS | screen | quit\n"
+            + "       file PATH (the file picker's next answers: that file; 'file' alone: cancel)";
 
         static int Main(string[] args)
         {
@@ -44,6 +45,14 @@ namespace Launcher
                 line = line.Trim();
                 if (line == "quit" || line == "exit") break;
                 if (line.Length == 0 || line.StartsWith("#")) continue;
+                if (line == "file" || line.StartsWith("file "))
+                {
+                    // The system file picker: the user's choice for the picks that follow.
+                    string path = line.Length > 5 ? System.IO.Path.GetFullPath(line.Substring(5).Trim()) : null;
+                    Xamarin.Essentials.FilePicker.Host = options => path;
+                    Console.WriteLine("> " + line);
+                    continue;
+                }
                 Console.WriteLine("> " + line);
                 Console.Write(host.Execute(line));
             }

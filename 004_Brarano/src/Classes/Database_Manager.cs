@@ -29,8 +29,7 @@ namespace Brarano.Classes
      
         /// <summary>
         /// Expects names of the form plate_date_time.xml with exactly two '_', so a plate
-        /// containing '_' is skipped. One date that fails to parse aborts the whole loop, and the
-        /// partial list is returned.
+        /// containing '_' is skipped, as is a name whose date fails to parse.
         /// </summary>
         public List<Database_Entry> Load_Database()
         {
@@ -49,9 +48,9 @@ namespace Brarano.Classes
                     {
                         values[2] = values[2].Replace(".xml", "");
                         // Parsing uses the current culture, matching the short date and long time
-                        // format written in Export_Results.
-                        DateTime d1 = Convert.ToDateTime(values[1].Replace('-', '/') + " " + values[2].Replace('-', ':'));
-                        Entries.Add(new Database_Entry(values[0], d1, file.FullName));
+                        // format written in Export_Results; a name whose date doesn't parse is skipped.
+                        if (DateTime.TryParse(values[1].Replace('-', '/') + " " + values[2].Replace('-', ':'), out DateTime d1))
+                            Entries.Add(new Database_Entry(values[0], d1, file.FullName));
                     }
                 }
 
@@ -116,7 +115,10 @@ namespace Brarano.Classes
 
                     try
                     {
-                        RESULTS = (Results)deserializer.Deserialize(reader);
+                        // The app's one Results object takes the loaded axles and plate, so every
+                        // job (tests, new vehicle, save) goes on acting on what is shown.
+                        Results loaded = (Results)deserializer.Deserialize(reader);
+                        RESULTS.Axles = loaded.Axles; RESULTS.LICENSE_PLATE = loaded.LICENSE_PLATE;
                         reader.Close();
                     }
                     catch (Exception ex)

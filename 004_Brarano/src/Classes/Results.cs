@@ -168,7 +168,7 @@ namespace Brarano.Classes
                 Axles[AxisNumber].Parking_Left = -1;
                 Axles[AxisNumber].Parking_Right = -1;
                 Axles[AxisNumber].Weight = 0;
-
+                Axles[AxisNumber].SuspensionLeftWeight = Axles[AxisNumber].SuspensionRightWeight = Axles[AxisNumber].SuspensionLeftEfficiency = Axles[AxisNumber].SuspensionRightEfficiency = 0;
 
                 Axles[AxisNumber].ServiceLeftBrakePoints.Clear();
                 Axles[AxisNumber].ServiceRightBrakePoints.Clear();
