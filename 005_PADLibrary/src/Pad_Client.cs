@@ -84,7 +84,7 @@ namespace PAD_Library
         /// <summary>How long discovery waits for answers, in milliseconds.</summary>
         public static int Discovery_Time = 1000;
 
-        public string IP { get; set; } = "192.168.1.170";
+        public string IP { get; set; }
         public int TCP_PORT { get; set; } = 1999;
         public PAD_Models Pad_Model { get; set; } = PAD_Models.Pad837;
         /// <summary>Connect and reply timeout in milliseconds.</summary>
