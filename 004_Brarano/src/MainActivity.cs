@@ -890,10 +890,12 @@ namespace Brarano
                         if (axle.SuspensionRightWeight > 0) rightWeight += axle.SuspensionRightWeight;
                     }
                     AddNewItemWithLeftAndRight(document, "Fuerza frenado izq", UTILS.DoubleToString(leftForce, 2), supTitleFont, orderIdFont);
-                    AddNewItemWithLeftAndRight(document, "Eficacia", (Efficiency_Text(leftForce, 0, leftWeight) + "%").TrimStart('%'), supTitleFont, orderIdFont);
+                    string leftEfficiency = Efficiency_Text(leftForce, 0, leftWeight);
+                    AddNewItemWithLeftAndRight(document, "Eficacia", leftEfficiency == "" ? "" : leftEfficiency + "%", supTitleFont, orderIdFont);
                     AddLineSeparator(document);
                     AddNewItemWithLeftAndRight(document, "Fuerza frenado der", UTILS.DoubleToString(rightForce, 2), supTitleFont, orderIdFont);
-                    AddNewItemWithLeftAndRight(document, "Eficacia", (Efficiency_Text(rightForce, 0, rightWeight) + "%").TrimStart('%'), supTitleFont, orderIdFont);
+                    string rightEfficiency = Efficiency_Text(rightForce, 0, rightWeight);
+                    AddNewItemWithLeftAndRight(document, "Eficacia", rightEfficiency == "" ? "" : rightEfficiency + "%", supTitleFont, orderIdFont);
                     AddLineSeparator(document);
                     AddLineSpace(document);
                     AddLineSeparator(document);
@@ -1011,7 +1013,7 @@ namespace Brarano
                 table.AddCell(new Phrase(header, font));
             foreach (Results.AXLE axle in RESULTS.Axles)
                 foreach (double value in new[] { axle.Service_Left, axle.Service_Right, axle.Parking_Left, axle.Parking_Right, axle.Rolling_Resistance_Left, axle.Rolling_Resistance_Right, axle.Ovalisation_Left, axle.Ovalisation_Right })
-                    table.AddCell(new Phrase(value < 0 ? "" : UTILS.DoubleToString(value, 2), font));
+                    table.AddCell(new Phrase(Result_Text(value, 2), font));
             document.Add(table);
         }
 
