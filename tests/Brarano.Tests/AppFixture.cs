@@ -1,9 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using Android.App;
 using Android.Views;
 using Xunit;
@@ -54,6 +56,27 @@ namespace Brarano.Tests
         {
             host.Run(() => typeof(MainActivity).GetMethod("Initialize_All", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host.Activity, null));
             host.WaitIdle();
+        }
+
+        /// <summary>
+        /// A finished test's activity stays subscribed to the testers' static events, and each start
+        /// subscribes the controller once more to the PAD data: tests that play the lane start from none.
+        /// </summary>
+        public static void Unsubscribe_All()
+        {
+            foreach (var field in typeof(MainActivity).Assembly.GetTypes().Where(t => t.Namespace == "Brarano.Classes")
+                .SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+                field.SetValue(null, null);
+        }
+
+        public static void Until(Func<bool> condition, int timeoutMs = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out");
+                Thread.Sleep(10);
+            }
         }
 
         public static bool Shown(AndroidHost host, string id)

@@ -37,7 +37,7 @@ namespace Brarano.Tests
             File.WriteAllText(calibration,
                 "<?xml version=\"1.0\"?>\n<Calibration_Values>\n  <BRAKE_TESTER_CAL_LEFT_FACTOR>0.001</BRAKE_TESTER_CAL_LEFT_FACTOR>\n" +
                 "  <BRAKE_TESTER_CAL_RIGHT_FACTOR>0.001</BRAKE_TESTER_CAL_RIGHT_FACTOR>\n</Calibration_Values>\n");
-            Unsubscribe_All();
+            App.Unsubscribe_All();
             unit.Apply("f 0 200");
             unit.Apply("f 1 200");
         }
@@ -50,23 +50,12 @@ namespace Brarano.Tests
                 ((System.Timers.Timer)typeof(MainActivity).GetField("TimerDisplayResults", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(host.Activity)).Stop();
                 BraketesterController.Instance.Enable_Braketester_Process();
             }
-            Unsubscribe_All();
+            App.Unsubscribe_All();
             PAD_Manager.Instance.Disconnect();
             unit.Dispose();
             host?.Dispose();
             App.Write_Settings(App.Home, App.PadPort);
             File.Delete(calibration);
-        }
-
-        /// <summary>
-        /// A finished test's activity stays subscribed to the testers' static events, and each start
-        /// subscribes the controller once more to the PAD data: these tests start from none.
-        /// </summary>
-        static void Unsubscribe_All()
-        {
-            foreach (var field in typeof(MainActivity).Assembly.GetTypes().Where(t => t.Namespace == "Brarano.Classes")
-                .SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                field.SetValue(null, null);
         }
 
         void Start()
@@ -78,15 +67,7 @@ namespace Brarano.Tests
             host.Run(() => BraketesterController.Instance.Enable_Braketester_Process());
         }
 
-        static void Until(Func<bool> condition, int timeoutMs = 10000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out");
-                Thread.Sleep(10);
-            }
-        }
+        static void Until(Func<bool> condition, int timeoutMs = 10000) => App.Until(condition, timeoutMs);
 
         void Forces(double left, double right)
         {

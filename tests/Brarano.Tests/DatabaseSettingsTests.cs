@@ -41,9 +41,7 @@ namespace Brarano.Tests
         public void Dispose()
         {
             // Each start subscribes the testers to the PAD's static events once more: the next test starts from none.
-            foreach (var field in typeof(MainActivity).Assembly.GetTypes().Where(t => t.Namespace == "Brarano.Classes")
-                .SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                field.SetValue(null, null);
+            App.Unsubscribe_All();
             PAD_Manager.Instance.Disconnect();
             unit.Dispose();
             host?.Dispose();
@@ -69,16 +67,6 @@ namespace Brarano.Tests
                 host.Tap("Button_Accept_Password");
             }
             host.Menu(item);
-        }
-
-        static void Until(Func<bool> condition, int timeoutMs = 20000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out");
-                Thread.Sleep(20);
-            }
         }
 
         [Fact]
@@ -216,7 +204,7 @@ namespace Brarano.Tests
             Assert.Equal(600, Settings_Manager.Instance.CURRENT.MINIMUM_BRAKE_FORCE);
             // The app reads the new unit's inputs.
             second.Apply("a 0 1.25");
-            Until(() => PAD_Values.Instance.Analogic_Inputs[0] == 1.25);
+            App.Until(() => PAD_Values.Instance.Analogic_Inputs[0] == 1.25);
         }
 
         [Fact]

@@ -31,14 +31,14 @@ namespace Brarano.Tests
                 "<PAD_READ_STATUS_FREQUENCY>50</PAD_READ_STATUS_FREQUENCY><RESULTS_DISPLAY_TIME>2</RESULTS_DISPLAY_TIME>" +
                 "<SUSPENSION_MINIMUM_WEIGHT>100</SUSPENSION_MINIMUM_WEIGHT><SUSPENSION_READ_TIME>1</SUSPENSION_READ_TIME>" +
                 "<SIDESLIP_READ_TIME>1</SIDESLIP_READ_TIME></Settings_Values>");
-            Unsubscribe_All();
+            App.Unsubscribe_All();
             unit.Start();
         }
 
         /// <summary>The managers are process-wide: the next test finds them as the app starts them (no calibration, the sideslip plate to be zeroed).</summary>
         public void Dispose()
         {
-            Unsubscribe_All();
+            App.Unsubscribe_All();
             PAD_Manager.Instance.Disconnect();
             unit.Dispose();
             host?.Dispose();
@@ -47,14 +47,6 @@ namespace Brarano.Tests
             Calibration_Manager.Instance.Initialize();
             Suspensiontester.Instance.SUSPENSIONTESTER_STATUS = Suspensiontester.Suspensiontester_Status.Waiting_vehicle;
             Sideslip_Test.Instance.SIDESLIP_STATUS = Sideslip_Test.Sideslip_Test_Status.First_Measure_Zero;
-        }
-
-        /// <summary>Earlier tests' activities stay subscribed to the testers' static events (and write the shared results): start from none.</summary>
-        static void Unsubscribe_All()
-        {
-            foreach (var field in typeof(MainActivity).Assembly.GetTypes().Where(t => t.Namespace == "Brarano.Classes")
-                .SelectMany(t => t.GetFields(BindingFlags.NonPublic | BindingFlags.Static)).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
-                field.SetValue(null, null);
         }
 
         /// <summary>Plates: zero 0.5 V and 0.005 V/kg (2.5 V = 400 kg). Sideslip: zero 2 V and 0.2 V per m/km.</summary>
@@ -75,21 +67,11 @@ namespace Brarano.Tests
             Assert.True(PAD_Manager.Instance.isConnected());
         }
 
-        static void Until(Func<bool> condition, int timeoutMs = 20000)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < timeoutMs, "timed out");
-                Thread.Sleep(20);
-            }
-        }
-
         /// <summary>A unit input line, then wait until the app has read it.</summary>
         void Set(int channel, double volts)
         {
             unit.Apply(FormattableString.Invariant($"a {channel} {volts}"));
-            Until(() => PAD_Values.Instance.Analogic_Inputs[channel] == volts);
+            App.Until(() => PAD_Values.Instance.Analogic_Inputs[channel] == volts);
         }
 
         bool Relay_Closed(int relay) => (unit.Relays & (1 << relay)) == 0;
@@ -100,7 +82,7 @@ namespace Brarano.Tests
         {
             Write_Calibration();
             Start("a 2 2.5", "a 3 2.3");
-            Until(() => App.Shown(host, "Suspension_Weighing_Layout") && App.Text(host, "SuspensionTotalWeight") != "");
+            App.Until(() => App.Shown(host, "Suspension_Weighing_Layout") && App.Text(host, "SuspensionTotalWeight") != "");
         }
 
         [Fact]
@@ -114,11 +96,11 @@ namespace Brarano.Tests
             // The wheels bounce down to 120 kg on the left and 180 kg on the right.
             unit.Apply("a 2 1.1");
             unit.Apply("a 3 1.4");
-            Until(() => Relay_Closed(4));
+            App.Until(() => Relay_Closed(4));
             Assert.False(Relay_Closed(5));
-            Until(() => Relay_Closed(5));
+            App.Until(() => Relay_Closed(5));
             Assert.False(Relay_Closed(4));
-            Until(() => App.Text(host, "SuspensionEfficiencyDifference") != "");
+            App.Until(() => App.Text(host, "SuspensionEfficiencyDifference") != "");
             Assert.Equal(new[] { "30", "50", "20" }, new[] { "SuspensionEfficiencyLeft", "SuspensionEfficiencyRight", "SuspensionEfficiencyDifference" }.Select(id => App.Text(host, id)));
             Assert.True(App.Shown(host, "SuspensionEfficiencyDifference") && App.Shown(host, "Suspension_Test_Plot_View"));
             Assert.Equal(120, Series("Suspension_Test_Plot_View", 0).Points.Min(p => p.Y), 6);
@@ -127,7 +109,7 @@ namespace Brarano.Tests
             // The vehicle leaves; after the results time the main screen is back, and the results are kept.
             unit.Apply("a 2 0.5");
             unit.Apply("a 3 0.5");
-            Until(() => App.Shown(host, "Main_Layout"));
+            App.Until(() => App.Shown(host, "Main_Layout"));
             host.Tap("Main_Results_Btn");
             host.Tap("Suspension_Results_Button");
             Assert.Equal(new[] { "400", "360", "760", "30", "50", "20", "", "" },
@@ -149,10 +131,10 @@ namespace Brarano.Tests
             Write_Calibration();
             Start("a 4 2");
             var sideslip = Sideslip_Test.Instance;
-            Until(() => sideslip.SIDESLIP_STATUS == Sideslip_Test.Sideslip_Test_Status.Waiting_vehicle);
+            App.Until(() => sideslip.SIDESLIP_STATUS == Sideslip_Test.Sideslip_Test_Status.Waiting_vehicle);
 
             unit.Apply("a 4 2.6");
-            Until(() => App.Shown(host, "Button_Sideslip_Front"));
+            App.Until(() => App.Shown(host, "Button_Sideslip_Front"));
             Assert.True(App.Shown(host, "Sideslip_Test_Layout"));
             Assert.Equal("3.0", App.Text(host, "SideslipCurrentTestValue"));
             Assert.All(Series("Sideslip_Test_Plot_View", 0).Points, p => Assert.Equal(3, p.X, 6));
@@ -160,14 +142,14 @@ namespace Brarano.Tests
             Assert.True(App.Shown(host, "Main_Layout"));
 
             // 3 s after a test the plate is zeroed again (at 2.6 V here): 2.2 V is 2 m/km to the left.
-            Until(() => sideslip.SIDESLIP_STATUS == Sideslip_Test.Sideslip_Test_Status.Waiting_vehicle);
+            App.Until(() => sideslip.SIDESLIP_STATUS == Sideslip_Test.Sideslip_Test_Status.Waiting_vehicle);
             unit.Apply("a 4 2.2");
-            Until(() => App.Shown(host, "Button_Sideslip_Rear"));
+            App.Until(() => App.Shown(host, "Button_Sideslip_Rear"));
             host.Tap("Button_Sideslip_Rear");
 
-            Until(() => sideslip.SIDESLIP_STATUS == Sideslip_Test.Sideslip_Test_Status.Waiting_vehicle);
+            App.Until(() => sideslip.SIDESLIP_STATUS == Sideslip_Test.Sideslip_Test_Status.Waiting_vehicle);
             unit.Apply("a 4 4.2");
-            Until(() => App.Shown(host, "Button_Sideslip_Front"));
+            App.Until(() => App.Shown(host, "Button_Sideslip_Front"));
             host.Tap("Button_Sideslip_Cancel");
             Assert.True(App.Shown(host, "Main_Layout"));
 
@@ -194,7 +176,7 @@ namespace Brarano.Tests
             host.Type("txtCalibrationReferenceForce", "1000");
             host.Tap("btnCalibrationLeftFull");
             host.Tap("btnCalibrationRightFull");
-            Until(() => App.Text(host, "txtCalibrationLeftForceValue") == "1000" && App.Text(host, "txtCalibrationRightForceValue") == "1000");
+            App.Until(() => App.Text(host, "txtCalibrationLeftForceValue") == "1000" && App.Text(host, "txtCalibrationRightForceValue") == "1000");
             host.Tap("btnCalibrationLeftMotorOn");
             Assert.True(Relay_Closed(2));
             host.Tap("btnCalibrationLeftMotorOff");
@@ -210,7 +192,7 @@ namespace Brarano.Tests
             host.Type("txtSuspensionCalibrationReferenceWeight", "400");
             host.Tap("btnSuspensionCalibrationLeftFull");
             host.Tap("btnSuspensionCalibrationRightFull");
-            Until(() => App.Text(host, "txtSuspensionCalibrationLeftWeightValue") == "400" && App.Text(host, "txtSuspensionCalibrationRightWeightValue") == "400");
+            App.Until(() => App.Text(host, "txtSuspensionCalibrationLeftWeightValue") == "400" && App.Text(host, "txtSuspensionCalibrationRightWeightValue") == "400");
             host.Tap("btnSuspensionCalibrationRightMotorOn");
             Assert.True(Relay_Closed(5));
             host.Tap("btnSuspensionCalibrationRightMotorOff");
@@ -226,7 +208,7 @@ namespace Brarano.Tests
             host.Tap("BtnSideslipCalibrationRightVoltsFull");
             Set(4, 0);
             host.Tap("BtnSideslipCalibrationLeftVoltsFull");
-            Until(() => App.Text(host, "SidelsipCalibrationDisplacement") == (-reference).ToString("0.0"));
+            App.Until(() => App.Text(host, "SidelsipCalibrationDisplacement") == (-reference).ToString("0.0"));
 
             var saved = XDocument.Load(CalibrationFile).Root;
             double Saved(string name) => double.Parse(saved.Element(name).Value, System.Globalization.CultureInfo.InvariantCulture);
@@ -239,7 +221,7 @@ namespace Brarano.Tests
             Set(4, 2);
             host.Tap("btnCancel_Settings");
             host.Dialog("positive");
-            Until(() => App.Shown(host, "Suspension_Weighing_Layout") && App.Text(host, "SuspensionTotalWeight") != "");
+            App.Until(() => App.Shown(host, "Suspension_Weighing_Layout") && App.Text(host, "SuspensionTotalWeight") != "");
             Assert.Equal("800", App.Text(host, "SuspensionTotalWeight"));
         }
 
@@ -248,11 +230,11 @@ namespace Brarano.Tests
         {
             Weigh_400_and_360();
             host.Tap("Button_Suspension_Front");
-            Until(() => Relay_Closed(4));
+            App.Until(() => Relay_Closed(4));
 
             // The unit's link drops while the left wheel shakes: the library reconnects, but the stream is over.
             unit.Drop_Connections();
-            Until(() => !Relay_Closed(4));
+            App.Until(() => !Relay_Closed(4));
             Thread.Sleep(3500);
             Assert.False(Relay_Closed(5));
             Assert.Equal("", App.Text(host, "SuspensionEfficiencyLeft"));
@@ -265,7 +247,7 @@ namespace Brarano.Tests
             host.Menu("Setup_Btn");
             host.Tap("btnCancel_Settings");
             host.Dialog("positive");
-            Until(() => App.Shown(host, "Suspension_Weighing_Layout") && App.Text(host, "SuspensionTotalWeight") == "760");
+            App.Until(() => App.Shown(host, "Suspension_Weighing_Layout") && App.Text(host, "SuspensionTotalWeight") == "760");
         }
 
         class Tolerance : System.Collections.Generic.IEqualityComparer<double>
