@@ -51,7 +51,9 @@ namespace Infragistics.Controls.Grids
             // pushed to the view when they changed.
             Brush background = model.ActualBackground;
             Brush border = model.ActualBorder;
-            var borderWidths = (model.BorderLeftWidth, model.BorderTopWidth, model.BorderRightWidth, model.BorderBottomWidth);
+            var borderWidths = model.ActivationStatus > 0 && model.ActivationBorder != null
+                ? (model.ActivationBorderLeftWidth, model.ActivationBorderTopWidth, model.ActivationBorderRightWidth, model.ActivationBorderBottomWidth)
+                : (model.BorderLeftWidth, model.BorderTopWidth, model.BorderRightWidth, model.BorderBottomWidth);
             if (!_backgroundSet || !Equals(background, _background) || !Equals(border, _border) || borderWidths != _borderWidths)
             {
                 _backgroundSet = true;

@@ -3,7 +3,8 @@ using Infragistics.Controls.Grid.Implementation;
 namespace Infragistics.Controls.Grids
 {
     /// <summary>
-    /// Shows a numeric cell model's value, formatted by the model's digit and affix settings.
+    /// Shows a numeric cell model's value, formatted by the column's FormatString when it has one,
+    /// otherwise by the model's digit and affix settings.
     /// </summary>
     internal class NumericCellPresenter : CellPresenterBase
     {
@@ -18,7 +19,9 @@ namespace Infragistics.Controls.Grids
         {
             base.ModelUpdated(model);
             NumericCellModel numericModel = (NumericCellModel)model;
-            string text = numericModel.HasDecimalValue
+            string text = numericModel.FormatStringOverride != null
+                ? string.Format(numericModel.FormatStringOverride, numericModel.HasDecimalValue ? (object)numericModel.DecimalNumericValue : numericModel.NumericValue)
+                : numericModel.HasDecimalValue
                 ? NumericCellFormatter.FormatDecimalValue(numericModel)
                 : NumericCellFormatter.FormatValue(numericModel);
             SetText(_cell.TextView, text);

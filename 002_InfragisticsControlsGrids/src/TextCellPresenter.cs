@@ -17,7 +17,8 @@ namespace Infragistics.Controls.Grids
         public override void ModelUpdated(CellModel model)
         {
             base.ModelUpdated(model);
-            SetText(_cell.TextView, ((TextCellModel)model).TextValue);
+            TextCellModel textModel = (TextCellModel)model;
+            SetText(_cell.TextView, textModel.FormatString != null ? string.Format(textModel.FormatString, textModel.TextValue) : textModel.TextValue);
             ContentCellModelHelper.PropertyMapper(model, _cell.TextView, _cell);
         }
     }

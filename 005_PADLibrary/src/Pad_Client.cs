@@ -288,6 +288,7 @@ namespace PAD_Library
             if (!connected) throw new InvalidOperationException("PAD not connected");
             Close_Fast_Link();
             IPAddress local = string.IsNullOrEmpty(ip) ? ((IPEndPoint)tcp.Client.LocalEndPoint).Address : IPAddress.Parse(ip);
+            if (local.IsIPv4MappedToIPv6) local = local.MapToIPv4();
             int localPort;
             if (socket_type == PAD.Socket_Type.TCP)
             {

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using Android.Content;
 using Infragistics.Controls.Grids;
+using Infragistics.Core.Graphics;
 using Xunit;
 
 namespace Infragistics.DataGrid.Tests
@@ -167,6 +168,47 @@ namespace Infragistics.DataGrid.Tests
                 Assert.Equal(1, grid.SelectedItems.Count);
             }
             Assert.All(counts, c => Assert.True(c <= 1));
+        }
+
+        [Fact]
+        public void TapOnACellWithActivationOnDrawsTheActivationBorderAroundIt()
+        {
+            var grid = GridScreen.AppGrid();
+            grid.ActivationMode = GridActivationMode.Cell;
+            grid.ItemsSource = GridScreen.Entries(2);
+
+            GridScreen.Tap(grid, "P001");
+
+            // No plain colour: the cell paints a drawable with the activation border.
+            Assert.Null(GridScreen.Background(grid, "P001"));
+            var cell = (Android.Views.View)GridScreen.TextViewShowing(grid, "P001").Parent;
+            Assert.True(Assert.IsType<CellBorderDrawable>(cell.Background).BorderLeftWidth > 0);
+        }
+
+        [Fact]
+        public void FormatStringsOfNumericAndTextColumnsShapeTheirCells()
+        {
+            var grid = new DataGridView(new Context());
+            grid.AutoGenerateColumns = false;
+            grid.Columns.Add(new TextColumn { PropertyPath = "Name", FormatString = "<{0}>" });
+            grid.Columns.Add(new NumericColumn { PropertyPath = "Price", FormatString = "{0:C2}" });
+
+            grid.ItemsSource = new[] { new { Name = "Seat", Price = 19999.5 } }.ToList();
+
+            Assert.Equal(new[] { "<Seat>", 19999.5.ToString("C2") }, GridScreen.Rows(grid)[1]);
+        }
+
+        [Fact]
+        public void HeaderBackgroundSetJustBeforeTheSeparatorBackgroundStays()
+        {
+            var grid = GridScreen.AppGrid();
+            grid.ItemsSource = GridScreen.Entries(1);
+            GridScreen.Rows(grid);
+
+            grid.HeaderBackground = new SolidColorBrush(Color.FromArgb(255, 0, 0, 255));
+            grid.HeaderSeparatorBackground = new SolidColorBrush(Color.FromArgb(255, 255, 0, 0));
+
+            Assert.Equal(new Android.Graphics.Color(0, 0, 255), GridScreen.Background(grid, "Plate"));
         }
     }
 }

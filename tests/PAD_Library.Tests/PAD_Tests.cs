@@ -225,6 +225,20 @@ namespace PAD_Library.Tests
             Assert.False(pad.Is_Fast_Acquisition_Running());
         }
 
+        [Theory]
+        [InlineData(PAD.Socket_Type.TCP)]
+        [InlineData(PAD.Socket_Type.UDP)]
+        public void Fast_acquisition_without_an_address_streams_to_this_end_of_the_link(PAD.Socket_Type socket_type)
+        {
+            Assert.True(Connect());
+            var empty = new ManualResetEventSlim();
+            pad.PADFastAdquisitionEmpty += () => empty.Set();
+
+            Assert.True(pad.Start_Fast_Adquisition(1000, 10, 1, 10240, socket_type, 0));
+
+            Assert.True(empty.Wait(Wait_Ms));
+        }
+
         [Fact]
         public void Discovery_and_IP_by_serial_find_the_unit()
         {

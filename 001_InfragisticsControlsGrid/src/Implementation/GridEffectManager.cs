@@ -134,8 +134,8 @@ namespace Infragistics.Controls.Grid.Implementation
         }
 
         /// <summary>
-        /// A running effect on the same target whose intent matches is canceled first, so the
-        /// new one takes over from the values the old one reached.
+        /// A running effect on the same target whose intent matches is canceled first, leaving
+        /// its items at the values it was going to; the new one takes over from there.
         /// </summary>
         private void Add(GridEffect effect, TargetKind kind, object key)
         {
@@ -145,6 +145,11 @@ namespace Infragistics.Controls.Grid.Implementation
                 if (existing.Kind == kind && object.Equals(existing.Key, key) && existing.Effect.IntentsMatchForCancel(effect))
                 {
                     _entries.RemoveAt(i);
+                    long end = existing.Effect.StartTime + int.MaxValue / 2;
+                    if (existing.Kind == TargetKind.Column)
+                        this.TickColumns(existing.Effect, _grid.Model, _grid.GridLayerController, end);
+                    else
+                        this.TickCells(existing.Effect, _grid.Model, _grid.GridLayerController, end);
                     existing.Effect.NotifyCanceled(effect);
                 }
             }
