@@ -235,6 +235,9 @@ namespace Infragistics.Controls.Grids
                             {
                                 // A header cell can get here with a null action manager.
                                 _actionManager.ClickCell();
+                                // A group header cell is its own expansion indicator; the grid
+                                // ignores this for other cells.
+                                _actionManager.ClickExpansionIndicator();
                             }
 
                             break;

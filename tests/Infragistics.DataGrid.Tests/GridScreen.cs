@@ -6,6 +6,9 @@ using Android.Views;
 using Android.Widget;
 using Infragistics.Controls.Grids;
 
+// The grids and the main looper belong to one UI thread, so the test classes take turns.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Infragistics.DataGrid.Tests
 {
     /// <summary>The shape of the app's database entries (plate, test date, file).</summary>
@@ -70,11 +73,13 @@ namespace Infragistics.DataGrid.Tests
         }
 
         /// <summary>
-        /// The rows on screen, top to bottom: the texts of the cells laid out inside the grid's
-        /// viewport, left to right. The first row is the header.
+        /// The rows on screen, top to bottom, once the frames queued on the main looper have run:
+        /// the texts of the cells laid out inside the grid's viewport, left to right. The first
+        /// row is the header.
         /// </summary>
         public static List<string[]> Rows(DataGridView grid)
         {
+            Android.OS.Looper.MainLooper.RunUntilIdle();
             Layout(grid);
             return VisibleTextCells(grid)
                 .GroupBy(c => c.Top)
@@ -101,6 +106,13 @@ namespace Infragistics.DataGrid.Tests
             Android.OS.Looper.MainLooper.RunUntilIdle();
             Layout(grid);
             return VisibleTextCells(grid).First(c => Text(c) == text).BackgroundColor;
+        }
+
+        /// <summary>The cells on screen that show the text, top to bottom.</summary>
+        public static List<ViewGroup> CellsShowing(DataGridView grid, string text)
+        {
+            Layout(grid);
+            return VisibleTextCells(grid).Where(c => Text(c) == text).OrderBy(c => c.Top).ToList();
         }
 
         /// <summary>The text view on screen that shows the text.</summary>
@@ -140,17 +152,24 @@ namespace Infragistics.DataGrid.Tests
 
         private static TextView TextViewOf(ViewGroup cell)
         {
-            for (int i = 0; i < cell.ChildCount; i++)
-            {
-                var text = cell.GetChildAt(i) as TextView;
-                if (text != null) return text;
-            }
-            return null;
+            return TextViews(cell).FirstOrDefault();
         }
 
+        /// <summary>The text views of a cell, also inside its layouts (a summary cell's name and value).</summary>
+        private static IEnumerable<TextView> TextViews(ViewGroup group)
+        {
+            for (int i = 0; i < group.ChildCount; i++)
+            {
+                var child = group.GetChildAt(i);
+                if (child is TextView) yield return (TextView)child;
+                else if (child is ViewGroup) foreach (var text in TextViews((ViewGroup)child)) yield return text;
+            }
+        }
+
+        /// <summary>A cell's texts joined by a space, e.g. "Sum 6700" for a summary cell.</summary>
         private static string Text(ViewGroup cell)
         {
-            return TextViewOf(cell).Text;
+            return string.Join(" ", TextViews(cell).Select(t => t.Text).Where(t => !string.IsNullOrEmpty(t)));
         }
     }
 }

@@ -505,9 +505,12 @@ namespace Infragistics.Controls.Grid.Implementation
         /// </summary>
         public double VirtualizationPercentage { get { return _virtualizationPercentage; } set { Set(ref _virtualizationPercentage, value, VirtualizationPercentagePropertyName, VirtualizationPercentagePropertyId); } }
 
+        /// <summary>
+        /// A pinned item's own row (pinned, not sticky) fades to the pinned-row opacity.
+        /// </summary>
         public double ActualOpacity
         {
-            get { return (_isRowPinned ? _pinnedRowOpacity : 1.0) * _opacity; }
+            get { return (_isRowPinned && !_isRowSticky ? _pinnedRowOpacity : 1.0) * _opacity; }
         }
 
         public double ActualContentOpacity

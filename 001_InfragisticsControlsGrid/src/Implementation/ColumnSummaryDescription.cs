@@ -77,11 +77,12 @@ namespace Infragistics.Controls.Grid.Implementation
         public string ValueFormat { get; set; }
 
         /// <summary>
-        /// The custom calculator a ProvideCalculator handler supplies, or null.
+        /// The calculator of the operand, shown by its name (e.g. "Sum"); for a custom operand the
+        /// one a ProvideCalculator handler supplies, or null.
         /// </summary>
         public SummaryCalculator Calculator
         {
-            get { return this.RequestCalculator(); }
+            get { return this.Operand == SummaryOperand.Custom ? this.RequestCalculator() : new SummaryCalculator { DisplayName = this.Operand.ToString() }; }
         }
 
         internal DataSourceSchemaPropertyType ResolvedPropertySchema { get; set; }

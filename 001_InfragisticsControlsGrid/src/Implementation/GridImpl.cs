@@ -822,6 +822,7 @@ namespace Infragistics.Controls.Grid.Implementation
 			switch (rowType)
 			{
 				case DataSourceRowType.Data:
+				case DataSourceRowType.ShiftedRow:
 				case DataSourceRowType.XamSpreadsheetSummary:
 					// Separator and pinned-area cells are checked before the containing column is
 					// looked up, because those paths are not owned by a column.

@@ -157,9 +157,9 @@ namespace Infragistics.Controls.Grid.Implementation
         /// <returns></returns>
         internal override bool IsRowTypeCompatible(DataSourceRowType rowType)
         {
-            // Summary cells can be placed in both field rows and summary rows. Every other row
+            // Summary cells can be placed in both root and section summary rows. Every other row
             // type is rejected.
-            return rowType == DataSourceRowType.Field || rowType == DataSourceRowType.Summary;
+            return rowType == DataSourceRowType.SummaryRowRoot || rowType == DataSourceRowType.SummaryRowSection;
         }
 
         #endregion //ModelSupportsRowType

@@ -919,9 +919,10 @@ namespace Infragistics.Controls.Grid.Implementation
                         isPinned = true;
                     }
 
-                    // Pinned state is asked of the adapter only for rows of unknown type.
-                    // ChildData rows are always treated as pinned and sticky here.
-                    if (rowType == DataSourceRowType.Unknown)
+                    // Pinned state is asked of the adapter for data rows: a pinned item's own row
+                    // is drawn pinned in place. ChildData rows are always treated as pinned and
+                    // sticky here.
+                    if (rowType == DataSourceRowType.Data)
                     {
                         if (controller.Adapter.IsRowPinned(i))
                         {

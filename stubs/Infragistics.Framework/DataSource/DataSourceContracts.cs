@@ -61,8 +61,9 @@ namespace Infragistics.Core.Controls.DataSource
         SectionSummary = 4,
         SummaryRowSection = SectionSummary,
         GroupSummary = SectionSummary,
+        // the copy of a pinned row at the top
         ShiftedRow = 5,
-        ChildData = 6,
+        ChildData = ShiftedRow,
         ExtraSummary = 7,
         XamSpreadsheetSummary = 8,
         Field = 9,

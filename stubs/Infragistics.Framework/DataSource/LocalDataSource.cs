@@ -1,17 +1,22 @@
-// Stands for the grid vendor's local data source: serves any in-memory list to the grid (schema by reflection, indexed access, keys, sorting, change notifications).
+// Stands for the grid vendor's local data source: serves any in-memory list to the grid (schema by reflection, indexed access, keys, sorting, filtering, grouping, summaries, pinned rows, change notifications).
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
+using System.Globalization;
 using System.Reflection;
+using Infragistics.Controls.DataSource.Implementation;
 
 namespace Infragistics.Core.Controls.DataSource
 {
     /// <summary>
-    /// A data source over an in-memory list. Rows are the list's items, in list order or, when
-    /// sort descriptions are set, ordered by them (stable). The schema is read from the public
-    /// properties of the item type. Filtering, grouping, summaries, pinned and sticky rows are
-    /// not served: every row is a data row and those answers are "none".
+    /// A data source over an in-memory list. Rows are the items every filter expression holds
+    /// for, in list order or ordered (stable) by the group descriptions, then the sort
+    /// descriptions. Rows that are not items are <see cref="DataSourceSpecialRow"/>s: copies of
+    /// the pinned items at the top, a header starting each group (the groups of a collapsed
+    /// header hidden), section summary rows inside the groups and root summary rows at the end,
+    /// as the summary scope and settings say. The schema is read from the public properties of
+    /// the item type.
     /// </summary>
     public class LocalDataSource : IDataSource, IDataSourceSupportsIndexedAccess
     {
@@ -29,13 +34,32 @@ namespace Infragistics.Core.Controls.DataSource
         private readonly SummaryDescriptionCollection _summaryDescriptions = new SummaryDescriptionCollection();
         private readonly Dictionary<string, Func<object, object>> _getters = new Dictionary<string, Func<object, object>>();
         private readonly List<object[]> _pinnedKeys = new List<object[]>();
+        // the rows' own data beside the view: levels of special rows, group key paths of headers,
+        // pinned items, sticky row positions, summary results
+        private readonly Dictionary<DataSourceSpecialRow, int> _specialLevels = new Dictionary<DataSourceSpecialRow, int>();
+        private readonly Dictionary<DataSourceSpecialRow, object[]> _groupPaths = new Dictionary<DataSourceSpecialRow, object[]>();
+        private readonly Dictionary<object[], bool> _expanded = new Dictionary<object[], bool>(KeyComparer.Instance);
+        private readonly HashSet<object> _pinnedItems = new HashSet<object>();
+        private readonly List<int> _stickyRows = new List<int>();
+        private readonly List<ISummaryResult[][]> _sectionResults = new List<ISummaryResult[][]>();
+        private ISummaryResult[] _rootResults = new ISummaryResult[0];
+        private int _rootSummaryRowCount;
+        private int _groupLevelCount;
+        private bool _includeSummaryRowsInSection, _isSectionSummaryRowsAtBottom, _isSectionExpandedDefault = true;
+        private DataSourceSectionHeaderDisplayMode _sectionHeaderDisplayMode;
+        private DataSourceSummaryScope _summaryScope;
+
+        /// <summary>The value path of a group header's main value: its group property names and values.</summary>
+        private const string GroupValuesPath = "GroupValues";
 
         public LocalDataSource()
         {
-            _sortDescriptions.CollectionChanged += SortDescriptions_CollectionChanged;
+            _sortDescriptions.CollectionChanged += Descriptions_CollectionChanged;
+            _groupDescriptions.CollectionChanged += Descriptions_CollectionChanged;
+            _filterExpressions.CollectionChanged += Descriptions_CollectionChanged;
+            _summaryDescriptions.CollectionChanged += Descriptions_CollectionChanged;
             FirstVisibleIndexRequested = -1;
             LastVisibleIndexRequested = -1;
-            IsSectionExpandedDefault = true;
             IsSectionContentVisible = true;
         }
 
@@ -222,6 +246,9 @@ namespace Infragistics.Core.Controls.DataSource
         {
             if (item == null || string.IsNullOrEmpty(propertyName))
                 return null;
+            DataSourceSpecialRow special = item as DataSourceSpecialRow;
+            if (special != null)
+                return GetSpecialRowProperty(special, propertyName);
             IDictionary dict = item as IDictionary;
             if (dict != null)
                 return dict.Contains(propertyName) ? dict[propertyName] : null;
@@ -233,10 +260,33 @@ namespace Infragistics.Core.Controls.DataSource
             return GetItemProperty(GetItemAtIndex(index), propertyName);
         }
 
-        /// <summary>A data row has no single main value to show.</summary>
+        /// <summary>
+        /// A pinned copy shows its item's values; a group header's main value is its group values
+        /// by property name, and a property's value is its first summary result, else its group
+        /// value.
+        /// </summary>
+        private object GetSpecialRowProperty(DataSourceSpecialRow row, string propertyName)
+        {
+            if (row.RowType == DataSourceRowType.ShiftedRow)
+                return GetItemProperty(row.TargetRow, propertyName);
+            string[] keys = row.GetSectionKeys();
+            if (propertyName == GroupValuesPath)
+            {
+                Dictionary<string, object> values = new Dictionary<string, object>();
+                foreach (string key in keys)
+                    values[key] = GetItemProperty(row.TargetRow, key);
+                return values;
+            }
+            ISummaryResult[] results = row.GetSummaryResults(propertyName);
+            if (results.Length > 0)
+                return results[0].Value;
+            return Array.IndexOf(keys, propertyName) >= 0 ? GetItemProperty(row.TargetRow, propertyName) : null;
+        }
+
+        /// <summary>A group header shows its group values as one spanning value; a data row has no single main value.</summary>
         public string GetMainValuePath(DataSourceRowType rowType)
         {
-            return null;
+            return rowType == DataSourceRowType.SectionHeader ? GroupValuesPath : null;
         }
 
         public int IndexOfItem(object item)
@@ -248,27 +298,30 @@ namespace Infragistics.Core.Controls.DataSource
         }
 
         /// <summary>
-        /// The position of the row whose primary-key values equal <paramref name="key"/>; without a
-        /// primary key, a one-value key is taken as the item itself.
+        /// The position of the data row whose primary-key values equal <paramref name="key"/>;
+        /// without a primary key, a one-value key is taken as the item itself.
         /// </summary>
         public int IndexOfKey(object[] key)
         {
             if (key == null)
                 return -1;
+            for (int i = 0; i < _view.Count; i++)
+                if (!(_view[i] is DataSourceSpecialRow) && MatchesKey(_view[i], key))
+                    return i;
+            return -1;
+        }
+
+        private bool MatchesKey(object item, object[] key)
+        {
             string[] pk = ActualPrimaryKey;
             if (pk == null || pk.Length == 0)
-                return key.Length == 1 ? IndexOfItem(key[0]) : -1;
+                return key.Length == 1 && Equals(item, key[0]);
             if (key.Length != pk.Length)
-                return -1;
-            for (int i = 0; i < _view.Count; i++)
-            {
-                bool match = true;
-                for (int k = 0; k < pk.Length && match; k++)
-                    match = Equals(GetItemProperty(_view[i], pk[k]), key[k]);
-                if (match)
-                    return i;
-            }
-            return -1;
+                return false;
+            for (int k = 0; k < pk.Length; k++)
+                if (!Equals(GetItemProperty(item, pk[k]), key[k]))
+                    return false;
+            return true;
         }
 
         public string[] PrimaryKey
@@ -308,16 +361,24 @@ namespace Infragistics.Core.Controls.DataSource
 
         public SortDescriptionCollection SortDescriptions { get { return _sortDescriptions; } }
 
-        private void SortDescriptions_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        /// <summary>Sort, group, filter or summary descriptions changed: every row is built again.</summary>
+        private void Descriptions_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             RebuildView();
             if (_updateNotifier != null)
                 _updateNotifier.NotifyClearItems();
         }
 
+        /// <summary>Items compare by their group keys, then by the sort descriptions.</summary>
         private int CompareItems(object a, object b)
         {
-            foreach (SortDescription sd in _sortDescriptions)
+            int c = CompareBy(_groupDescriptions, a, b);
+            return c != 0 ? c : CompareBy(_sortDescriptions, a, b);
+        }
+
+        private int CompareBy(SortDescriptionCollection descriptions, object a, object b)
+        {
+            foreach (SortDescription sd in descriptions)
             {
                 if (sd == null || string.IsNullOrEmpty(sd.PropertyName))
                     continue;
@@ -350,14 +411,18 @@ namespace Infragistics.Core.Controls.DataSource
             return o is int || o is long || o is short || o is byte || o is float || o is double || o is decimal || o is uint || o is ulong || o is ushort || o is sbyte;
         }
 
-        /// <summary>Reads the list again and orders it by the sort descriptions (stable: equal rows keep list order).</summary>
+        /// <summary>
+        /// Reads the list again, keeps the items the filters hold for, orders them by the group and
+        /// sort descriptions (stable: equal rows keep list order) and lays out the rows.
+        /// </summary>
         private void RebuildView()
         {
             List<object> items = new List<object>();
             if (_list != null)
                 foreach (object o in _list)
-                    items.Add(o);
-            if (_sortDescriptions.Count > 0)
+                    if (Passes(o))
+                        items.Add(o);
+            if (_sortDescriptions.Count > 0 || _groupDescriptions.Count > 0)
             {
                 List<KeyValuePair<int, object>> indexed = new List<KeyValuePair<int, object>>(items.Count);
                 for (int i = 0; i < items.Count; i++)
@@ -371,7 +436,263 @@ namespace Infragistics.Core.Controls.DataSource
                 foreach (KeyValuePair<int, object> p in indexed)
                     items.Add(p.Value);
             }
-            _view = items;
+            _specialLevels.Clear();
+            _groupPaths.Clear();
+            _pinnedItems.Clear();
+            _sectionResults.Clear();
+            List<object> rows = new List<object>();
+            foreach (object[] key in _pinnedKeys)
+            {
+                object item = items.Find(o => MatchesKey(o, key));
+                if (item != null && _pinnedItems.Add(item))
+                    AddSpecialRow(rows, new DataSourceSpecialRow(DataSourceRowType.ShiftedRow, item, null, null), 0);
+            }
+            _rootResults = Summarize(items);
+            List<string[]> levels = new List<string[]>();
+            List<string> names = new List<string>();
+            foreach (SortDescription gd in _groupDescriptions)
+            {
+                names.Add(gd.PropertyName);
+                if (_sectionHeaderDisplayMode == DataSourceSectionHeaderDisplayMode.Split)
+                    levels.Add(new[] { gd.PropertyName });
+            }
+            if (_sectionHeaderDisplayMode == DataSourceSectionHeaderDisplayMode.Combined && names.Count > 0)
+                levels.Add(names.ToArray());
+            _groupLevelCount = levels.Count;
+            AddGroupRows(rows, items, levels, 0, new List<object>(), new List<ISummaryResult[]>(), true);
+            int count = rows.Count;
+            if (_summaryScope == DataSourceSummaryScope.Root || _summaryScope == DataSourceSummaryScope.Both)
+                AddSummaryRows(rows, DataSourceRowType.RootSummary, _rootResults, 0);
+            _rootSummaryRowCount = rows.Count - count;
+            _view = rows;
+            _stickyRows.Clear();
+            for (int i = 0; i < rows.Count; i++)
+            {
+                DataSourceSpecialRow special = rows[i] as DataSourceSpecialRow;
+                if (special != null && special.RowType != DataSourceRowType.SectionSummary)
+                    _stickyRows.Add(i);
+            }
+        }
+
+        /// <summary>
+        /// Adds the rows of the items at a group level: for each run of equal group values a header
+        /// and, while it is expanded, its section summaries and the next level's rows; past the
+        /// last level, the items. Every leaf section's summary results, level by level, are kept.
+        /// </summary>
+        private void AddGroupRows(List<object> rows, List<object> items, List<string[]> levels, int level, List<object> path, List<ISummaryResult[]> chain, bool visible)
+        {
+            if (level == levels.Count)
+            {
+                _sectionResults.Add(chain.Count > 0 ? chain.ToArray() : new[] { _rootResults });
+                if (visible)
+                    rows.AddRange(items);
+                return;
+            }
+            bool groupScope = _summaryScope == DataSourceSummaryScope.Groups || _summaryScope == DataSourceSummaryScope.Both;
+            string[] names = levels[level];
+            for (int start = 0, end; start < items.Count; start = end)
+            {
+                object[] values = KeyValues(items[start], names);
+                for (end = start + 1; end < items.Count && KeyComparer.Instance.Equals(values, KeyValues(items[end], names)); end++) { }
+                List<object> group = items.GetRange(start, end - start);
+                ISummaryResult[] results = Summarize(group);
+                path.AddRange(values);
+                chain.Add(results);
+                object[] groupPath = path.ToArray();
+                bool expanded = visible && IsExpanded(groupPath);
+                if (visible)
+                {
+                    DataSourceSpecialRow header = new DataSourceSpecialRow(DataSourceRowType.SectionHeader, group[0], names, groupScope ? results : null);
+                    _groupPaths[header] = groupPath;
+                    AddSpecialRow(rows, header, level);
+                }
+                bool inSection = expanded && groupScope && _includeSummaryRowsInSection;
+                if (inSection && !_isSectionSummaryRowsAtBottom)
+                    AddSummaryRows(rows, DataSourceRowType.SectionSummary, results, level + 1);
+                AddGroupRows(rows, group, levels, level + 1, path, chain, expanded);
+                if (inSection && _isSectionSummaryRowsAtBottom)
+                    AddSummaryRows(rows, DataSourceRowType.SectionSummary, results, level + 1);
+                path.RemoveRange(path.Count - values.Length, values.Length);
+                chain.RemoveAt(chain.Count - 1);
+            }
+        }
+
+        private object[] KeyValues(object item, string[] names)
+        {
+            object[] values = new object[names.Length];
+            for (int i = 0; i < names.Length; i++)
+                values[i] = GetItemProperty(item, names[i]);
+            return values;
+        }
+
+        private void AddSpecialRow(List<object> rows, DataSourceSpecialRow row, int level)
+        {
+            rows.Add(row);
+            _specialLevels[row] = level;
+        }
+
+        /// <summary>Summary rows of results: row k holds the k-th result of each property, as a column shows one.</summary>
+        private void AddSummaryRows(List<object> rows, DataSourceRowType rowType, ISummaryResult[] results, int level)
+        {
+            Dictionary<string, int> perProperty = new Dictionary<string, int>();
+            List<List<ISummaryResult>> summaryRows = new List<List<ISummaryResult>>();
+            foreach (ISummaryResult result in results)
+            {
+                int k;
+                perProperty.TryGetValue(result.PropertyName ?? string.Empty, out k);
+                perProperty[result.PropertyName ?? string.Empty] = k + 1;
+                if (k == summaryRows.Count)
+                    summaryRows.Add(new List<ISummaryResult>());
+                summaryRows[k].Add(result);
+            }
+            foreach (List<ISummaryResult> row in summaryRows)
+                AddSpecialRow(rows, new DataSourceSpecialRow(rowType, null, null, row.ToArray()), level);
+        }
+
+        private bool IsExpanded(object[] groupPath)
+        {
+            bool expanded;
+            return _expanded.TryGetValue(groupPath, out expanded) ? expanded : _isSectionExpandedDefault;
+        }
+
+        #endregion
+
+        #region Filtering and summaries
+
+        /// <summary>Whether every filter expression holds for the item.</summary>
+        private bool Passes(object item)
+        {
+            foreach (IFilterExpression expression in _filterExpressions)
+                if (!true.Equals(Evaluate((FilterExpression)expression, item)))
+                    return false;
+            return true;
+        }
+
+        /// <summary>The value of an expression for an item: a property's value, a literal, or the result of its operation.</summary>
+        private object Evaluate(FilterExpression e, object item)
+        {
+            if (e.IsProperty)
+                return GetItemProperty(item, e.PropertyName);
+            if (e.IsLiteral)
+                return e.LiteralValue;
+            object a = Evaluate((FilterExpression)e.Operands[0], item);
+            object b = e.Operands.Count > 1 ? Evaluate((FilterExpression)e.Operands[1], item) : null;
+            bool both = a != null && b != null;
+            switch (e.Operator)
+            {
+                case FilterExpressionOperatorType.And: return true.Equals(a) && true.Equals(b);
+                case FilterExpressionOperatorType.Or: return true.Equals(a) || true.Equals(b);
+                case FilterExpressionOperatorType.Not: return !true.Equals(a);
+                case FilterExpressionOperatorType.ToLower: return a == null ? null : a.ToString().ToLower(CultureInfo.CurrentCulture);
+                case FilterExpressionOperatorType.Equal: return both ? CompareValues(a, b) == 0 : a == null && b == null;
+                case FilterExpressionOperatorType.NotEqual: return both ? CompareValues(a, b) != 0 : a != null || b != null;
+                case FilterExpressionOperatorType.GreaterThan: return both && CompareValues(a, b) > 0;
+                case FilterExpressionOperatorType.GreaterThanOrEqual: return both && CompareValues(a, b) >= 0;
+                case FilterExpressionOperatorType.LessThan: return both && CompareValues(a, b) < 0;
+                case FilterExpressionOperatorType.LessThanOrEqual: return both && CompareValues(a, b) <= 0;
+                case FilterExpressionOperatorType.StartsWith: return both && a.ToString().StartsWith(b.ToString(), StringComparison.Ordinal);
+                case FilterExpressionOperatorType.EndsWith: return both && a.ToString().EndsWith(b.ToString(), StringComparison.Ordinal);
+                case FilterExpressionOperatorType.Contains: return both && a.ToString().Contains(b.ToString());
+                default: return null;
+            }
+        }
+
+        /// <summary>One result per summary description over the items, where the description gives a value.</summary>
+        private ISummaryResult[] Summarize(List<object> items)
+        {
+            List<ISummaryResult> results = new List<ISummaryResult>();
+            for (int i = 0; i < _summaryDescriptions.Count; i++)
+            {
+                SummaryDescription sd = _summaryDescriptions[i];
+                object value = Summarize(sd, items);
+                if (value != null)
+                    results.Add(new SummaryResult(sd.PropertyName, sd.Operand, value, i));
+            }
+            return results.ToArray();
+        }
+
+        /// <summary>
+        /// Count counts the items; Min and Max compare the property's values; Sum and Average add
+        /// numbers and keep the property's type. No value without values, or for a custom operand,
+        /// whose calculator this source does not run.
+        /// </summary>
+        private object Summarize(SummaryDescription sd, List<object> items)
+        {
+            if (sd.Operand == SummaryOperand.Count)
+                return items.Count;
+            List<object> values = new List<object>();
+            foreach (object item in items)
+            {
+                object value = GetItemProperty(item, sd.PropertyName);
+                if (value != null)
+                    values.Add(value);
+            }
+            if (values.Count == 0)
+                return null;
+            switch (sd.Operand)
+            {
+                case SummaryOperand.Min:
+                case SummaryOperand.Max:
+                    object best = values[0];
+                    foreach (object value in values)
+                    {
+                        int c = CompareValues(value, best);
+                        if (sd.Operand == SummaryOperand.Min ? c < 0 : c > 0)
+                            best = value;
+                    }
+                    return best;
+                case SummaryOperand.Sum:
+                case SummaryOperand.Average:
+                    if (!IsNumber(values[0]))
+                        return null;
+                    double sum = 0;
+                    foreach (object value in values)
+                        sum += Convert.ToDouble(value, CultureInfo.InvariantCulture);
+                    double result = sd.Operand == SummaryOperand.Sum ? sum : sum / values.Count;
+                    return Convert.ChangeType(result, values[0].GetType(), CultureInfo.InvariantCulture);
+                default:
+                    return null;
+            }
+        }
+
+        private sealed class SummaryResult : ISummaryResult
+        {
+            public SummaryResult(string propertyName, SummaryOperand operand, object value, int summaryIndex)
+            {
+                PropertyName = propertyName;
+                Operand = operand;
+                Value = value;
+                SummaryIndex = summaryIndex;
+            }
+
+            public string PropertyName { get; private set; }
+            public SummaryOperand Operand { get; private set; }
+            public object Value { get; private set; }
+            public int SummaryIndex { get; private set; }
+        }
+
+        /// <summary>Key values compared value by value.</summary>
+        private sealed class KeyComparer : IEqualityComparer<object[]>
+        {
+            public static readonly KeyComparer Instance = new KeyComparer();
+
+            public bool Equals(object[] x, object[] y)
+            {
+                if (x.Length != y.Length)
+                    return false;
+                for (int i = 0; i < x.Length; i++)
+                    if (!object.Equals(x[i], y[i]))
+                        return false;
+                return true;
+            }
+
+            public int GetHashCode(object[] key)
+            {
+                int hash = key.Length;
+                foreach (object o in key)
+                    hash = hash * 31 + (o == null ? 0 : o.GetHashCode());
+                return hash;
+            }
         }
 
         /// <summary>The view position a new item takes: after the last row that sorts before or equal to it.</summary>
@@ -393,11 +714,20 @@ namespace Infragistics.Core.Controls.DataSource
 
         #region Change notifications
 
+        /// <summary>
+        /// Whether the rows are the items alone, so a change moves one row; otherwise (filters,
+        /// groups, summaries or pins) every row is built again.
+        /// </summary>
+        private bool IsPlain
+        {
+            get { return _groupDescriptions.Count == 0 && _filterExpressions.Count == 0 && _summaryDescriptions.Count == 0 && _pinnedKeys.Count == 0; }
+        }
+
         /// <summary>The item at <paramref name="index"/> of the list was replaced.</summary>
         public void NotifySetItem(int index, object oldItem, object newItem)
         {
             int viewIndex = IndexOfItem(oldItem);
-            if (viewIndex < 0)
+            if (viewIndex < 0 || !IsPlain)
             {
                 NotifyClearItems();
                 return;
@@ -446,6 +776,11 @@ namespace Infragistics.Core.Controls.DataSource
             }
             if (_list != null && !(_itemsSource is IList))
                 _list.Insert(Math.Min(index, _list.Count), newItem);
+            if (!IsPlain)
+            {
+                NotifyClearItems();
+                return;
+            }
             int viewIndex = _sortDescriptions.Count > 0 ? SortedPosition(newItem) : Math.Min(Math.Max(index, 0), _view.Count);
             _view.Insert(viewIndex, newItem);
             if (_updateNotifier != null)
@@ -457,6 +792,11 @@ namespace Infragistics.Core.Controls.DataSource
         {
             if (_list != null && !(_itemsSource is IList) && index >= 0 && index < _list.Count)
                 _list.RemoveAt(index);
+            if (!IsPlain)
+            {
+                NotifyClearItems();
+                return;
+            }
             int viewIndex = _sortDescriptions.Count > 0 || index < 0 || index >= _view.Count || !Equals(_view[index], oldItem)
                 ? IndexOfItem(oldItem) : index;
             if (viewIndex < 0)
@@ -505,7 +845,7 @@ namespace Infragistics.Core.Controls.DataSource
 
         #endregion
 
-        #region Grouping, filtering, summaries, pinning: not served
+        #region Grouping, summaries, pinned and sticky rows
 
         public SortDescriptionCollection GroupDescriptions { get { return _groupDescriptions; } }
 
@@ -513,77 +853,159 @@ namespace Infragistics.Core.Controls.DataSource
 
         public SummaryDescriptionCollection SummaryDescriptions { get { return _summaryDescriptions; } }
 
-        public bool IncludeSummaryRowsInSection { get; set; }
-        public bool IsSectionSummaryRowsAtBottom { get; set; }
+        public bool IncludeSummaryRowsInSection { get { return _includeSummaryRowsInSection; } set { SetLayout(ref _includeSummaryRowsInSection, value); } }
+        public bool IsSectionSummaryRowsAtBottom { get { return _isSectionSummaryRowsAtBottom; } set { SetLayout(ref _isSectionSummaryRowsAtBottom, value); } }
         public bool IsSectionCollapsable { get; set; }
-        public bool IsSectionExpandedDefault { get; set; }
+        public bool IsSectionExpandedDefault { get { return _isSectionExpandedDefault; } set { SetLayout(ref _isSectionExpandedDefault, value); } }
         public bool IsSectionContentVisible { get; set; }
         public bool IsSectionHeaderNormalRow { get; set; }
-        public DataSourceSectionHeaderDisplayMode SectionHeaderDisplayMode { get; set; }
-        public DataSourceSummaryScope SummaryScope { get; set; }
+        public DataSourceSectionHeaderDisplayMode SectionHeaderDisplayMode { get { return _sectionHeaderDisplayMode; } set { SetLayout(ref _sectionHeaderDisplayMode, value); } }
+        public DataSourceSummaryScope SummaryScope { get { return _summaryScope; } set { SetLayout(ref _summaryScope, value); } }
 
-        public DataSourceRowType GetRowType(int rowIndex) { return DataSourceRowType.Data; }
+        /// <summary>A setting that lays out the rows changed: they are built again.</summary>
+        private void SetLayout<T>(ref T field, T value)
+        {
+            if (Equals(field, value))
+                return;
+            field = value;
+            NotifyClearItems();
+        }
 
-        public int GetRowLevel(int rowIndex) { return 0; }
+        public DataSourceRowType GetRowType(int rowIndex)
+        {
+            DataSourceSpecialRow special = GetItemAtIndex(rowIndex) as DataSourceSpecialRow;
+            return special == null ? DataSourceRowType.Data : special.RowType;
+        }
+
+        /// <summary>A header's group level; its section summaries one deeper; data rows below the last level; pinned copies and root summaries 0.</summary>
+        public int GetRowLevel(int rowIndex)
+        {
+            DataSourceSpecialRow special = GetItemAtIndex(rowIndex) as DataSourceSpecialRow;
+            int level;
+            return special != null && _specialLevels.TryGetValue(special, out level) ? level : _groupLevelCount;
+        }
 
         public bool IsPlaceholderItem(int rowIndex) { return false; }
 
-        public bool GetIsRowExpandedAtIndex(int rowIndex) { return true; }
+        /// <summary>Whether a group header's group shows its rows; other rows are always expanded.</summary>
+        public bool GetIsRowExpandedAtIndex(int rowIndex)
+        {
+            DataSourceSpecialRow special = GetItemAtIndex(rowIndex) as DataSourceSpecialRow;
+            object[] path;
+            return special == null || !_groupPaths.TryGetValue(special, out path) || IsExpanded(path);
+        }
 
-        /// <summary>Rows without groups have nothing to collapse.</summary>
-        public void SetIsRowExpandedAtIndex(int rowIndex, bool expanded) { }
+        /// <summary>Shows or hides the rows of a group header's group; other rows have nothing to collapse.</summary>
+        public void SetIsRowExpandedAtIndex(int rowIndex, bool expanded)
+        {
+            DataSourceSpecialRow special = GetItemAtIndex(rowIndex) as DataSourceSpecialRow;
+            object[] path;
+            if (special == null || !_groupPaths.TryGetValue(special, out path))
+                return;
+            _expanded[path] = expanded;
+            NotifyClearItems();
+        }
 
-        public int[] GetStickyRows() { return new int[0]; }
+        /// <summary>The sticky rows that matter for the rows the grid last asked for.</summary>
+        public int[] GetStickyRows()
+        {
+            return GetStickyRowsInRange(FirstVisibleIndexRequested, LastVisibleIndexRequested);
+        }
 
-        public int[] GetStickyRowsInRange(int firstRowIndex, int lastRowIndex) { return new int[0]; }
+        /// <summary>
+        /// Pinned copies and root summary rows always; group headers in the range, and the headers
+        /// of the groups the first row of the range is in (one per level), which stick above it.
+        /// </summary>
+        public int[] GetStickyRowsInRange(int firstRowIndex, int lastRowIndex)
+        {
+            List<int> rows = new List<int>();
+            int minLevel = int.MaxValue;
+            for (int i = _stickyRows.Count - 1; i >= 0; i--)
+            {
+                int row = _stickyRows[i];
+                DataSourceSpecialRow special = (DataSourceSpecialRow)_view[row];
+                bool current = false;
+                if (special.RowType == DataSourceRowType.SectionHeader && row <= firstRowIndex)
+                {
+                    current = _specialLevels[special] < minLevel;
+                    minLevel = Math.Min(minLevel, _specialLevels[special]);
+                }
+                if (current || special.RowType != DataSourceRowType.SectionHeader || (row >= firstRowIndex && row <= lastRowIndex))
+                    rows.Add(row);
+            }
+            rows.Reverse();
+            return rows.ToArray();
+        }
 
-        public int GetStickyRowPriority(int rowIndex) { return -1; }
+        /// <summary>Pinned copies rank above group headers, outer headers above inner ones, root summaries last.</summary>
+        public int GetStickyRowPriority(int rowIndex)
+        {
+            switch (GetRowType(rowIndex))
+            {
+                case DataSourceRowType.ShiftedRow: return _groupLevelCount + 1;
+                case DataSourceRowType.SectionHeader: return _groupLevelCount - GetRowLevel(rowIndex);
+                case DataSourceRowType.RootSummary: return 0;
+                default: return -1;
+            }
+        }
 
-        public bool IsExclusivelySticky(int rowIndex) { return false; }
+        /// <summary>A group header pushes the header of its level before it away.</summary>
+        public bool IsExclusivelySticky(int rowIndex) { return GetRowType(rowIndex) == DataSourceRowType.SectionHeader; }
 
-        public bool IsRowSpanning(DataSourceRowType rowType) { return false; }
+        public bool IsRowSpanning(DataSourceRowType rowType) { return rowType == DataSourceRowType.SectionHeader; }
 
-        /// <summary>Pinned keys are remembered; pinned rows are not served as extra rows.</summary>
+        /// <summary>A pinned item gets a copy at the top; its own row stays in place.</summary>
         public void PinRow(object[] key)
         {
             if (key != null && IndexOfPinned(key) < 0)
+            {
                 _pinnedKeys.Add(key);
+                NotifyClearItems();
+            }
         }
 
         public void UnpinRow(object[] key)
         {
             int i = IndexOfPinned(key);
             if (i >= 0)
+            {
                 _pinnedKeys.RemoveAt(i);
+                NotifyClearItems();
+            }
         }
 
-        public void ClearPinnedRows() { _pinnedKeys.Clear(); }
+        public void ClearPinnedRows()
+        {
+            _pinnedKeys.Clear();
+            NotifyClearItems();
+        }
 
-        public bool IsRowPinned(int rowIndex) { return false; }
+        /// <summary>Pinned copies and the rows of pinned items.</summary>
+        public bool IsRowPinned(int rowIndex)
+        {
+            object item = GetItemAtIndex(rowIndex);
+            DataSourceSpecialRow special = item as DataSourceSpecialRow;
+            return special != null ? special.RowType == DataSourceRowType.ShiftedRow : item != null && _pinnedItems.Contains(item);
+        }
 
         private int IndexOfPinned(object[] key)
         {
-            if (key == null)
-                return -1;
-            for (int i = 0; i < _pinnedKeys.Count; i++)
-            {
-                object[] k = _pinnedKeys[i];
-                if (k.Length != key.Length)
-                    continue;
-                bool same = true;
-                for (int j = 0; j < k.Length && same; j++)
-                    same = Equals(k[j], key[j]);
-                if (same)
-                    return i;
-            }
-            return -1;
+            return key == null ? -1 : _pinnedKeys.FindIndex(k => KeyComparer.Instance.Equals(k, key));
         }
 
-        public int GetRootSummaryRowCount() { return 0; }
+        public int GetRootSummaryRowCount() { return _rootSummaryRowCount; }
 
-        public ISummaryResult[] GetRootSummaryResults() { return new ISummaryResult[0]; }
+        /// <summary>The summaries over all rows, one per summary description.</summary>
+        public ISummaryResult[] GetRootSummaryResults() { return _rootResults; }
 
-        public ISummaryResult[][] GetSectionSummaryResults(int sectionIndex) { return new ISummaryResult[0][]; }
+        /// <summary>
+        /// The summaries of a section (a group of the last level, in row order, collapsed or not),
+        /// one array per level from the outer group in; without groups the one section is all rows.
+        /// </summary>
+        public ISummaryResult[][] GetSectionSummaryResults(int sectionIndex)
+        {
+            return sectionIndex >= 0 && sectionIndex < _sectionResults.Count ? _sectionResults[sectionIndex] : new ISummaryResult[0][];
+        }
 
         #endregion
     }
