@@ -145,11 +145,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 if (existing.Kind == kind && object.Equals(existing.Key, key) && existing.Effect.IntentsMatchForCancel(effect))
                 {
                     _entries.RemoveAt(i);
-                    long end = existing.Effect.StartTime + int.MaxValue / 2;
-                    if (existing.Kind == TargetKind.Column)
-                        this.TickColumns(existing.Effect, _grid.Model, _grid.GridLayerController, end);
-                    else
-                        this.TickCells(existing.Effect, _grid.Model, _grid.GridLayerController, end);
+                    this.Tick(existing, _grid.Model, _grid.GridLayerController, EndTime(existing.Effect));
                     existing.Effect.NotifyCanceled(effect);
                 }
             }
@@ -224,13 +220,7 @@ namespace Infragistics.Controls.Grid.Implementation
                         continue;
 
                     GridEffect effect = entry.Effect;
-                    // Far enough past the start for every item's delay and duration, while the
-                    // elapsed time still fits the int the effect computes with.
-                    long time = jumpToEnd ? effect.StartTime + int.MaxValue / 2 : now;
-
-                    bool done = entry.Kind == TargetKind.Column
-                        ? this.TickColumns(effect, model, controller, time)
-                        : this.TickCells(effect, model, controller, time);
+                    bool done = this.Tick(entry, model, controller, jumpToEnd ? EndTime(effect) : now);
 
                     if (done || effect.MarkFinished)
                     {
@@ -275,6 +265,22 @@ namespace Infragistics.Controls.Grid.Implementation
         /// The effect is done once its duration has passed and every cell it applies to has
         /// reached its end.
         /// </summary>
+        /// <summary>
+        /// A time far enough past the effect's start for every item's delay and duration, while
+        /// the elapsed time still fits the int the effect computes with.
+        /// </summary>
+        private static long EndTime(GridEffect effect)
+        {
+            return effect.StartTime + int.MaxValue / 2;
+        }
+
+        private bool Tick(Entry entry, VisualModel model, GridLayerController controller, long time)
+        {
+            return entry.Kind == TargetKind.Column
+                ? this.TickColumns(entry.Effect, model, controller, time)
+                : this.TickCells(entry.Effect, model, controller, time);
+        }
+
         private bool TickCells(GridEffect effect, VisualModel model, GridLayerController controller, long time)
         {
             bool allDone = true;
