@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using Infragistics.Portable.VisualData;
@@ -40,7 +41,7 @@ namespace Infragistics.Controls.Grid.ExportData
         /// <summary>
         /// Every field is appended with a trailing ", " so that fields can be added or skipped
         /// freely; the last separator is trimmed before the closing brace. Text values are wrapped
-        /// in quotes as they stand, and numbers are written with the current culture's default
+        /// in quotes, with the render value escaped, and numbers are written with invariant culture
         /// formatting.
         /// </summary>
         public string Serialize()
@@ -50,25 +51,25 @@ namespace Infragistics.Controls.Grid.ExportData
             // The type tag comes from the virtual Type property, so a subclass's tag is written
             // before any of the base fields.
             sb.Append("type : \"" + this.Type + "\", ");
-            sb.Append("x : " + X + ", ");
-            sb.Append("y : " + Y + ", ");
-            sb.Append("snappedX : " + SnappedX + ", ");
-            sb.Append("snappedY : " + SnappedY + ", ");
-            sb.Append("height : " + Height + ", ");
-            sb.Append("width : " + Width + ", ");
+            sb.Append("x : " + X.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("y : " + Y.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("snappedX : " + SnappedX.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("snappedY : " + SnappedY.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("height : " + Height.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("width : " + Width.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.Append("lineBreakMode: \"" + LineBreakMode + "\", ");
-            sb.Append("selectedStatus : " + SelectedStatus + ", ");
-            sb.Append("activationStatus : " + ActivationStatus + ", ");
-            sb.Append("virtualizationPercentage : " + VirtualizationPercentage + ", ");
+            sb.Append("selectedStatus : " + SelectedStatus.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("activationStatus : " + ActivationStatus.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("virtualizationPercentage : " + VirtualizationPercentage.ToString(CultureInfo.InvariantCulture) + ", ");
             // BackgroundBrushData is serialized with no null check, unlike TextColor below, so it
             // must be set before Serialize is called.
             sb.Append("backgroundBrushData : " + BackgroundBrushData.Serialize() + ", ");
-            sb.Append("opacity : " + Opacity + ", ");
+            sb.Append("opacity : " + Opacity.ToString(CultureInfo.InvariantCulture) + ", ");
             // Enums are written as their integer values, so reordering those enum members changes
             // the exported numbers.
             sb.Append("horizontalAlignment : " + (int)HorizontalAlignment + ", ");
             sb.Append("verticalAlignment : " + (int)VerticalAlignment + ", ");
-            sb.Append("renderValue : \"" + RenderValue + "\", ");
+            sb.Append("renderValue : \"" + EscapeText(RenderValue) + "\", ");
             if (TextColor != null)
             {
                 sb.Append("textColor : " + TextColor.Serialize() + ", ");
@@ -96,7 +97,7 @@ namespace Infragistics.Controls.Grid.ExportData
             // NaN means no font size was set, and then the key is left out entirely.
             if (!double.IsNaN(FontSize))
             {
-                sb.Append("fontSize : " + FontSize + ", ");
+                sb.Append("fontSize : " + FontSize.ToString(CultureInfo.InvariantCulture) + ", ");
             }
             sb.Append("sortDirection : " + (int)SortDirection + ", ");
             sb.Append("indent : " + Indent + ", ");
@@ -128,6 +129,15 @@ namespace Infragistics.Controls.Grid.ExportData
 
         protected virtual void SerializeOverride(StringBuilder sb)
         {
+        }
+
+        internal static string EscapeText(string value)
+        {
+            if (value == null)
+            {
+                return null;
+            }
+            return value.Replace("\\", "\\\\").Replace("\"", "\\\"");
         }
 
         /// <summary>

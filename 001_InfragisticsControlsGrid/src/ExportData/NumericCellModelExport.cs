@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text;
 
 namespace Infragistics.Controls.Grid.ExportData
@@ -20,8 +21,8 @@ namespace Infragistics.Controls.Grid.ExportData
         protected override void SerializeOverride(StringBuilder sb)
         {
             base.SerializeOverride(sb);
-            // The number goes out unquoted and uses the current culture's formatting.
-            sb.Append("numericValue : " + this.NumericValue + ", ");
+            // The number goes out unquoted and uses invariant culture formatting.
+            sb.Append("numericValue : " + this.NumericValue.ToString(CultureInfo.InvariantCulture) + ", ");
             sb.Append("maxDecimalPlaces : " + this.MaxDecimalPlaces + ", ");
             sb.Append("minDecimalPlaces : " + this.MinDecimalPlaces + ", ");
         }

@@ -40,10 +40,10 @@ namespace Infragistics.Controls.Grid.ExportData
             var groupValues = "groupValues : [ ";
             for (int i = 0; i < this.GroupNames.Length; i++)
             {
-                groupNames += "\"" + GroupNames[i] + "\", ";
+                groupNames += "\"" + EscapeText(GroupNames[i]) + "\", ";
                 // Group values are written through their ToString output and always quoted,
                 // whatever their type.
-                groupValues += "\"" + GroupValues[i] + "\", ";
+                groupValues += "\"" + EscapeText(GroupValues[i]?.ToString()) + "\", ";
             }
 
             var summaryNames = "summaryNames : [ ";
@@ -56,11 +56,11 @@ namespace Infragistics.Controls.Grid.ExportData
             {
                 for (int i = 0; i < this.SummaryNames.Length; i++)
                 {
-                    summaryNames += "\"" + SummaryNames[i] + "\", ";
-                    summaryValues += "\"" + SummaryValues[i] + "\", ";
+                    summaryNames += "\"" + EscapeText(SummaryNames[i]) + "\", ";
+                    summaryValues += "\"" + EscapeText(SummaryValues[i]?.ToString()) + "\", ";
                     // Operands are written as their enum names, not as integers.
                     summaryOperands += "\"" + SummaryOperands[i] + "\", ";
-                    summaryFormattedText += "\"" + SummaryFormattedText[i] + "\", ";
+                    summaryFormattedText += "\"" + EscapeText(SummaryFormattedText[i]) + "\", ";
                 }
             }
 
@@ -68,13 +68,13 @@ namespace Infragistics.Controls.Grid.ExportData
             // order that the reader relies on.
             sb.Append(groupNames + " ], ");
             sb.Append(groupValues + " ], ");
-            sb.Append("formattedText : \"" + this.FormattedText + "\", ");
+            sb.Append("formattedText : \"" + EscapeText(this.FormattedText) + "\", ");
 
             sb.Append(summaryNames + " ], ");
             sb.Append(summaryValues + " ], ");
             sb.Append(summaryOperands + " ], ");
             sb.Append(summaryFormattedText + " ], ");
-            sb.Append("fullSummaryFormattedText : \"" + this.FullSummaryFormattedText + "\", ");
+            sb.Append("fullSummaryFormattedText : \"" + EscapeText(this.FullSummaryFormattedText) + "\", ");
         }
     }
 }

@@ -21,8 +21,8 @@ namespace Infragistics.Controls.Grid.ExportData
         {
             base.SerializeOverride(sb);
             // A null SummaryText or SummaryValue is written as an empty quoted string.
-            sb.Append("summaryText : \"" + this.SummaryText + "\", ");
-            sb.Append("summaryValue : \"" + this.SummaryValue + "\", ");
+            sb.Append("summaryText : \"" + EscapeText(this.SummaryText) + "\", ");
+            sb.Append("summaryValue : \"" + EscapeText(this.SummaryValue) + "\", ");
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Infragistics.Controls.Grid.ExportData
         protected override void SerializeOverride(StringBuilder sb)
         {
             base.SerializeOverride(sb);
-            sb.Append("textValue : \"" + this.TextValue + "\", ");
+            sb.Append("textValue : \"" + EscapeText(this.TextValue) + "\", ");
             sb.Append("formatString : \"" + this.FormatString + "\", ");
         }
     }
