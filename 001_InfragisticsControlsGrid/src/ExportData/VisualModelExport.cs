@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Infragistics.Portable.VisualData;
 using System.Text;
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Infragistics.Portable;
@@ -228,23 +229,23 @@ namespace Infragistics.Controls.Grid.ExportData
         {
             var sb = new StringBuilder();
             sb.Append("{");
-            sb.Append("top : " + Top + ", ");
-            sb.Append("left : " + Left + ", ");
-            sb.Append("height : " + Height + ", ");
-            sb.Append("width : " + Width + ", ");
-            sb.Append("absoluteWidth : " + AbsoluteWidth + ", ");
-            sb.Append("absoluteHeight : " + AbsoluteHeight + ", ");
+            sb.Append("top : " + Top.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("left : " + Left.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("height : " + Height.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("width : " + Width.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("absoluteWidth : " + AbsoluteWidth.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("absoluteHeight : " + AbsoluteHeight.ToString(CultureInfo.InvariantCulture) + ", ");
             // FullHeaderHeight is written under the key "headerHeight", and the HeaderHeight
             // property is not exported.
-            sb.Append("headerHeight : " + this.FullHeaderHeight + ", ");
-            sb.Append("fixedRowHeight : " + this.FixedRowHeight + ", ");
-            sb.Append("fixedColumnWidthLeft : " + this.FixedColumnWidthLeft + ", ");
-            sb.Append("fixedColumnWidthRight : " + this.FixedColumnWidthRight + ", ");
-            sb.Append("dipScalingRatio: " + this.DipScalingRatio + ", ");
+            sb.Append("headerHeight : " + this.FullHeaderHeight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("fixedRowHeight : " + this.FixedRowHeight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("fixedColumnWidthLeft : " + this.FixedColumnWidthLeft.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("fixedColumnWidthRight : " + this.FixedColumnWidthRight.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("dipScalingRatio: " + this.DipScalingRatio.ToString(CultureInfo.InvariantCulture) + ", ");
 
-            sb.Append("columnSpacing : " + ColumnSpacing + ", ");
-            sb.Append("separatorLeft : " + this.SeparatorLeft + ", ");
-            sb.Append("separatorRight : " + this.SeparatorRight + ", ");
+            sb.Append("columnSpacing : " + ColumnSpacing.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("separatorLeft : " + this.SeparatorLeft.ToString(CultureInfo.InvariantCulture) + ", ");
+            sb.Append("separatorRight : " + this.SeparatorRight.ToString(CultureInfo.InvariantCulture) + ", ");
             for (int i = 0; i < this.GridLayers.Count; i++)
             {
                 // This lowercases the first character of the name and fails on an empty layer
@@ -254,7 +255,7 @@ namespace Infragistics.Controls.Grid.ExportData
             }
             // This is the last field, so unlike the layer entries it is written with no trailing
             // separator.
-            sb.Append("actualVisibleRegion: { left: " + this.ActualVisibleRegion.Left + ", top: " + this.ActualVisibleRegion.Top + ", width: " + this.ActualVisibleRegion.Width + ", height: " + this.ActualVisibleRegion.Height + "}");
+            sb.Append("actualVisibleRegion: { left: " + this.ActualVisibleRegion.Left.ToString(CultureInfo.InvariantCulture) + ", top: " + this.ActualVisibleRegion.Top.ToString(CultureInfo.InvariantCulture) + ", width: " + this.ActualVisibleRegion.Width.ToString(CultureInfo.InvariantCulture) + ", height: " + this.ActualVisibleRegion.Height.ToString(CultureInfo.InvariantCulture) + "}");
             sb.Append("}");
             return sb.ToString();
         }
