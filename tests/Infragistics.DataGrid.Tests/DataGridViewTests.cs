@@ -13,7 +13,7 @@ namespace Infragistics.DataGrid.Tests
     {
         private static string ShortDate(DateTime date)
         {
-            return date.ToString(DateTimeFormatInfo.CurrentInfo);
+            return date.ToString("g", DateTimeFormatInfo.CurrentInfo);
         }
 
         [Fact]

@@ -194,9 +194,8 @@ namespace Infragistics.Controls.Grid.Implementation
             switch (_format)
             {
                 case DateTimeFormats.DateTimeShort:
-                    // Passing the format info alone gives the culture's general short date and
-                    // time form.
-                    return date.ToString(_dtfi);
+                    // The "g" pattern gives the culture's short date and short time form.
+                    return date.ToString("g", _dtfi);
                 case DateTimeFormats.DateTimeLong:
                     return date.ToString(_dtfi.FullDateTimePattern);
                 case DateTimeFormats.DateLong:
