@@ -227,6 +227,7 @@ namespace Infragistics.Controls.Grid.Implementation
                         RenderingEngine.Refresh(this.Model, false);
                     }
                 }
+                _calculatedWidth = -1;
             }
             else if (Dragger.DragType == DragType.ColumnMove)
             {
@@ -679,6 +680,11 @@ namespace Infragistics.Controls.Grid.Implementation
                     _vVelocity = 0;
                     _needsVScroll = false;
                 }
+            }
+            else
+            {
+                _vVelocity = 0;
+                _needsVScroll = false;
             }
 
             if (x > scrollArea.Right)
