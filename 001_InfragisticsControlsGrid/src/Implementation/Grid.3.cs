@@ -640,13 +640,13 @@ namespace Infragistics.Controls.Grid.Implementation
 			get { return _dataSourceDesiredProperties; }
 			set
 			{
-				// The change is raised under the name "RowSeparator", not
+				// The change is raised under the name
 				// "DataSourceDesiredProperties". Arrays are compared by reference, so changing
 				// elements in place raises nothing.
 				var old = _dataSourceDesiredProperties;
 				_dataSourceDesiredProperties = value;
 				if (old != _dataSourceDesiredProperties)
-					this.OnPropertyChanged("RowSeparator", old, _dataSourceDesiredProperties);
+					this.OnPropertyChanged("DataSourceDesiredProperties", old, _dataSourceDesiredProperties);
 			}
 		}
 		#endregion
