@@ -701,6 +701,11 @@ namespace Infragistics.Controls.Grid.Implementation
 
         internal bool OnHome(bool isShiftPressed, bool isCtrlPressed)
         {
+			if (this.ActivationMode == GridActivationMode.None || this.ActiveCell == null)
+			{
+				return false;
+			}
+
 			if (!isCtrlPressed)
 			{
 				return false;
