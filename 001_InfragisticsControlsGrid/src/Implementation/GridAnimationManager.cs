@@ -552,10 +552,14 @@ namespace Infragistics.Controls.Grid.Implementation
                         // The columns are looked up again when the action runs, because the model
                         // may have replaced them while the action was waiting. If either is gone,
                         // the exchange is dropped.
+                        long newColumnId = newColumn.UniqueID;
                         oldColumn = grid.Model.GetColumnById(oldColumn.UniqueID);
                         newColumn = grid.Model.GetColumnById(newColumn.UniqueID);
                         if (oldColumn == null || newColumn == null)
+                        {
+                            this.ReleaseExchangingIn(newColumnId);
                             return;
+                        }
 
                         // The states are set again here because other updates may have changed
                         // them during the wait.
@@ -634,6 +638,7 @@ namespace Infragistics.Controls.Grid.Implementation
                         grid.Model.IsClipRectEnabled = false;
                         grid.OnColumnExchangingAnimationCanceled(actualNewColumn);
                         this.OnAnimationCanceled(animationId);
+                        this.ReleaseExchangingIn(newColumn.UniqueID);
                     };
 
                     this.DoExchangeOldColumnRemoval(grid, currentOldColumn, currentNewColumn, postSettings, actualOldColumn, fromRight, cleanupGroup);
@@ -664,6 +669,7 @@ namespace Infragistics.Controls.Grid.Implementation
                     ColumnInfo currentOldColumn = grid.Model.GetColumnById(oldColumn.UniqueID);
                     ColumnInfo currentNewColumn = grid.Model.GetColumnById(newColumn.UniqueID);
                     this.DoExchangeOldColumnRemoval(grid, currentOldColumn, currentNewColumn, postSettings, actualOldColumn, fromRight, removalGroup);
+                    this.ReleaseExchangingIn(newColumn.UniqueID);
                 };
 
                 // Vertical slides travel the data area plus the full header height, enough to move
@@ -982,6 +988,25 @@ namespace Infragistics.Controls.Grid.Implementation
                 }
 
                 grid.EffectManager.AddColumnCellsEffect(newColumn, newOpacityCellsEffect);
+            }
+
+            private void ReleaseExchangingIn(long columnId)
+            {
+                // Starts the next exchange waiting on the column, or drops an empty queue.
+                List<Action> pendingExchanges;
+                if (!_exchangingIn.TryGetValue(columnId, out pendingExchanges))
+                    return;
+
+                if (pendingExchanges.Count == 0)
+                {
+                    _exchangingIn.Remove(columnId);
+                }
+                else
+                {
+                    Action nextExchange = pendingExchanges[0];
+                    pendingExchanges.RemoveAt(0);
+                    nextExchange();
+                }
             }
 
             private void DoExchangeOldColumnRemoval(Grid grid, ColumnInfo oldColumn, ColumnInfo newColumn, GridAnimationPhaseSettings postSettings, Column actualOldColumn, bool fromRight, GridEffectGroup subGroup)
@@ -1619,7 +1644,7 @@ namespace Infragistics.Controls.Grid.Implementation
                             // the corrected offset at the current progress when the target is 0.
                             // For example, a corrected offset of -0.3 at p = 0.25 gives a start
                             // value of -0.3 / 0.75 = -0.4, and -0.4 + (0 - -0.4) * 0.25 = -0.3.
-                            double adjustedToPercentOffset = correctedLeftPercentOffset / (1 - p);
+                            double adjustedToPercentOffset = p < 1 ? correctedLeftPercentOffset / (1 - p) : correctedLeftPercentOffset;
 
                             // Rebasing the effect's start value keeps the remaining ticks moving
                             // smoothly from the corrected spot toward 0 instead of jumping back to
