@@ -178,6 +178,18 @@ internal object ExternalObject;
             // 200 ms, the shortest default duration, with no hold set here.
             _columnResizingMainPhase.DurationMilliseconds = 200;
             #endregion
+
+            _columnAddingMainPhase.PropertyChanged += this.ColumnAddingMainPhasePropertyChanged;
+            _columnAddingPrePhase.PropertyChanged += this.ColumnAddingPrePhasePropertyChanged;
+            _columnShowingMainPhase.PropertyChanged += this.ColumnShowingMainPhasePropertyChanged;
+            _columnShowingPrePhase.PropertyChanged += this.ColumnShowingPrePhasePropertyChanged;
+            _columnResizingMainPhase.PropertyChanged += this.ColumnResizingMainPhasePropertyChanged;
+            _columnMovingMainPhase.PropertyChanged += this.ColumnMovingMainPhasePropertyChanged;
+            _columnMovingPrePhase.PropertyChanged += this.ColumnMovingPrePhasePropertyChanged;
+            _columnHidingMainPhase.PropertyChanged += this.ColumnHidingMainPhasePropertyChanged;
+            _columnHidingPostPhase.PropertyChanged += this.ColumnHidingPostPhasePropertyChanged;
+            _columnExchangingMainPhase.PropertyChanged += this.ColumnExchangingMainPhasePropertyChanged;
+            _columnExchangingCleanupPhase.PropertyChanged += this.ColumnExchangingCleanupPhasePropertyChanged;
         }
 
 
@@ -644,6 +656,16 @@ internal object ExternalObject;
                             ((GridAnimationPhaseSettings) newValue).PropertyChanged += this.ColumnExchangingCleanupPhasePropertyChanged;
                         }
                         break;
+                    case ColumnResizingMainPhasePropertyName:
+                        if (oldValue != null)
+                        {
+                            ((GridAnimationPhaseSettings) oldValue).PropertyChanged -= this.ColumnResizingMainPhasePropertyChanged;
+                        }
+                        if (newValue != null)
+                        {
+                            ((GridAnimationPhaseSettings) newValue).PropertyChanged += this.ColumnResizingMainPhasePropertyChanged;
+                        }
+                        break;
             }
         }
 
@@ -671,6 +693,10 @@ internal object ExternalObject;
         private void ColumnShowingPrePhasePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             OnPropertyChanged(ColumnShowingPrePhasePropertyName, this.ColumnShowingPrePhase, this.ColumnShowingPrePhase);
+        }
+        private void ColumnResizingMainPhasePropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            OnPropertyChanged(ColumnResizingMainPhasePropertyName, this.ColumnResizingMainPhase, this.ColumnResizingMainPhase);
         }
         private void ColumnMovingMainPhasePropertyChanged(object sender, PropertyChangedEventArgs e)
         {
