@@ -965,15 +965,14 @@ namespace Infragistics.Controls.Grid.Implementation
 			// scan through all the sections and calculate height
 			foreach (SectionInfo section in Model.Sections)
 			{
-				// Nothing breaks out of this loop once the target section is found. Every later
-				// section then fails this test only if the running total already passed the row,
-				// because the total stops growing after the match.
+				// The loop stops once the target section is found.
 				if (totalOffset + section.RowCount > rowNumber)
 				{
 					lastRowNum = (int)Math.Floor(rowNumber - totalOffset);
 					int rowHeight = section.GetHeightForRow(lastRowNum);
 					offset = section.GetOffsetForRow(lastRowNum);
 					offset += (int)Math.Round(rowHeight * (rowNumber - totalOffset - lastRowNum));
+					break;
 				}
 				else
 				{
@@ -1057,6 +1056,7 @@ namespace Infragistics.Controls.Grid.Implementation
 					// offset is absolute within the content.
 					offset = section.Offset + section.GetOffsetForRow(sectionRowNum);
 					offset += (int)Math.Round(sectionRowHeight * (rowNumber - totalOffset - sectionRowNum));
+					break;
 				}
 				else
 				{
