@@ -121,8 +121,7 @@ namespace Infragistics.Controls.Grid.Implementation
         }
 
         /// <summary>
-        /// With a null value, nothing is written, so the model keeps whatever values it held
-        /// before.
+        /// With a null value, the render value and image path are cleared.
         /// </summary>
         internal override void OnDataBindOverride(CellModel cellModel, Grid grid, object resolvedValue, object rowObject)
         {
@@ -134,6 +133,11 @@ namespace Infragistics.Controls.Grid.Implementation
                 model.ImageStretchOption = ImageStretchOption;
                 model.ImageResourceType = this.ImageResourceType;
                 model.ImagePath =ExtractImagePath(resolvedValue);
+            }
+            else
+            {
+                model.RenderValue = null;
+                model.ImagePath = ExtractImagePath(resolvedValue);
             }
         }
 
