@@ -117,6 +117,13 @@ namespace Infragistics.Controls.Grid.Implementation
                 return;
             }
             
+            for (int i = _mockView.Count - 1; i >= 0; i--)
+            {
+                if (_mockView[i].rowType == DataSourceRowType.GroupHeader)
+                {
+                    _mockView.Remove(_mockView[i]);
+                }
+            }
             // Sorting by the group comparer puts equal keys next to each other, so a header is
             // needed only where the key changes.
             _mockView.Sort(Comparer);
@@ -181,7 +188,7 @@ namespace Infragistics.Controls.Grid.Implementation
                             }
                         }
 
-                        if (itemToPin != null)
+                        if (itemToPin != null && dataItem != null)
                         {
                             itemToPin.pinnedPriorty = 1;
 
@@ -236,7 +243,7 @@ namespace Infragistics.Controls.Grid.Implementation
                                 break;
                             }
                         }
-                        if (itemToUnPin != null)
+                        if (itemToUnPin != null && dItem != null)
                         {
                             itemToUnPin.pinnedPriorty = -1;
 
@@ -309,7 +316,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 {
                     continue;
                 }
-                PrimaryKeyValue rowKey = GetItemKey(primaryKey, syncedRows);
+                PrimaryKeyValue rowKey = GetItemKey(primaryKey, syncedRows.dataItem);
                 if (rowKey != null && rowKey.Equals(key))
                 {
                     return i;
@@ -325,7 +332,7 @@ namespace Infragistics.Controls.Grid.Implementation
         }
         /// <summary>
         /// Matches only the first key member, or the property named "Key" when key.Key is null. A
-        /// missing match returns the first view row instead of null.
+        /// missing match returns null.
         /// </summary>
         public object GetItemForKey(PrimaryKeyValue key)
         {
@@ -354,14 +361,17 @@ namespace Infragistics.Controls.Grid.Implementation
                 }
             }
 
-            return _mockView[0];
+            return null;
         }
 
         public PrimaryKeyValue GetItemKey(string[] primaryKey, object item)
         {
-            // dModel is null when item is not a MockDataItem, so reading dModel.Key throws for
-            // such input.
+            // dModel is null when item is not a MockDataItem, and such input has no key.
             var dModel = item as MockDataItem;
+            if (dModel == null)
+            {
+                return null;
+            }
             
             foreach (MockDataItem d in _mockView.MockData)
             {
@@ -550,7 +560,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 {
                     continue;
                 }
-                PrimaryKeyValue rowKey = GetItemKey(primaryKey, syncedRows);
+                PrimaryKeyValue rowKey = GetItemKey(primaryKey, syncedRows.dataItem);
                 if (rowKey != null && rowKey.Equals(key))
                 {
                     return i;
