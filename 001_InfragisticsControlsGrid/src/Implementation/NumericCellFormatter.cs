@@ -19,13 +19,13 @@ namespace Infragistics.Controls.Grid.Implementation
 			}
 
 			double origValue = model.NumericValue;
-			double formatValue = model.NumericValue;
+			double formatValue = (origValue < 0 && (!String.IsNullOrEmpty(model.NegativePrefix) || !String.IsNullOrEmpty(model.NegativeSuffix))) ? Math.Abs(origValue) : origValue;
 
 			string formatString = NumericCellFormatter.GetFormatString(model);
 			string returnString = formatValue.ToString(formatString);
 
-			// Zero counts as positive. The negative prefix and suffix are added to text that
-			// already contains the number format's own minus sign.
+			// Zero counts as positive. When a negative prefix or suffix is set, it replaces the
+			// number format's own minus sign.
 			if (origValue >= 0)
 			{
 				if (!String.IsNullOrEmpty(model.PositivePrefix))
@@ -122,7 +122,7 @@ namespace Infragistics.Controls.Grid.Implementation
         public static string FormatDecimalValue(NumericCellModel model)
         {
             decimal origValue = model.DecimalNumericValue;
-            decimal formatValue = model.DecimalNumericValue;
+            decimal formatValue = (origValue < 0 && (!String.IsNullOrEmpty(model.NegativePrefix) || !String.IsNullOrEmpty(model.NegativeSuffix))) ? Math.Abs(origValue) : origValue;
 
             string formatString = NumericCellFormatter.GetFormatString(model);
             string returnString = formatValue.ToString(formatString);
