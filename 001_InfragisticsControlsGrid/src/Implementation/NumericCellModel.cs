@@ -480,6 +480,9 @@ namespace Infragistics.Controls.Grid.Implementation
             if (propertyName == NumericCellModel.NumericValuePropertyName)
 				this.NumericValue = (double)value;
 
+            if (propertyName == NumericCellModel.HasDecimalValuePropertyName)
+                this.HasDecimalValue = (bool)value;
+
             if (propertyName == NumericCellModel.DecimalNumericValuePropertyName)
                 this.DecimalNumericValue = (decimal)value;
 
@@ -524,6 +527,9 @@ namespace Infragistics.Controls.Grid.Implementation
             // Each name maps to its own property. Unmatched names are passed to the base.
             if (propertyName == NumericCellModel.NumericValuePropertyName)
                 return this.NumericValue;
+
+            if (propertyName == NumericCellModel.HasDecimalValuePropertyName)
+                return this.HasDecimalValue;
 
             if (propertyName == NumericCellModel.DecimalNumericValuePropertyName)
                 return this.DecimalNumericValue;
