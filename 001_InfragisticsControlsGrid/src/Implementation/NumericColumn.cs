@@ -317,6 +317,10 @@ namespace Infragistics.Controls.Grid.Implementation
             {
                 return (sbyte)value;
             }
+            else if (value is short)
+            {
+                return (short)value;
+            }
             return Double.NaN;
         }
         #endregion
