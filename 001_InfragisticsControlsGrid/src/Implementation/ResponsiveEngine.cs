@@ -226,7 +226,7 @@ namespace Infragistics.Controls.Grid.Implementation
             }            
             else
             {
-                // Every phase waits for the delay of the first phase, not its own.
+                // Every phase waits for its own configured delay.
                 _grid.DelayedExecutionManager.ExecuteIn(() =>
                     {
                         // hook events to animationManager for if there is phase to take care of there
@@ -248,7 +248,7 @@ namespace Infragistics.Controls.Grid.Implementation
                             // straight away.
                             this.HandleAnimationCompleted(-1);
                         }
-                    }, state.ResponsivePhases[0].DelayMilliseconds);
+                    }, state.ResponsivePhases[state.ActivePhase].DelayMilliseconds);
             }
         }
 
