@@ -62,10 +62,14 @@ namespace Infragistics.Controls.Grid.Implementation
 		/// </summary>
 		private ResponsivePhasesCollection _responsivePhases = new ResponsivePhasesCollection();
 
+		public ResponsiveState()
+		{
+			this.MaximumWidth = double.MaxValue;
+		}
+
         #region Public Properties
         /// <summary>
-        /// MaximumWidth has no initializer here, so it starts at 0 as a double, not
-        /// double.MaxValue.
+        /// MaximumWidth is set in the constructor, so it starts at double.MaxValue.
         /// </summary>
         public string Name { get; set; }
 
