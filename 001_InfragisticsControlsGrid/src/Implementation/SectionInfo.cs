@@ -78,7 +78,7 @@ namespace Infragistics.Controls.Grid.Implementation
             // Anything below the start of the footer maps to the footer row.
             if (y > ResolveTotalHeight() - this.FooterHeight) return new RowPath(Index, FooterRowIndex);
             y -= this.HeaderHeight;
-            if (this.RowHeights == null)
+            if (this.RowHeights == null || this.RowOffsets == null)
             {
                 var fullRows = this.ResolveFullRowHeight();
                 // Rows past the end clamp to the last row; with RowCount 0 this gives -1.
@@ -92,7 +92,7 @@ namespace Infragistics.Controls.Grid.Implementation
             
             for (int i = 0; i < RowCount; i++)
             {
-                var os = this.RowOffsets[i];
+                var os = this.RowOffsets[i] - this.HeaderHeight;
                 var h = this.ResolveFullHeightForRow(i);
                 // Offsets here are compared after the header is subtracted, and touching
                 // boundaries match the earlier row; returns null if no row covers y.
