@@ -1008,8 +1008,12 @@ namespace Infragistics.Controls.Grid.Implementation
 
                     // Entries removed while iterating are deferred to the loop below, because
                     // UnselectCell changes these maps.
-                    for (int j = 0; j < this._selectedCells[key].Count;j++)
+                    for (int j = 0; j < this._selectedCells[key].KeyList.Count;j++)
                     {
+                        if (this._selectedCells[key].RemovedList[j])
+                        {
+                            continue;
+                        }
                         var id = this._selectedCells[key].KeyList[j];
                         var row = this._selectedCells[key].ValueList[j];
 
@@ -1495,12 +1499,17 @@ namespace Infragistics.Controls.Grid.Implementation
         /// </summary>
         private void InvalidateSelectedCells()
         {
-            FastIterationDictionary<PrimaryKeyValue, int> unselectedRows = new FastIterationDictionary<PrimaryKeyValue, int>();
-            FastIterationDictionary<PrimaryKeyValue, int> originalRows = new FastIterationDictionary<PrimaryKeyValue, int>();
+            List<PrimaryKeyValue> unselectedKeys = new List<PrimaryKeyValue>();
+            List<int> unselectedRows = new List<int>();
+            List<int> originalRows = new List<int>();
             List<long> unselectedColumns = new List<long>();
 
             for (int i = 0; i < _selectedCells.ValueList.Count; i++)
             {
+                if (_selectedCells.RemovedList[i])
+                {
+                    continue;
+                }
                 PrimaryKeyValue keyRow = _selectedCells.KeyList[i];
 
                 int row = _grid.Adapter.IndexOfVisibleItemByKey(_grid.GetResolvedPrimaryKey(), keyRow, _grid.GetFirstVisibleIndex(), _grid.GetLastVisibleIndex());
@@ -1509,23 +1518,26 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 for (int j = 0; j < rowCell.ValueList.Count; j++)
                 {
+                    if (rowCell.RemovedList[j])
+                    {
+                        continue;
+                    }
                     long key = rowCell.KeyList[j];
-                    // unselectedRows and originalRows are keyed by row key, so a second column of
-                    // the same row would add a duplicate key here. The three collections are read
-                    // by a shared index in the loop below.
-                    unselectedRows.Add(keyRow, _selectedCells[keyRow][key]);
-                    originalRows.Add(keyRow, row);
+                    // The four collections are read by a shared index in the loop below.
+                    unselectedKeys.Add(keyRow);
+                    unselectedRows.Add(_selectedCells[keyRow][key]);
+                    originalRows.Add(row);
                     unselectedColumns.Add(key);
                     _selectedCells[keyRow][key] = -1;
                 }
             }
 
             // race condition - some rows that will be actualized should not be animated out
-            for (int i = 0; i < unselectedRows.ValueList.Count; i++)
+            for (int i = 0; i < unselectedRows.Count; i++)
             {
-                PrimaryKeyValue key = unselectedRows.KeyList[i];
-                int row = unselectedRows.ValueList[i];
-                int actualRow = originalRows.ValueList[i];
+                PrimaryKeyValue key = unselectedKeys[i];
+                int row = unselectedRows[i];
+                int actualRow = originalRows[i];
                 // pinned rows that point back to the same key are not animated out
                 if (row > -1 && row < _grid.Adapter.GetRowCount())
                 {
@@ -1540,7 +1552,7 @@ namespace Infragistics.Controls.Grid.Implementation
                         }
                     }
                 }
-                if (!originalRows.ValueList.Contains(row))
+                if (!originalRows.Contains(row))
                 {
                     _grid.AnimationManager.StartCellUnselectionAnimation(_grid, row, this._columnIdToIndexMap[unselectedColumns[i]], unselectedColumns[i]);
                 }
