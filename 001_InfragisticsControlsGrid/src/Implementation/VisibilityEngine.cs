@@ -128,7 +128,11 @@ namespace Infragistics.Controls.Grid.Implementation
             // A bottom row of -1 means no data row falls in the range, so rows and pinned-area
             // separators are skipped.
             if( _bottomRow.Row == -1 ) 
+            {
+                controller.EffectManager.ForceTickCells();
+                controller.RefreshSuspended = false;
                 return;
+            }
 
             this.CalculateRows(controller, model, actualVisibleRegion, calculationParameters, false);
             
