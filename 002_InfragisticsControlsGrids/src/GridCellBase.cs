@@ -231,7 +231,7 @@ namespace Infragistics.Controls.Grids
                         }
                     case MotionEventActions.Up:
                         {
-                            if (_isClick)
+                            if (_isClick && _actionManager != null)
                             {
                                 // A header cell can get here with a null action manager.
                                 _actionManager.ClickCell();
