@@ -130,10 +130,17 @@ namespace Infragistics.Controls.Grids
             RetrieveImageAsync(path, _assetManager, resourceType, token)
             .ContinueWith(t =>
             {
-                // A cancelled token also stops the continuation from being scheduled, because the
-                // token is passed to ContinueWith.
+                // The continuation always runs, so the bitmap of a cancelled load is recycled here.
                 if (token.IsCancellationRequested)
+                {
+                    var dropped = t.Status == TaskStatus.RanToCompletion ? t.Result : null;
+                    if (dropped != null)
+                    {
+                        dropped.Recycle();
+                        dropped.Dispose();
+                    }
                     return;
+                }
                 try
                 {
                     var bitmap = t.Result;
@@ -167,7 +174,7 @@ namespace Infragistics.Controls.Grids
                 }
                 catch (Exception ex) { }
 
-            }, token);
+            });
         }
 
         /// <summary>
