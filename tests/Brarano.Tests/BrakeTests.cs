@@ -117,7 +117,7 @@ namespace Brarano.Tests
             Assert.True(App.Shown(host, "Main_Layout"));
 
             unit.Apply("d 10");
-            Until(() => App.Shown(host, "Braketest_Layout"));
+            Until(() => App.Shown(host, "Braketest_Layout") && BraketesterController.Instance.BRAKETESTER_STATUS == BraketesterController.Braketester_Status.Vehicle_In_Waiting_Start);
             Assert.True(App.Shown(host, "Brake_Selection_Buttons_Layout"));
             Assert.False(App.Shown(host, "Main_Layout"));
             Assert.Equal(Entry(76), Title());
@@ -126,6 +126,9 @@ namespace Brarano.Tests
             Until(() => App.Shown(host, "Main_Layout"));
             Assert.False(App.Shown(host, "Braketest_Layout"));
             Assert.Equal(Entry(73), Title());
+            // Without the vehicle the tester waits for one again, so the motors can't be started.
+            Assert.False(host.Run(() => BraketesterController.Instance.Start_Brake_Tester_Motors(BraketesterController.Test_Side.Both)));
+            Assert.False(Relay_Closed(2) || Relay_Closed(3), "motor relays open");
         }
 
         [Fact]

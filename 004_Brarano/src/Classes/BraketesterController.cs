@@ -248,9 +248,8 @@ namespace Brarano.Classes
                             }
 
                             break;
-                        // The status does not revert here if the vehicle leaves; listeners are
-                        // told Waiting_vehicle while BRAKETESTER_STATUS stays
-                        // Vehicle_In_Waiting_Start.
+                        // If the vehicle leaves, the status reverts to Waiting_vehicle so the
+                        // detection time is applied again on the next arrival.
                         case Braketester_Status.Vehicle_In_Waiting_Start:
 
                             //Si el vehiculo sigue sobre las placas anunciamos al usuario que ya puede arrancar los motores
@@ -260,7 +259,10 @@ namespace Brarano.Classes
                             {
                                 //Si se detecta parada de emergencia comprobamos que el estado haya cambiado antes de anunciarlo
                                 if (BRAKETESTER_STATUS != Braketester_Status.Emergency_Stop_Active)
+                                {
+                                    BRAKETESTER_STATUS = Braketester_Status.Waiting_vehicle;
                                     BraketesterStatusChanged?.Invoke(Braketester_Status.Waiting_vehicle);
+                                }
                             }
 
                             break;
