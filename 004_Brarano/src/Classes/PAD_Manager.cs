@@ -651,17 +651,14 @@ namespace Brarano.Classes
         }
         /// <summary>
         /// The channel argument is zero-based, and the unit receives channel + 1. Data is streamed
-        /// over TCP to port 30431 on the first address this host resolves to. On a device with
-        /// several interfaces, that first address may not be the one the unit can reach.
+        /// over TCP to port 30431 on this end of the link to the unit, the address the unit reaches.
         /// </summary>
         public bool StartFastAdquisition(int channel)
         {
             bool result = false;
             try
             {
-                IPAddress _my_ip_address = Dns.GetHostAddresses(Dns.GetHostName()).FirstOrDefault();
-
-                result = PAD.Start_Fast_Adquisition(10000, -1, channel + 1, 10240, PAD_Library.PAD.Socket_Type.TCP, 30431, _my_ip_address.ToString());
+                result = PAD.Start_Fast_Adquisition(10000, -1, channel + 1, 10240, PAD_Library.PAD.Socket_Type.TCP, 30431);
             }
             catch (Exception ex)
             {
@@ -700,22 +697,25 @@ namespace Brarano.Classes
                     {
                         SCP_Client.OperationTimeout = new TimeSpan(00, 00, 3);
                         SCP_Client.Connect();
-                        // File.Create truncates the local file before downloading. A failed
-                        // download can leave an empty or partial settings.xml, and the local
-                        // SETTINGS folder must already exist.
-                        using (Stream SETTINGS_OUTPUT_FILE = File.Create(SETTINGS_FILE_PATH))
+                        // The download goes to a temporary file that replaces settings.xml only
+                        // once it has completed, and the local SETTINGS folder must already exist.
+                        string SETTINGS_TEMP_FILE_PATH = SETTINGS_FILE_PATH + ".tmp";
+                        using (Stream SETTINGS_OUTPUT_FILE = File.Create(SETTINGS_TEMP_FILE_PATH))
                         {
                             SCP_Client.Download(SETTINGS_PAD_FILE_NAME, SETTINGS_OUTPUT_FILE);
                         }
+                        File.Move(SETTINGS_TEMP_FILE_PATH, SETTINGS_FILE_PATH, true);
                         result = true;
-                        using (Stream CALIBRATION_OUTPUT_FILE = File.Create(CALIBRATION_FILE_NAME))
+                        using (Stream CALIBRATION_OUTPUT_FILE = File.Create(CALIBRATION_FILE_NAME + ".tmp"))
                         {
                             SCP_Client.Download(CALIBRATION_PAD_FILE_NAME, CALIBRATION_OUTPUT_FILE);
                         }
-                        using (Stream LANGUAGE_OUTPUT_FILE = File.Create(LANGUAGE_FILE_NAME))
+                        File.Move(CALIBRATION_FILE_NAME + ".tmp", CALIBRATION_FILE_NAME, true);
+                        using (Stream LANGUAGE_OUTPUT_FILE = File.Create(LANGUAGE_FILE_NAME + ".tmp"))
                         {
                             SCP_Client.Download(LANGUAGE_PAD_FILE_NAME, LANGUAGE_OUTPUT_FILE);
                         }
+                        File.Move(LANGUAGE_FILE_NAME + ".tmp", LANGUAGE_FILE_NAME, true);
 
 
                     }
