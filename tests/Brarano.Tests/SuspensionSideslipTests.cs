@@ -30,7 +30,7 @@ namespace Brarano.Tests
                 "<Settings_Values><PAD_PORT>" + App.PadPort + "</PAD_PORT><PAD_IP>127.0.0.1</PAD_IP>" +
                 "<PAD_READ_STATUS_FREQUENCY>50</PAD_READ_STATUS_FREQUENCY><RESULTS_DISPLAY_TIME>2</RESULTS_DISPLAY_TIME>" +
                 "<SUSPENSION_MINIMUM_WEIGHT>100</SUSPENSION_MINIMUM_WEIGHT><SUSPENSION_READ_TIME>1</SUSPENSION_READ_TIME>" +
-                "<SIDESLIP_READ_TIME>1</SIDESLIP_READ_TIME></Settings_Values>");
+                "<SIDESLIP_READ_TIME>1</SIDESLIP_READ_TIME><EMERGENCY_STOP_CHANNEL>8</EMERGENCY_STOP_CHANNEL></Settings_Values>");
             App.Unsubscribe_All();
             unit.Start();
         }
@@ -121,8 +121,22 @@ namespace Brarano.Tests
             Assert.Equal(Results.Instance.Axles[0].SuspensionLeftWeightPoints.Count, Series("suspension_Results_graphic", 0).Points.Count);
             Assert.Equal(180, Series("suspension_Results_graphic", 1).Points.Min(p => p.Y), 6);
             Assert.Empty(Series("suspension_Results_graphic", 2).Points);
-            // Every frame of the results time queued a reset; let them pass.
-            Thread.Sleep(2200);
+        }
+
+        [Fact]
+        public void An_emergency_stop_in_the_pause_between_left_and_right_ends_the_test_and_the_right_motor_stays_off()
+        {
+            Weigh_400_and_360();
+            host.Tap("Button_Suspension_Front");
+            unit.Apply("a 2 1.1");
+            unit.Apply("a 3 1.4");
+            App.Until(() => Suspensiontester.Instance.SUSPENSIONTESTER_STATUS == Suspensiontester.Suspensiontester_Status.Time_Between_Left_Right);
+            unit.Apply("d 7 1");
+            App.Until(() => App.Shown(host, "Main_Layout"));
+            unit.Apply("d 7 0");
+
+            for (var end = DateTime.UtcNow.AddSeconds(3); DateTime.UtcNow < end; Thread.Sleep(50))
+                Assert.False(Relay_Closed(5), "right motor off");
         }
 
         [Fact]

@@ -341,11 +341,11 @@ namespace Brarano.Classes
                                 // Calculate the efficiencies
 
                                 Calculate_Efficiencies();
-                                // The status is still Test_End at this point. This same branch
-                                // runs again on every PAD event until the delayed reset happens,
-                                // which recalculates the results and schedules a new delay each
-                                // time.
+                                // The status is still Test_End at this point. The side is cleared
+                                // below, so later PAD events do not run this branch again before
+                                // the delayed reset happens.
                                 SuspensiontesterStatusChanged?.Invoke(SUSPENSIONTESTER_STATUS);
+                                Test_Side = Test_Sides.None;
 
                                 // Display results time ends
                                 Task.Delay(SETTINGS.CURRENT.RESULTS_DISPLAY_TIME * 1000).ContinueWith(t => { Display_Results_Time_Ended(); });
@@ -426,8 +426,11 @@ namespace Brarano.Classes
         {
             try
             {
-                Test_Side = Test_Sides.Right;
-                SUSPENSIONTESTER_STATUS = Suspensiontester_Status.Test_Start;
+                if (SUSPENSIONTESTER_STATUS == Suspensiontester_Status.Time_Between_Left_Right)
+                {
+                    Test_Side = Test_Sides.Right;
+                    SUSPENSIONTESTER_STATUS = Suspensiontester_Status.Test_Start;
+                }
             }
             catch (Exception ex)
             {
