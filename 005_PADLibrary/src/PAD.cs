@@ -381,6 +381,7 @@ namespace PAD_Library
                 }
                 else
                 {
+                    Reconnecting = false;
                     // UnableToReconnect is always followed by Disconnected, so subscribers that
                     // only watch Disconnected still see the final state.
                     PADConnectionStatusChanged?.Invoke(ConnectionStatus.UnableToReconnect);
@@ -403,9 +404,13 @@ namespace PAD_Library
         {
             try
             {
+                if (!ConnectionRequestdByUser)
+                {
+                    Reconnecting = false;
+                    return;
+                }
                 if (!PADClient.IsConnected())
                 {
-                    ReconnectionAttempts++;
                     Log(nameof(CheckReconnectionResult), "Reconnection attempts: " + ReconnectionAttempts.ToString());
                     DeInitializePad();
                     Reconnect();
@@ -726,6 +731,7 @@ namespace PAD_Library
                 {
                     frequency = iPeriodCount;
                 }
+                countersMode = Mode;
                 return PADClient.Configure_Counters(Mode, frequency);
 
             }

@@ -282,6 +282,28 @@ namespace PAD_Library.Tests
         }
 
         [Fact]
+        public void Each_allowed_attempt_is_made_and_a_later_connection_reconnects_again()
+        {
+            pad.Reconnection = PAD.Reconnection_Options.UseConfiguredLimit;
+            pad.ReconnectionAttemptsLimit = 2;
+            Assert.True(Connect());
+            Wait_For(ConnectionStatus.Connected);
+
+            unit.Stop();
+            int failed = 0;
+            for (ConnectionStatus s = ConnectionStatus.Reconnecting; s != ConnectionStatus.UnableToReconnect; failed += s == ConnectionStatus.NotConnected ? 1 : 0)
+                Assert.True(statuses.TryTake(out s, 2 * Wait_Ms), "no UnableToReconnect");
+            Assert.Equal(2, failed);
+
+            unit.Start();
+            pad.port = unit.Port;
+            Assert.True(Connect());
+            Next_Status(d => true);
+            unit.Drop_Connections();
+            Wait_For(ConnectionStatus.Reconnecting, ConnectionStatus.Connected);
+        }
+
+        [Fact]
         public void Connecting_where_nothing_listens_returns_false()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
