@@ -22,7 +22,7 @@ namespace Brarano.Tests
     /// of its own where loopback is the only interface, and the test checks what it reports.
     /// </summary>
     [Collection("app")]
-    public class Issue8Tests
+    public class OutsideJobsTests
     {
         /// <summary>The PDF buttons sit in the testing area the app hides at start, so the tests press them as the code does.</summary>
         static void Press(AndroidHost host, string id)
@@ -110,27 +110,27 @@ namespace Brarano.Tests
             };
             foreach (string arg in new[] { "-rn", "sh", "-c",
                 "ip link set lo up && ip link set lo multicast on && ip route add 224.0.0.0/4 dev lo && exec dotnet \"$0\" \"$@\"",
-                typeof(Issue8Tests).Assembly.Location, "issue8", job })
+                typeof(OutsideJobsTests).Assembly.Location, "outside-job", job })
                 start.ArgumentList.Add(arg);
             using var child = Process.Start(start);
             var error = child.StandardError.ReadToEndAsync();
             string output = child.StandardOutput.ReadToEnd();
             Assert.True(child.WaitForExit(120000), "the job did not end");
             Assert.True(child.ExitCode == 0, "exit code " + child.ExitCode + "\n" + output + error.Result);
-            Assert.Contains("issue8 " + job + " passed", output);
+            Assert.Contains("outside-job " + job + " passed", output);
         }
 
         /// <summary>The entry point of the child process: runs one job and exits 0 once its checks hold.</summary>
         public static int Main(string[] args)
         {
-            if (args.Length != 2 || args[0] != "issue8") return 2;
+            if (args.Length != 2 || args[0] != "outside-job") return 2;
             try
             {
                 if (args[1] == "deny") Deny();
                 else if (args[1] == "export-import") Export_Import();
                 else if (args[1] == "find") Find();
                 else return 2;
-                Console.WriteLine("issue8 " + args[1] + " passed");
+                Console.WriteLine("outside-job " + args[1] + " passed");
                 return 0;
             }
             catch (Exception e)
