@@ -422,7 +422,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
                     // The left and right parts of a spanning row (-401 and -402) exist only when
                     // section content is shifted past the pinned areas.
-                    if (!controller.ShiftSectionContent && (path.Column == -401 || path.Column == -402))
+                    if (!controller.ShiftSectionContent && (path.Column == CellPath.SPANNING_ELEMENT_PINNED_LEFT_COLUMN_INDEX || path.Column == CellPath.SPANNING_ELEMENT_PINNED_RIGHT_COLUMN_INDEX))
                     {
                         hideModel = true;
                     }
@@ -517,18 +517,18 @@ namespace Infragistics.Controls.Grid.Implementation
             {                
                 // A top row of -200 (the section header row) counts as starting from the first
                 // data row.
-                startIndex = topRow.Row == -200 ? 0 : topRow.Row;
+                startIndex = topRow.Row == RowPath.SECTION_HEADER_ROW_INDEX ? 0 : topRow.Row;
             }
 
             // A start row of -201 (the footer row) means only the footer is in view, so only it is
             // placed, at the section's bottom edge, and the header is skipped.
-            if (startIndex == -201)
+            if (startIndex == RowPath.SECTION_FOOTER_ROW_INDEX)
             {
                 CellPath sectionFooterPath = new CellPath(0, sectionIndex, -200);
                 UpdateSectionVisual(sectionFooterPath, model, adjustedColumnLeft, sectionInfo.Offset + sectionInfo.ResolveTotalHeight() - sectionInfo.FooterHeight, adjustedMaxWidth, sectionIndex, false, controller);
                 
                 reusablePath.Section = sectionIndex;
-                reusablePath.Row = -201;
+                reusablePath.Row = RowPath.SECTION_FOOTER_ROW_INDEX;
                 reusablePath.Column = 0;
 
 
@@ -795,9 +795,9 @@ namespace Infragistics.Controls.Grid.Implementation
                             PinnedRowInfo row1 = pinnedRows[stickyRowsArr[i]];
                             PinnedRowInfo row2 = pinnedRows[stickyRowsArr[j]];
 
-                            bool doit = row2.Top < row1.Bottom;
+                            bool overlaps = row2.Top < row1.Bottom;
 
-                            if (!doit)
+                            if (!overlaps)
                             {
                                 break;
                             }
@@ -1136,21 +1136,21 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 if (topColumns > 0)
                 {
-                    reusablePath.Column = -401;
+                    reusablePath.Column = CellPath.SPANNING_ELEMENT_PINNED_LEFT_COLUMN_INDEX;
                     columnWidth = model.FixedColumnWidthLeft;
                     // Each part gets its own clone, because reusablePath keeps being changed after
                     // the call.
                     this.UpdateCellModel(columnLeft, columnWidth, top, height, (CellPath)reusablePath.Clone(), model, adjustedColumnLeft, adjustedColumnRight, controller, isFloating, isPinned, isSticky, isLastPinnedRow, rowType);
                 }
 
-                reusablePath.Column = -400;
+                reusablePath.Column = CellPath.SPANNING_ELEMENT_COLUMN_INDEX;
                 columnLeft = adjustedColumnLeft + topColumns;
                 columnWidth = adjustedMaxWidth - topColumns - bottomColumns;
                 this.UpdateCellModel(columnLeft, columnWidth, top, height, (CellPath)reusablePath.Clone(), model, adjustedColumnLeft, adjustedColumnRight, controller, isFloating, isPinned, isSticky, isLastPinnedRow, rowType);
 
                 if (bottomColumns > 0)
                 {
-                    reusablePath.Column = -402;
+                    reusablePath.Column = CellPath.SPANNING_ELEMENT_PINNED_RIGHT_COLUMN_INDEX;
                     columnLeft = adjustedColumnRight - model.FixedColumnWidthRight;
                     columnWidth = model.FixedColumnWidthRight;
 
@@ -1224,7 +1224,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 // The separator path is reset to unpinned, in column -300, before being placed
                 // under the row's spacing.
                 reusablePath.Pinned = PinnedPositions.None;
-                reusablePath.Column = -300;
+                reusablePath.Column = CellPath.ROW_SEPARATOR_COLUMN_INDEX;
                 reusablePath.IsRootSummarySeparator = rowType == DataSourceRowType.RootSummary;
 
                 this.UpdateSeparatorVisual(parameters, (CellPath)reusablePath.Clone(), model, adjustedColumnLeft, adjustedMaxWidth, top + height + controller.RowSpacingHeight, rowSeparatorHeight, controller, isFloating, isPinned, isSticky, isLastPinnedRow, rowType);
@@ -1243,7 +1243,7 @@ namespace Infragistics.Controls.Grid.Implementation
             double adjustedMaxWidth = parameters.AdjustedMaxWidth;
 
             reusablePath.Section = sectionIndex;
-            reusablePath.Row = -201;
+            reusablePath.Row = RowPath.SECTION_FOOTER_ROW_INDEX;
             reusablePath.Column = 0;
 
             CellPath path = new CellPath(reusablePath.Column, reusablePath.Section, reusablePath.Row);
@@ -1278,7 +1278,7 @@ namespace Infragistics.Controls.Grid.Implementation
             double adjustedMaxWidth = parameters.AdjustedMaxWidth;
 
             reusablePath.Section = sectionIndex;
-            reusablePath.Row = -200;
+            reusablePath.Row = RowPath.SECTION_HEADER_ROW_INDEX;
             reusablePath.Column = 0;
 
             CellPath path = new CellPath(reusablePath.Column, reusablePath.Section, reusablePath.Row);
@@ -1337,12 +1337,12 @@ namespace Infragistics.Controls.Grid.Implementation
                     int columnIndex = model.VisibleColumns[i];
                     ColumnInfo column = columns[columnIndex];
 
-                    CellPath path = new CellPath(column.Index, -100, -100);
+                    CellPath path = new CellPath(column.Index, RowPath.HEADER_SECTION_INDEX, RowPath.HEADER_ROW_INDEX);
                     path.Pinned = column.FixedPosition;
                     this.UpdateHeaderVisual(path, model, top, parameters.AdjustedLeft, parameters.AdjustedRight, controller);
                     if (controller.IsHeaderSeparatorVisible)
                     {
-                        CellPath verticalHeaderSeparatorPath = new CellPath(column.Index, -100, -101);
+                        CellPath verticalHeaderSeparatorPath = new CellPath(column.Index, RowPath.HEADER_SECTION_INDEX, RowPath.HEADER_SEPARATOR_INDEX);
                         verticalHeaderSeparatorPath.Pinned = column.FixedPosition;
 
                         int borderWidth = controller.CalculateHeaderSeparatorBorderWidth(controller.HeaderSeparatorWidth);
@@ -1357,7 +1357,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 if (model.HeaderRowSeparatorHeight > 0)
                 {
-                    CellPath horizontalHeaderSeparatorPath = new CellPath(-300, -100, -100);
+                    CellPath horizontalHeaderSeparatorPath = new CellPath(CellPath.ROW_SEPARATOR_COLUMN_INDEX, RowPath.HEADER_SECTION_INDEX, RowPath.HEADER_ROW_INDEX);
                     this.UpdateSeparatorVisual(parameters, horizontalHeaderSeparatorPath, model, parameters.AdjustedLeft, parameters.AdjustedMaxWidth, 0, model.HeaderRowSeparatorHeight, controller, false, false, false, false, DataSourceRowType.Unknown);
                 }
             }            
@@ -1366,13 +1366,13 @@ namespace Infragistics.Controls.Grid.Implementation
             // -400, row -102). Only one drag type is active at a time.
             if (controller.ColumnResizingMode == ColumnResizingMode.OwnerDrawn && controller.Dragger != null && controller.Dragger.IsDragActive == true && controller.Dragger.DragType == DragType.HeaderResize)
             {
-                CellPath path = new CellPath(-400, 0, -102);
+                CellPath path = new CellPath(CellPath.SPANNING_ELEMENT_COLUMN_INDEX, 0, RowPath.RESIZE_SEPARATOR_INDEX);
                 UpdateVerticalSeparatorVisual(path, model, Math.Max(parameters.Top, inset1Top), controller.ResizePosition, controller.ColumnResizingSeparatorWidth, model.Height, parameters.Left, parameters.Right, controller);
             }
 
             if (controller.ColumnMovingMode != ColumnMovingMode.None && controller.Dragger != null && controller.Dragger.IsDragActive == true && controller.Dragger.DragType == DragType.ColumnMove)
             {
-                CellPath path = new CellPath(-400, 0, -102);
+                CellPath path = new CellPath(CellPath.SPANNING_ELEMENT_COLUMN_INDEX, 0, RowPath.RESIZE_SEPARATOR_INDEX);
                 UpdateVerticalSeparatorVisual(path, model, parameters.Top, controller.ResizePosition, controller.ColumnMovingSeparatorWidth, model.Height, parameters.Left, parameters.Right, controller);
             }
         }
@@ -1421,40 +1421,40 @@ namespace Infragistics.Controls.Grid.Implementation
             CellPath path = new CellPath(0,0,0);
             if (model.FixedColumnWidthLeft > 0)
             {
-                path.Column = -500;
+                path.Column = CellPath.PINNED_LEFT_COLUMN_INDEX;
 
                 if (model.FullHeaderHeight > 0)
                 {
-                    path.Row = -100;
+                    path.Row = RowPath.HEADER_ROW_INDEX;
                     this.UpdateVerticalSeparatorVisual((CellPath)path.Clone(), model, top, model.PinnedLeftSeparatorLeft, controller.PinnedAreaSeparatorWidth, model.FullHeaderHeight, parameters.AdjustedLeft, parameters.Right, controller);
                 }
 
-                path.Row = -103;
+                path.Row = RowPath.PINNED_SEPARATOR_INDEX;
                 this.UpdateVerticalSeparatorVisual((CellPath)path.Clone(), model, realTop, model.PinnedLeftSeparatorLeft, controller.PinnedAreaSeparatorWidth, bottomHeight, parameters.AdjustedLeft, parameters.Right, controller);
 
                 if (model.RootSummaryCount > 0)
                 {
-                    path.Row = -104;
+                    path.Row = RowPath.PINNED_SEPARATOR_SUMMARY_INDEX;
                     this.UpdateVerticalSeparatorVisual((CellPath)path.Clone(), model, realBottom, model.PinnedLeftSeparatorLeft, controller.PinnedAreaSeparatorWidth, footerHeightOfStickyFooter, parameters.AdjustedLeft, parameters.Right, controller);
                 }
             }
 
             if (model.FixedColumnWidthRight > 0)
             {
-                path.Column = -501;
+                path.Column = CellPath.PINNED_RIGHT_COLUMN_INDEX;
 
                 if (model.FullHeaderHeight > 0)
                 {
-                    path.Row = -100;
+                    path.Row = RowPath.HEADER_ROW_INDEX;
                     this.UpdateVerticalSeparatorVisual((CellPath)path.Clone(), model, top, model.PinnedRightSeparatorLeft, controller.PinnedAreaSeparatorWidth, model.FullHeaderHeight, parameters.AdjustedLeft, parameters.Right, controller);
                 }
 
-                path.Row = -103;
+                path.Row = RowPath.PINNED_SEPARATOR_INDEX;
                 this.UpdateVerticalSeparatorVisual((CellPath)path.Clone(), model, realTop, model.PinnedRightSeparatorLeft, controller.PinnedAreaSeparatorWidth, bottomHeight, parameters.AdjustedLeft, parameters.Right, controller);
 
                 if (model.RootSummaryCount > 0)
                 {
-                    path.Row = -104;
+                    path.Row = RowPath.PINNED_SEPARATOR_SUMMARY_INDEX;
                     this.UpdateVerticalSeparatorVisual((CellPath)path.Clone(), model, realBottom, model.PinnedRightSeparatorLeft, controller.PinnedAreaSeparatorWidth, footerHeightOfStickyFooter, parameters.AdjustedLeft, parameters.Right, controller);
                 }
             }
@@ -1502,7 +1502,7 @@ namespace Infragistics.Controls.Grid.Implementation
             // The spanning parts (-400 to -402) keep the content layer unless the row is a section
             // header or footer. Those go to the pinned section layer while floating and not pushed
             // under, and back to content when fully hidden.
-            if (path.Column == -400 || path.Column == -401 || path.Column == -402)
+            if (path.Column == CellPath.SPANNING_ELEMENT_COLUMN_INDEX || path.Column == CellPath.SPANNING_ELEMENT_PINNED_LEFT_COLUMN_INDEX || path.Column == CellPath.SPANNING_ELEMENT_PINNED_RIGHT_COLUMN_INDEX)
             {
                 if (rowType == DataSourceRowType.SectionHeader || rowType == DataSourceRowType.SectionFooter)
                 {
@@ -1659,7 +1659,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
             if (!controller.ShiftSectionContent && (path.IsPinnedLeftSeparatorCell || path.IsPinnedRightSeparatorCell ))
             {
-                if (path.Row != -104)
+                if (path.Row != RowPath.PINNED_SEPARATOR_SUMMARY_INDEX)
                 {
                     layer = model.FixedSeparatorLayer;
                 }
