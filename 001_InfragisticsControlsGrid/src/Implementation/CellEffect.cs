@@ -84,7 +84,7 @@ namespace Infragistics.Controls.Grid.Implementation
 			// Only Row is compared, so the same row number in another section also matches.
 			if (this.Path.Row == path.Row)
 			{
-				if (this.ColumnId == -400L && path.Column == -400)
+				if (this.ColumnId == CellPath.SPANNING_ELEMENT_COLUMN_INDEX && path.Column == CellPath.SPANNING_ELEMENT_COLUMN_INDEX)
 					return true;
 
 				// A non-negative TempColumnIndex matches by index and fixed position; otherwise

@@ -160,14 +160,14 @@ namespace Infragistics.Controls.Grid.Implementation
             {
                 // Header-area rows use negative indices; the resize separator is the spanning
                 // element on row -102.
-                return Row == -102 &&
+                return Row == RowPath.RESIZE_SEPARATOR_INDEX &&
                     _column == SPANNING_ELEMENT_COLUMN_INDEX;
             }
         }
 
         public bool IsPinnedLeftSeparatorCell
         {
-            get { return (Row == -103 || Row == -104) && 
+            get { return (Row == RowPath.PINNED_SEPARATOR_INDEX || Row == RowPath.PINNED_SEPARATOR_SUMMARY_INDEX) && 
                 this.Column == PINNED_LEFT_COLUMN_INDEX; }
         }
 
@@ -175,7 +175,7 @@ namespace Infragistics.Controls.Grid.Implementation
         {
             get
             {
-                return (Row == -103 || Row == -104) && 
+                return (Row == RowPath.PINNED_SEPARATOR_INDEX || Row == RowPath.PINNED_SEPARATOR_SUMMARY_INDEX) && 
                     this.Column == PINNED_RIGHT_COLUMN_INDEX;
             }
         }
@@ -184,7 +184,7 @@ namespace Infragistics.Controls.Grid.Implementation
         {
             get 
             { 
-                return Row == -100 && 
+                return Row == RowPath.HEADER_ROW_INDEX && 
                     this.Column == PINNED_LEFT_COLUMN_INDEX; 
             }
         }
@@ -194,7 +194,7 @@ namespace Infragistics.Controls.Grid.Implementation
         {
             get
             {
-                return Row == -100 &&
+                return Row == RowPath.HEADER_ROW_INDEX &&
                     this.Column == PINNED_RIGHT_COLUMN_INDEX;
             }
         }

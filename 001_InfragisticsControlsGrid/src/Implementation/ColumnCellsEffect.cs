@@ -52,10 +52,10 @@ namespace Infragistics.Controls.Grid.Implementation
 		public override bool AppliesToCell(CellPath path, VisualModel model)
 		{
 			// Column id -300 also takes row separators, and -400 takes cells in column -400.
-			if (this.ColumnId == -300L && path.IsRowSeparator)
+			if (this.ColumnId == CellPath.ROW_SEPARATOR_COLUMN_INDEX && path.IsRowSeparator)
 				return true;
 
-			if (this.ColumnId == -400L && path.Column == -400)
+			if (this.ColumnId == CellPath.SPANNING_ELEMENT_COLUMN_INDEX && path.Column == CellPath.SPANNING_ELEMENT_COLUMN_INDEX)
 				return true;
 
 			// A TempColumnIndex of 0 or more targets by index and fixed position without looking
@@ -86,7 +86,7 @@ namespace Infragistics.Controls.Grid.Implementation
 			if (model.FullHeaderHeight > 0)
 			{
 				var oldStart = this.StartItem;
-				return new CellPath(oldStart.FixedPosition, oldStart.Column, -100, -100);
+				return new CellPath(oldStart.FixedPosition, oldStart.Column, RowPath.HEADER_SECTION_INDEX, RowPath.HEADER_ROW_INDEX);
 			}
 			return this.StartItem;
 		}

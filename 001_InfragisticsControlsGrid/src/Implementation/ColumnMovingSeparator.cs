@@ -79,7 +79,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 // Change notification and animation fire only when the width actually changes.
                 if (this._separatorWidth != oldValue)
-                    this.OnPropertyChanged(SeparatorWidthPropertyName, CellPropertyAnimationType.IntValue, (int)oldValue, (int)this._separatorWidth);
+                    this.OnPropertyChanged(SeparatorWidthPropertyName, CellPropertyAnimationType.IntValue, oldValue, this._separatorWidth);
             }
         }
         #endregion //SeparatorWidth

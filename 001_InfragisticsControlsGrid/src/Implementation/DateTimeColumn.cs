@@ -74,7 +74,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 this._formatString = value;
 
                 if (this._formatString != oldValue)
-                    this.OnPropertyChanged(FormatStringPropertyName, CellPropertyAnimationType.StringValue, oldValue, (string)this._formatString);
+                    this.OnPropertyChanged(FormatStringPropertyName, CellPropertyAnimationType.StringValue, oldValue, this._formatString);
             }
         }
         #endregion //FormatString

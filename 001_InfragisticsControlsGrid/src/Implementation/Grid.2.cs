@@ -418,7 +418,7 @@ namespace Infragistics.Controls.Grid.Implementation
                     {
                         if (_resizeSeparator == null)
                         {
-                            _resizeSeparator = this.GridLayerController.GetModel(new CellPath(-400, 0, HeaderGrabberIndex), Model);
+                            _resizeSeparator = this.GridLayerController.GetModel(new CellPath(CellPath.SPANNING_ELEMENT_COLUMN_INDEX, 0, HeaderGrabberIndex), Model);
                         }
                         _resizeSeparator.X = this.ResizePosition;
 
@@ -438,7 +438,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
             if (_resizeSeparator == null)
             {
-                _resizeSeparator = this.GridLayerController.GetModel(new CellPath(-400, 0, HeaderGrabberIndex), Model);
+                _resizeSeparator = this.GridLayerController.GetModel(new CellPath(CellPath.SPANNING_ELEMENT_COLUMN_INDEX, 0, HeaderGrabberIndex), Model);
             }
             double dragPosition = _dragX + Model.ActualVisibleRegion.X;
             double dragDiff = dragPosition - _dragStartX;
@@ -654,10 +654,10 @@ namespace Infragistics.Controls.Grid.Implementation
 
             // Speed in pixels per second is 5 times the overshoot, capped at 1000. Example: a
             // pointer 30 pixels past the band scrolls at 150 per second.
-            double vmulti = 5;
+            double vMultiplier = 5;
             double vMax = 1000;
 
-            double hmulti = 5;
+            double hMultiplier = 5;
             double hMax = 1000;
 
             // don't auto scroll vertically in a pinned row because we don't have vertical scrolling in that case
@@ -666,13 +666,13 @@ namespace Infragistics.Controls.Grid.Implementation
                 if (y > scrollArea.Bottom)
                 {
                     double overflow = y - scrollArea.Bottom;
-                    _vVelocity = Math.Min(overflow * vmulti, vMax);
+                    _vVelocity = Math.Min(overflow * vMultiplier, vMax);
                     _needsVScroll = true;
                 }
                 else if (y < scrollArea.Top)
                 {
                     double overflow = scrollArea.Top - y;
-                    _vVelocity = -Math.Min(overflow * vmulti, vMax);
+                    _vVelocity = -Math.Min(overflow * vMultiplier, vMax);
                     _needsVScroll = true;
                 }
                 else
@@ -690,14 +690,14 @@ namespace Infragistics.Controls.Grid.Implementation
             if (x > scrollArea.Right)
             {
                 double overflow = x - scrollArea.Right;
-                _hVelocity = Math.Min(overflow * hmulti, hMax);
+                _hVelocity = Math.Min(overflow * hMultiplier, hMax);
                 _needsHScroll = true;
                 
             }
             else if (x < scrollArea.Left)
             {
                 double overflow = scrollArea.Left - x;
-                _hVelocity = -Math.Min(overflow * hmulti, hMax);
+                _hVelocity = -Math.Min(overflow * hMultiplier, hMax);
                 _needsHScroll = true;
             }
             else

@@ -440,8 +440,7 @@ namespace Infragistics.Controls.Grid.Implementation
                 }
                 else
                 {
-                    IDataSource dataSource = (IDataSource)this.ExternalGrid.CreateLocalDataSource(this.ItemsSource);
-                    this.ActualDataSource = dataSource;
+                    this.ActualDataSource = this.ExternalGrid.CreateLocalDataSource(this.ItemsSource);
                 }
 
                 if (this._actualDataSource != null)

@@ -2389,13 +2389,13 @@ namespace Infragistics.Controls.Grid.Implementation
                     // effect lists below.
                     if (isRowSeparatorChange)
                     {
-                        cellsEffect.StartItem = new CellPath(FixedCellPositions.None, -300, grid.Model.TopRow.Section, grid.Model.TopRow.Row);
-                        cellsEffect.LastItem = new CellPath(FixedCellPositions.None, -300, grid.Model.BottomRow.Section, grid.Model.BottomRow.Row);
+                        cellsEffect.StartItem = new CellPath(FixedCellPositions.None, CellPath.ROW_SEPARATOR_COLUMN_INDEX, grid.Model.TopRow.Section, grid.Model.TopRow.Row);
+                        cellsEffect.LastItem = new CellPath(FixedCellPositions.None, CellPath.ROW_SEPARATOR_COLUMN_INDEX, grid.Model.BottomRow.Section, grid.Model.BottomRow.Row);
                     }
                     else if (isSectionHeaderChange)
                     {
-                        cellsEffect.StartItem = new CellPath(FixedCellPositions.None, -400, grid.Model.TopRow.Section, grid.Model.TopRow.Row);
-                        cellsEffect.LastItem = new CellPath(FixedCellPositions.None, -400, grid.Model.BottomRow.Section, grid.Model.BottomRow.Row);
+                        cellsEffect.StartItem = new CellPath(FixedCellPositions.None, CellPath.SPANNING_ELEMENT_COLUMN_INDEX, grid.Model.TopRow.Section, grid.Model.TopRow.Row);
+                        cellsEffect.LastItem = new CellPath(FixedCellPositions.None, CellPath.SPANNING_ELEMENT_COLUMN_INDEX, grid.Model.BottomRow.Section, grid.Model.BottomRow.Row);
                     }
                     else
                     {

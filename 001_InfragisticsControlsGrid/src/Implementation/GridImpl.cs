@@ -577,8 +577,8 @@ namespace Infragistics.Controls.Grid.Implementation
             // If there is no neighbour in the same group, the column crosses a pinned boundary.
             // Unpinned columns join the adjacent pinned group, and pinned columns drop back to
             // unpinned.
-            PinnedPositions pinnedhWhere = column.Pinned;
-            switch (pinnedhWhere)
+            PinnedPositions pinnedPosition = column.Pinned;
+            switch (pinnedPosition)
             {
                 case PinnedPositions.None:
                     Column lastPinned = this.FindPinnedEdgeColumn(left);
@@ -926,8 +926,7 @@ namespace Infragistics.Controls.Grid.Implementation
 
 		internal RowPath GetRowPathForAbsoluteRow(int row)
 		{
-			RowPath rowPath = Adapter.GetRowPathForRow(row);
-			return rowPath;
+			return Adapter.GetRowPathForRow(row);
 		}
 
 		/// <summary>

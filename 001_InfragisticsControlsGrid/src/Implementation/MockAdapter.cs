@@ -127,7 +127,7 @@ namespace Infragistics.Controls.Grid.Implementation
             // Sorting by the group comparer puts equal keys next to each other, so a header is
             // needed only where the key changes.
             _mockView.Sort(Comparer);
-            object acurate = null;
+            object groupRepresentative = null;
             bool first = true;
             for (int i =0; i < _mockView.Count; i++)
             {
@@ -139,10 +139,10 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 if (first)
                 {
-                    acurate = item;
+                    groupRepresentative = item;
                     // Inserting at i shifts the current item to i + 1, so i is advanced past it
                     // and it is not visited twice.
-                    InjectHeader(i, acurate);
+                    InjectHeader(i, groupRepresentative);
                     i++;
                     first = false;
                     continue;
@@ -150,10 +150,10 @@ namespace Infragistics.Controls.Grid.Implementation
 
                 // Existing header rows have no dataItem and are skipped above, so only data rows
                 // start a new group.
-                if(Comparer.Compare(acurate, item) != 0)
+                if(Comparer.Compare(groupRepresentative, item) != 0)
                 {
-                    acurate = item;
-                    InjectHeader(i, acurate);
+                    groupRepresentative = item;
+                    InjectHeader(i, groupRepresentative);
                     i++;
                     continue;
                 }
@@ -179,11 +179,11 @@ namespace Infragistics.Controls.Grid.Implementation
                         var key = item as PrimaryKeyValue;
                         var dataItem = (MockDataItem)GetItemForKey(key);
                         MockRowItem itemToPin = null;
-                        foreach (var pptyAxis in _mockView)
+                        foreach (var mockRow in _mockView)
                         {
-                            if (pptyAxis.dataItem == dataItem)
+                            if (mockRow.dataItem == dataItem)
                             {
-                                itemToPin = pptyAxis;
+                                itemToPin = mockRow;
                                 break;
                             }
                         }
@@ -234,12 +234,12 @@ namespace Infragistics.Controls.Grid.Implementation
                         var dataItem = (MockDataItem)GetItemForKey(key);
                         MockDataItem dItem = (MockDataItem)GetItemForKey(key);
                         MockRowItem itemToUnPin = null;
-                        foreach (var pptyAxis in _mockView)
+                        foreach (var mockRow in _mockView)
                         {
 
-                            if (pptyAxis.dataItem == dItem)
+                            if (mockRow.dataItem == dItem)
                             {
-                                itemToUnPin = pptyAxis;
+                                itemToUnPin = mockRow;
                                 break;
                             }
                         }
@@ -617,7 +617,7 @@ namespace Infragistics.Controls.Grid.Implementation
             string cKey = null;
             // Column -400 is the section-information path, which reads the row item's Values
             // instead of a property of the data item.
-            if (path.Column == -400)
+            if (path.Column == CellPath.SPANNING_ELEMENT_COLUMN_INDEX)
             {
                 cKey = "SectionInformation";
             }
@@ -643,17 +643,17 @@ namespace Infragistics.Controls.Grid.Implementation
             {
                 // For data rows this is the item itself, and for header rows it is null, so a
                 // property lookup on a header throws unless the key is "SectionInformation".
-                object turtle = _mockView[fullRow].dataItem;
+                object valueSource = _mockView[fullRow].dataItem;
                 if (key == "SectionInformation")
                 {
                     key = "Values";
-                    turtle = _mockView[fullRow];
+                    valueSource = _mockView[fullRow];
                 }
-                foreach (PropertyInfo p in turtle.GetType().GetProperties())
+                foreach (PropertyInfo p in valueSource.GetType().GetProperties())
                 {
                     if (p.Name == key)
                     {
-                        return p.GetValue(turtle, null);
+                        return p.GetValue(valueSource, null);
                     }
                 }
             }

@@ -760,8 +760,7 @@ namespace Infragistics.Controls.Grid.Implementation
 					{
 						position = top;
 					}
-					RowPath path = section.FindRowAtLocation(position);
-					return path;
+					return section.FindRowAtLocation(position);
 				}
 			}
 
@@ -1016,7 +1015,7 @@ namespace Infragistics.Controls.Grid.Implementation
 						layer.Remove(value.Path);
 						// -800 parks the cell out of every real column index so it can still
 						// animate until RestoreColumn puts it back.
-						value.Path.Column = -800;
+						value.Path.Column = CellPath.TEMP_YANKED_COLUMN_INDEX;
 
 						// we do this so that we can still run animations on this model.
 
@@ -1058,7 +1057,7 @@ namespace Infragistics.Controls.Grid.Implementation
 					if (layer.RemovedList[i] == false)
 					{
 						CellPath key = layer.KeyList[i];
-						if (key.Column == -800)
+						if (key.Column == CellPath.TEMP_YANKED_COLUMN_INDEX)
 						{
 							if (key.IsContentCell || key.IsHeaderContentCell)
 							{

@@ -626,26 +626,26 @@ namespace Infragistics.Controls.Grid.Implementation
 			// test
 			x += this.ActualVisibleRegion.Left;
 			y += this.ActualVisibleRegion.Top;
-			List<GridLayer> gls = this.GridLayers;
+			List<GridLayer> gridLayers = this.GridLayers;
 			// First pass covers only the layers above ContentLayer in GridLayers, so headers,
 			// pinned rows and fixed columns beat the cached cell below even when that cell still
 			// contains the point.
-			for (int k = gls.Count - 1; k >= 0; k--)
+			for (int k = gridLayers.Count - 1; k >= 0; k--)
 			{
 				// Stops at ContentLayer, so ContentLayer and the layers ordered before it are left
 				// to the cache check and the full pass.
-				if (gls[k] == this.ContentLayer)
+				if (gridLayers[k] == this.ContentLayer)
 					break;
-				List<CellModel> vl = gls[k].ValueList;
-				int vlc = gls[k].ValueList.Count;
-				List<bool> rl = gls[k].RemovedList;
+				List<CellModel> valueList = gridLayers[k].ValueList;
+				int valueCount = gridLayers[k].ValueList.Count;
+				List<bool> removedList = gridLayers[k].RemovedList;
 				// ValueList and RemovedList are read at the same index; a true flag marks a slot
 				// whose cell no longer counts, so it is skipped rather than hit.
-				for (int i = 0; i < vlc; ++i)
+				for (int i = 0; i < valueCount; ++i)
 				{
-					if (!rl[i])
+					if (!removedList[i])
 					{
-						CellModel cm = vl[i];
+						CellModel cm = valueList[i];
 						// Bounds are inclusive on all four edges, so a point on a shared border
 						// matches whichever cell is found first.
 						if (x >= cm.X && x <= cm.X + cm.Width && y <= cm.Y + cm.Height && y >= cm.Y)
@@ -672,16 +672,16 @@ namespace Infragistics.Controls.Grid.Implementation
 
 			// Full pass over every layer, including those already searched above; it returns null
 			// only when no live cell in any layer contains the point.
-			for (int k = gls.Count - 1; k >= 0; k--)
+			for (int k = gridLayers.Count - 1; k >= 0; k--)
 			{
-				List<CellModel> vl = gls[k].ValueList;
-				int vlc = gls[k].ValueList.Count;
-				List<bool> rl = gls[k].RemovedList;
-				for (int i = 0; i < vlc; ++i)
+				List<CellModel> valueList = gridLayers[k].ValueList;
+				int valueCount = gridLayers[k].ValueList.Count;
+				List<bool> removedList = gridLayers[k].RemovedList;
+				for (int i = 0; i < valueCount; ++i)
 				{
-					if (!rl[i])
+					if (!removedList[i])
 					{
-						CellModel cm = vl[i];
+						CellModel cm = valueList[i];
 						if (x >= cm.X && x <= cm.X + cm.Width && y <= cm.Y + cm.Height && y >= cm.Y)
 						{
 							this._lastHitCell = cm;
