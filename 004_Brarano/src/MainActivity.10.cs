@@ -105,7 +105,7 @@ namespace Brarano
         }
         private Classes.Brake BRAKE = new Classes.Brake();
 
-        private double xtest = 100;
+        private double suspensionPointX = 100;
         private Stopwatch StopwatchBrakeProcess = new Stopwatch();
         private Stopwatch StopwatchOvality = new Stopwatch();
         private Timer TimerDisplayResults = new Timer();

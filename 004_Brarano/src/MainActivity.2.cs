@@ -176,12 +176,9 @@ namespace Brarano
                 SUSPENSION.Initialize();
                 SIDESLIP.Initialize();
 
-                PAD_Manager.PADErrorLogEventHandler PADErrorLogEventHandler1 = new PAD_Manager.PADErrorLogEventHandler(PAD_PADErrorLog);
-                PAD.PADErrorLog += PADErrorLogEventHandler1;
-                PAD_Manager.PADLogHandler PADErrorLogEventHandler2 = new PAD_Manager.PADLogHandler(PAD_PADLog);
-                PAD.PADLog += PADErrorLogEventHandler2;
-                PAD_Manager.PADExceptionHandler PADErrorLogEventHandler3 = new PAD_Manager.PADExceptionHandler(PAD_PADExceptiopn);
-                PAD.PADExceptiopn += PADErrorLogEventHandler3;
+                PAD.PADErrorLog += PAD_PADErrorLog;
+                PAD.PADLog += PAD_PADLog;
+                PAD.PADExceptiopn += PAD_PADExceptiopn;
                 PAD.Initialize();
                 RESULTS.Initialize();
                 Initialize_UI_Elements();

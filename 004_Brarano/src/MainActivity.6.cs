@@ -152,7 +152,7 @@ namespace Brarano
 				// The confirmation dialog only appears when results exist; with no results this
 				// click does nothing, so there is nothing to clear.
 				if (RESULTS.Have_Results())
-					DisplayCustomDialog(LANGUAGE.Get_Entrie(69), LANGUAGE.Get_Entrie(70), LANGUAGE.Get_Entrie(71), LANGUAGE.Get_Entrie(72));
+					DisplayCustomDialog(LANGUAGE.Get_Entrie(Language_Manager.Entries.Delete_Vehicle), LANGUAGE.Get_Entrie(70), LANGUAGE.Get_Entrie(Language_Manager.Entries.Yes), LANGUAGE.Get_Entrie(Language_Manager.Entries.No));
 			}
 			catch (Exception ex)
 			{
@@ -461,7 +461,7 @@ namespace Brarano
 				DialogAction = DialogActions.ImportSettings;
 				// The dialog title is empty and DialogAction records which action to take when the
 				// dialog is confirmed; it must be set before the dialog is shown.
-				DisplayCustomDialog("", LANGUAGE.Get_Entrie(127), LANGUAGE.Get_Entrie(71), LANGUAGE.Get_Entrie(72));
+				DisplayCustomDialog("", LANGUAGE.Get_Entrie(127), LANGUAGE.Get_Entrie(Language_Manager.Entries.Yes), LANGUAGE.Get_Entrie(Language_Manager.Entries.No));
 			}
 			catch (Exception ex)
 			{
@@ -533,7 +533,7 @@ namespace Brarano
 			try
 			{
 				DialogAction = DialogActions.ExportSettings;
-				DisplayCustomDialog("", LANGUAGE.Get_Entrie(126), LANGUAGE.Get_Entrie(71), LANGUAGE.Get_Entrie(72));
+				DisplayCustomDialog("", LANGUAGE.Get_Entrie(126), LANGUAGE.Get_Entrie(Language_Manager.Entries.Yes), LANGUAGE.Get_Entrie(Language_Manager.Entries.No));
 			}
 			catch (Exception ex)
 			{
@@ -590,7 +590,7 @@ namespace Brarano
 			try
 			{
 				DialogAction = DialogActions.CancelSettings;
-				DisplayCustomDialog("", LANGUAGE.Get_Entrie(124), LANGUAGE.Get_Entrie(71), LANGUAGE.Get_Entrie(72));
+				DisplayCustomDialog("", LANGUAGE.Get_Entrie(124), LANGUAGE.Get_Entrie(Language_Manager.Entries.Yes), LANGUAGE.Get_Entrie(Language_Manager.Entries.No));
 			}
 			catch (Exception ex)
 			{
@@ -624,7 +624,7 @@ namespace Brarano
 			try
 			{
 				DialogAction = DialogActions.SaveSettings;
-				DisplayCustomDialog("", LANGUAGE.Get_Entrie(125), LANGUAGE.Get_Entrie(71), LANGUAGE.Get_Entrie(72));
+				DisplayCustomDialog("", LANGUAGE.Get_Entrie(125), LANGUAGE.Get_Entrie(Language_Manager.Entries.Yes), LANGUAGE.Get_Entrie(Language_Manager.Entries.No));
 			}
 			catch (Exception ex)
 			{

@@ -856,11 +856,11 @@ namespace Brarano
 						break;
 				}
 
-				// CurrentScale == 0 is the first member of Scales; the step up only happens from
+				// Scales._3 is the smallest scale; the step up only happens from
 				// that scale, and only when either live force reaches 2.99, just under the top of
 				// the 3-unit scale. The new scale keeps the peak bars by passing the maxima
 				// collected so far, which Set_Brake_Scale clips to the new maximum of 10.
-				if (CurrentScale == 0)
+				if (CurrentScale == Scales._3)
 				{
 					if (BRAKETESTER_VALUES.Left_Force >= 2.99 || BRAKETESTER_VALUES.Right_Force >= 2.99)
 					{

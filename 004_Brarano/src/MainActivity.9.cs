@@ -63,52 +63,52 @@ namespace Brarano
                 // Each curve restarts at x = 0, so x is the sample index and all six curves share
                 // a common time origin whatever their lengths. The same point goes into the screen
                 // series and the report series, so the two charts always show identical data.
-                double xtest = 0;
+                double sampleIndex = 0;
                 // Axle 0 is drawn as the front axle and axle 1 as the rear. The parking brake
                 // curves are taken from axle 1 only. RESULTS.Axles must therefore hold at least
                 // two entries; otherwise the indexer throws, the catch logs it, and the curves
                 // already added for axle 0 stay drawn without a redraw.
-                foreach (double Step in RESULTS.Axles[0].ServiceLeftBrakePoints)
+                foreach (double force in RESULTS.Axles[0].ServiceLeftBrakePoints)
                 {
-                    Left_Front_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    Report_Left_Front_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    xtest++;
+                    Left_Front_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    Report_Left_Front_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    sampleIndex++;
                 }
-                xtest = 0;
-                foreach (double Step in RESULTS.Axles[0].ServiceRightBrakePoints)
+                sampleIndex = 0;
+                foreach (double force in RESULTS.Axles[0].ServiceRightBrakePoints)
                 {
-                    Right_Front_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    Report_Right_Front_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    xtest++;
+                    Right_Front_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    Report_Right_Front_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    sampleIndex++;
                 }
-                xtest = 0;
-                foreach (double Step in RESULTS.Axles[1].ServiceLeftBrakePoints)
+                sampleIndex = 0;
+                foreach (double force in RESULTS.Axles[1].ServiceLeftBrakePoints)
                 {
-                    Left_Rear_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    Report_Left_Rear_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    xtest++;
+                    Left_Rear_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    Report_Left_Rear_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    sampleIndex++;
                 }
-                xtest = 0;
-                foreach (double Step in RESULTS.Axles[1].ServiceRightBrakePoints)
+                sampleIndex = 0;
+                foreach (double force in RESULTS.Axles[1].ServiceRightBrakePoints)
                 {
-                    Right_Rear_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    Report_Right_Rear_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    xtest++;
+                    Right_Rear_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    Report_Right_Rear_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    sampleIndex++;
                 }
-                xtest = 0;
-                foreach (double Step in RESULTS.Axles[1].ParkingLeftBrakePoints)
+                sampleIndex = 0;
+                foreach (double force in RESULTS.Axles[1].ParkingLeftBrakePoints)
                 {
-                    Left_Parking_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    Report_Left_Parking_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    xtest++;
+                    Left_Parking_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    Report_Left_Parking_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    sampleIndex++;
                 }
-                xtest = 0;
-                foreach (double Step in RESULTS.Axles[1].ParkingRightBrakePoints)
+                sampleIndex = 0;
+                foreach (double force in RESULTS.Axles[1].ParkingRightBrakePoints)
                 {
-                    Right_Parking_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
-                    Report_Right_Parking_Brake_LineSerie.Points.Add(new DataPoint(xtest, Step));
+                    Right_Parking_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
+                    Report_Right_Parking_Brake_LineSerie.Points.Add(new DataPoint(sampleIndex, force));
 
-                    xtest++;
+                    sampleIndex++;
                 }
 
                 // InvalidatePlot(true) makes OxyPlot read the series points again; adding points
@@ -409,8 +409,8 @@ namespace Brarano
                                     // continues where the previous one ended instead of restarting
                                     // at 0. Example: with 50 points already plotted, a batch of 10
                                     // is placed at x = 50 to 59.
-                                    xtest = Left_Suspension.Points.Count;
-                                    Left_Suspension.Points.Add(new DataPoint(xtest, Value));
+                                    suspensionPointX = Left_Suspension.Points.Count;
+                                    Left_Suspension.Points.Add(new DataPoint(suspensionPointX, Value));
                                 }
 
                                 // values.Max() throws InvalidOperationException on an empty batch;
@@ -430,8 +430,8 @@ namespace Brarano
                             case Suspensiontester.Test_Sides.Right:
                                 foreach (double Value in values)
                                 {
-                                    xtest = Right_Suspension.Points.Count;
-                                    Right_Suspension.Points.Add(new DataPoint(xtest, Value));
+                                    suspensionPointX = Right_Suspension.Points.Count;
+                                    Right_Suspension.Points.Add(new DataPoint(suspensionPointX, Value));
                                 }
 
                                 if (Suspension_Test_Plot_View.Model.Axes[1].Maximum < values.Max())

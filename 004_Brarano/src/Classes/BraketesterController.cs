@@ -525,46 +525,46 @@ namespace Brarano.Classes
             {
                 if (!STOPWATCH_MOTORS_STARTING.IsRunning)
                 {
-                    ulong Device_1 = 0;
-                    ulong Device_2 = 0;
+                    ulong leftPulses = 0;
+                    ulong rightPulses = 0;
 
                     // A counter index outside 0 to 3 leaves the value at 0, which always fails the
                     // minimum check.
                     switch (SETTINGS.CURRENT.BRAKE_TESTER_LEFT_COUNTER)
                     {
                         case 0:
-                            Device_1 = PAD_VALUES.Counter0;
+                            leftPulses = PAD_VALUES.Counter0;
                             break;
                         case 1:
-                            Device_1 = PAD_VALUES.Counter1;
+                            leftPulses = PAD_VALUES.Counter1;
                             break;
                         case 2:
-                            Device_1 = PAD_VALUES.Counter2;
+                            leftPulses = PAD_VALUES.Counter2;
                             break;
                         case 3:
-                            Device_1 = PAD_VALUES.Counter3;
+                            leftPulses = PAD_VALUES.Counter3;
                             break;
                     }
 
                     switch (SETTINGS.CURRENT.BRAKE_TESTER_RIGHT_COUNTER)
                     {
                         case 0:
-                            Device_2 = PAD_VALUES.Counter0;
+                            rightPulses = PAD_VALUES.Counter0;
                             break;
                         case 1:
-                            Device_2 = PAD_VALUES.Counter1;
+                            rightPulses = PAD_VALUES.Counter1;
                             break;
                         case 2:
-                            Device_2 = PAD_VALUES.Counter2;
+                            rightPulses = PAD_VALUES.Counter2;
                             break;
                         case 3:
-                            Device_2 = PAD_VALUES.Counter3;
+                            rightPulses = PAD_VALUES.Counter3;
                             break;
                     }
 
                     // Both rollers must be above the minimum, so a blocked or slipping wheel on
                     // either side stops the test.
-                    if (Device_1 <= (ulong)SETTINGS.CURRENT.BRAKE_TESTER_MINIMUM_PULSES || Device_2 <= (ulong)SETTINGS.CURRENT.BRAKE_TESTER_MINIMUM_PULSES)
+                    if (leftPulses <= (ulong)SETTINGS.CURRENT.BRAKE_TESTER_MINIMUM_PULSES || rightPulses <= (ulong)SETTINGS.CURRENT.BRAKE_TESTER_MINIMUM_PULSES)
                         return false;
                 }
                 else

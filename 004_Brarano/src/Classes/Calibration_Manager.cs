@@ -54,12 +54,10 @@ namespace Brarano.Classes
                 {
                     XmlSerializer deserializer = new XmlSerializer(IMPORTED.GetType());
                     TextReader    reader       = new StreamReader(CALIBRATION_FILE_NAME);
-                    object        obj;
 
                     try
                     {
-                        obj            = deserializer.Deserialize(reader);
-                        IMPORTED       = (Calibration_Values)obj;
+                        IMPORTED       = (Calibration_Values)deserializer.Deserialize(reader);
 
                         reader.Close();
 

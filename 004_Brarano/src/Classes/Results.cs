@@ -90,9 +90,8 @@ namespace Brarano.Classes
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string text = ex.Message.ToString();
 
             }
            
@@ -117,9 +116,8 @@ namespace Brarano.Classes
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string text = ex.Message.ToString();
 
             }
             return result;
@@ -139,9 +137,8 @@ namespace Brarano.Classes
 
                 LICENSE_PLATE = "";
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string text = ex.Message.ToString();
 
             }
 
@@ -178,9 +175,8 @@ namespace Brarano.Classes
                 Axles[AxisNumber].SuspensionRightWeightPoints.Clear();
                 Axles[AxisNumber].DeviationPoints.Clear();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string text = ex.Message.ToString();
 
             }
         }
@@ -205,9 +201,8 @@ namespace Brarano.Classes
                 Axles[AxisNumber].ServiceLeftBrakePoints.Clear();
                 Axles[AxisNumber].ServiceRightBrakePoints.Clear();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string text = ex.Message.ToString();
 
             }
         }
@@ -223,9 +218,8 @@ namespace Brarano.Classes
                 Axles[AxisNumber].ParkingLeftBrakePoints.Clear();
                 Axles[AxisNumber].ParkingRightBrakePoints.Clear();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string text = ex.Message.ToString();
 
             }
         }

@@ -71,7 +71,7 @@ namespace Brarano.Classes
         /// Rolling window of total weights (left plus right), at most 10 entries, used to decide
         /// when a vehicle is resting on the plates.
         /// </summary>
-        List<double> tempAverageWeights = new List<double>();
+        List<double> recentTotalWeights = new List<double>();
 
         // Eventos *************************************************************
         // Evento Status_Changed **********************
@@ -218,26 +218,26 @@ namespace Brarano.Classes
                         tempRight = Get_Right_Weight();
 
                         // Store the total weights to detect if the weights are stable over the last 10 measures
-                        tempAverageWeights.Add(tempLeft + tempRight);
+                        recentTotalWeights.Add(tempLeft + tempRight);
 
                         // A vehicle counts as present when all of the last 10 totals are above the
                         // minimum weight and their spread is below the oscillation limit. Example:
                         // with a minimum of 100 and an oscillation of 20, readings from 400 to 415
                         // pass, and readings from 400 to 430 do not.
-                        if (tempAverageWeights.Count >= 10)
+                        if (recentTotalWeights.Count >= 10)
                         {
-                            double min = tempAverageWeights.Min();
-                            double max = tempAverageWeights.Max();
+                            double min = recentTotalWeights.Min();
+                            double max = recentTotalWeights.Max();
                             if (min > SETTINGS.CURRENT.SUSPENSION_MINIMUM_WEIGHT && (max - min) < SETTINGS.CURRENT.SUSPENSION_WEIGHT_OSCILLATION)
                             {
                                 SUSPENSIONTESTER_STATUS = Suspensiontester_Status.Vehicle_On_Waiting_Start;
-                                tempAverageWeights.Clear();
+                                recentTotalWeights.Clear();
                             }
                             else
                             {
                                 // Drops the oldest sample so the window slides and holds no more
                                 // than 10 readings.
-                                tempAverageWeights.RemoveAt(0);
+                                recentTotalWeights.RemoveAt(0);
                             }
                         }
                         
@@ -253,7 +253,7 @@ namespace Brarano.Classes
                         if (tempLeft + tempRight < SETTINGS.CURRENT.SUSPENSION_MINIMUM_WEIGHT)
                         {
                             SUSPENSIONTESTER_STATUS = Suspensiontester_Status.Waiting_vehicle;
-                            tempAverageWeights.Clear();
+                            recentTotalWeights.Clear();
                         }
 
                         SuspensiontesterStatusChanged?.Invoke(SUSPENSIONTESTER_STATUS);

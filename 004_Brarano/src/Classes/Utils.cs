@@ -41,7 +41,7 @@ namespace Brarano.Classes
         {
             try
             {
-                if (Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator.ToString().Equals("."))
+                if (Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator.Equals("."))
                 {
                     value = value.Replace(",", ".");
                 }
@@ -93,7 +93,7 @@ namespace Brarano.Classes
             {
                 if (value != null)
                 {
-                    result = Convert.ToDouble(value);
+                    result = value.Value;
                     toReturn = true;
                 }
             }

@@ -23,8 +23,7 @@ namespace Brarano.Common
             {
                 dir.Mkdir();
             }
-            var path = System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, Android.OS.Environment.DirectoryDownloads + Java.IO.File.Separator);
-            return path;
+            return System.IO.Path.Combine(Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, Android.OS.Environment.DirectoryDownloads + Java.IO.File.Separator);
         }
 
         public static async Task WriteFileToStorageAsync(Context context, string fileName)
