@@ -287,7 +287,7 @@ namespace Infragistics.Controls.Grid.Implementation {
         /// <summary>
         /// The column models for the grid.
         /// </summary>
-        // Left out: Grid.3.cs declares ColumnController over _columnController, the field the constructor sets.
+        // Left out: Grid.Selection.cs declares ColumnController over _columnController, the field the constructor sets.
         // internal ColumnController ColumnController { get; set; }
 
         /// <summary>

@@ -1,73 +1,161 @@
-using System;
-using System.Collections.Generic;
-using Android.Runtime;
-using Java.Interop;
-
 namespace Dortetia.DexterLib.Listeners.Single
 {
-	public partial class CompositePermissionListener
+	using System;
+	using Android.Runtime;
+	using Java.Interop;
+
+	[global::Android.Runtime.Register("com/dortetia/dexter/listener/single/CompositePermissionListener", DoNotGenerateAcw=true)]
+	public partial class CompositePermissionListener : global::Java.Lang.Object, global::Dortetia.DexterLib.Listeners.Single.IPermissionListener
 	{
 		/// <summary>
-		/// Registered against the Java constructor taking a listener array, so Java-side
-		/// construction of this type maps to this overload.
+		/// One shared member cache per Java class, used for all method and constructor lookups on
+		/// this type.
 		/// </summary>
-		[Register (".ctor", "([Lcom/dortetia/dexter/listener/single/PermissionListener;)V", "")]
-		public unsafe CompositePermissionListener(params IPermissionListener[] listeners) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-		{
-			const string __id = "([Lcom/dortetia/dexter/listener/single/PermissionListener;)V";
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/dortetia/dexter/listener/single/CompositePermissionListener", typeof (CompositePermissionListener));
 
-			// A non-zero handle means a subclass or activation path already bound a Java peer, so
-			// a second Java instance must not be created.
-			if (Handle != IntPtr.Zero)
-				return;
-
-			// Copies the managed listeners into a new Java array as a local reference, which this
-			// constructor must delete.
-			IntPtr native_listeners = JNIEnv.NewArray<IPermissionListener> (listeners);
-			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_listeners);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
-				// Takes ownership of the new instance's local reference before
-				// FinishCreateInstance runs, so the peer is bound when Java calls back into it.
-				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
-			} finally {
-				// Guarded because a null params array produces no Java array to copy back or
-				// delete.
-				if (listeners != null) {
-					// Copies the Java array back into the managed array so both sides show the
-					// same listeners after the call.
-					JNIEnv.CopyArray<IPermissionListener> (native_listeners, listeners);
-					JNIEnv.DeleteLocalRef (native_listeners);
-					GC.KeepAlive (listeners);
-				}
+		internal new static IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
 			}
 		}
 
-		[Register (".ctor", "(Ljava/util/Collection;)V", "")]
-		public unsafe CompositePermissionListener(ICollection<IPermissionListener> listeners) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-		{
-			const string __id = "(Ljava/util/Collection;)V";
-
-			if (Handle != IntPtr.Zero)
-				return;
-
-			// Wraps the collection as a Java collection local reference for the one constructor
-			// argument.
-			IntPtr native_listeners = JavaCollection<IPermissionListener>.ToLocalJniHandle (listeners);
-			try {
-				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (native_listeners);
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), __args);
-				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance (__id, this, __args);
-			} finally {
-				// Always deleted, even if construction throws, so local references do not pile up
-				// on the calling thread.
-				JNIEnv.DeleteLocalRef (native_listeners);
-				GC.KeepAlive (listeners);
-			}
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
 		}
+
+		/// <summary>
+		/// ThresholdClass and ThresholdType let the runtime tell a direct instance of this class
+		/// from a managed subclass when deciding between a virtual and a non-virtual call.
+		/// </summary>
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		/// <summary>
+		/// Used by the runtime to wrap an existing Java object; the ownership argument decides
+		/// whether this peer takes over the reference.
+		/// </summary>
+		protected CompositePermissionListener (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+		}
+
+		/// <summary>
+		/// The delegate is cached on first use so every native callback for this method reuses the
+		/// same marshaling wrapper.
+		/// </summary>
+		static Delegate cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_;
+#pragma warning disable 0169
+		/// <summary>
+		/// Named in the Register attribute below; the runtime calls it by name, so renaming it
+		/// breaks the Java-to-managed override hook.
+		/// </summary>
+		static Delegate GetOnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_Handler ()
+		{
+			if (cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_ == null)
+				cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_);
+			return cb_onPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_;
+		}
+
+		/// <summary>
+		/// Java calls this entry point when a managed subclass overrides OnPermissionDenied; it
+		/// looks up the managed peers without taking over the references Java still owns.
+		/// </summary>
+		static void n_OnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_ (IntPtr jnienv, IntPtr native__this, IntPtr native_response)
+		{
+			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.PermissionDeniedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.PermissionDeniedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
+			__this.OnPermissionDenied (response);
+		}
+#pragma warning restore 0169
+
+		/// <summary>
+		/// The JNI signature must match the Java method exactly or the call lookup fails at run
+		/// time.
+		/// </summary>
+		[Register ("onPermissionDenied", "(Lcom/dortetia/dexter/listener/PermissionDeniedResponse;)V", "GetOnPermissionDenied_Lcom_dortetia_dexter_listener_PermissionDeniedResponse_Handler")]
+		public virtual unsafe void OnPermissionDenied (global::Dortetia.DexterLib.PermissionDeniedResponse response)
+		{
+			const string __id = "onPermissionDenied.(Lcom/dortetia/dexter/listener/PermissionDeniedResponse;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			// A null response is passed to Java as a null reference rather than raising an
+			// exception here.
+			__args [0] = new JniArgumentValue ((response == null) ? IntPtr.Zero : response.Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			// Keeps the response peer alive until the Java call returns, so its handle stays valid
+			// during the call.
+			GC.KeepAlive (response);
+		}
+
+		static Delegate cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_;
+#pragma warning disable 0169
+		static Delegate GetOnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_Handler ()
+		{
+			if (cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_ == null)
+				cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_OnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_);
+			return cb_onPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_;
+		}
+
+		/// <summary>
+		/// Same callback pattern as the denied case, for grant events.
+		/// </summary>
+		static void n_OnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_ (IntPtr jnienv, IntPtr native__this, IntPtr native_response)
+		{
+			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.PermissionGrantedResponse response = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.PermissionGrantedResponse> (native_response, JniHandleOwnership.DoNotTransfer);
+			__this.OnPermissionGranted (response);
+		}
+#pragma warning restore 0169
+
+		[Register ("onPermissionGranted", "(Lcom/dortetia/dexter/listener/PermissionGrantedResponse;)V", "GetOnPermissionGranted_Lcom_dortetia_dexter_listener_PermissionGrantedResponse_Handler")]
+		public virtual unsafe void OnPermissionGranted (global::Dortetia.DexterLib.PermissionGrantedResponse response)
+		{
+			const string __id = "onPermissionGranted.(Lcom/dortetia/dexter/listener/PermissionGrantedResponse;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((response == null) ? IntPtr.Zero : response.Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			GC.KeepAlive (response);
+		}
+
+		static Delegate cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_;
+#pragma warning disable 0169
+		static Delegate GetOnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_Handler ()
+		{
+			if (cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_ == null)
+				cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr>) n_OnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_);
+			return cb_onPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_;
+		}
+
+		/// <summary>
+		/// Unwraps both the request and the token; the token comes through as an interface, so its
+		/// peer type is picked at run time.
+		/// </summary>
+		static void n_OnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_ (IntPtr jnienv, IntPtr native__this, IntPtr native_permission, IntPtr native_token)
+		{
+			global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener __this = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.Listeners.Single.CompositePermissionListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.PermissionRequest permission = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.PermissionRequest> (native_permission, JniHandleOwnership.DoNotTransfer);
+			global::Dortetia.DexterLib.IPermissionToken token = global::Java.Lang.Object.GetObject<global::Dortetia.DexterLib.IPermissionToken> (native_token, JniHandleOwnership.DoNotTransfer);
+			__this.OnPermissionRationaleShouldBeShown (permission, token);
+		}
+#pragma warning restore 0169
+
+		[Register ("onPermissionRationaleShouldBeShown", "(Lcom/dortetia/dexter/listener/PermissionRequest;Lcom/dortetia/dexter/PermissionToken;)V", "GetOnPermissionRationaleShouldBeShown_Lcom_dortetia_dexter_listener_PermissionRequest_Lcom_dortetia_dexter_PermissionToken_Handler")]
+		public virtual unsafe void OnPermissionRationaleShouldBeShown (global::Dortetia.DexterLib.PermissionRequest permission, global::Dortetia.DexterLib.IPermissionToken token)
+		{
+			const string __id = "onPermissionRationaleShouldBeShown.(Lcom/dortetia/dexter/listener/PermissionRequest;Lcom/dortetia/dexter/PermissionToken;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [2];
+			__args [0] = new JniArgumentValue ((permission == null) ? IntPtr.Zero : permission.Handle);
+			// The interface has no Handle of its own, so it is cast to Java.Lang.Object to reach
+			// the reference.
+			__args [1] = new JniArgumentValue ((token == null) ? IntPtr.Zero : ((global::Java.Lang.Object) token).Handle);
+			_members.InstanceMethods.InvokeVirtualVoidMethod (__id, this, __args);
+			// Both arguments are kept alive until the Java call finishes.
+			GC.KeepAlive (permission);
+			GC.KeepAlive (token);
+		}
+
 	}
 }
