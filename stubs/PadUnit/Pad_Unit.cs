@@ -1,4 +1,4 @@
-// Stand-in for the PAD data-acquisition unit: serves Pad_Client's line format (see 005_PADLibrary/src/Pad_Client.cs) on TCP and answers discovery on UDP.
+// Stand-in for the PAD data-acquisition unit: serves Pad_Client's line format (see PAD_Library/src/Pad_Client.cs) on TCP and answers discovery on UDP.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
