@@ -611,24 +611,7 @@ namespace Infragistics.Controls.Grid.Implementation
                         grid.RefreshLayout();
 
                         // Start the next exchange that was waiting for this column.
-                        if (_exchangingIn.ContainsKey(newColumn.UniqueID))
-                        {
-                            List<Action> pendingExchanges = _exchangingIn[newColumn.UniqueID];
-                            // An empty queue is removed, so a later exchange involving this column
-                            // starts at once.
-                            if (pendingExchanges.Count == 0)
-                            {
-                                _exchangingIn.Remove(newColumn.UniqueID);
-                            }
-                            else
-                            {
-                                // The next exchange is taken off the queue before it is run.
-                                // Running it may add further entries to the queue.
-                                Action nextExchange = pendingExchanges[0];
-                                pendingExchanges.RemoveAt(0);
-                                nextExchange();
-                            }
-                        }
+                        this.ReleaseExchangingIn(newColumn.UniqueID);
 
                         grid.OnColumnExchangingAnimationCompleted(actualNewColumn);
                         this.OnAnimationCompleted(animationId);
@@ -997,12 +980,16 @@ namespace Infragistics.Controls.Grid.Implementation
                 if (!_exchangingIn.TryGetValue(columnId, out pendingExchanges))
                     return;
 
+                // An empty queue is removed, so a later exchange involving this column starts at
+                // once.
                 if (pendingExchanges.Count == 0)
                 {
                     _exchangingIn.Remove(columnId);
                 }
                 else
                 {
+                    // The next exchange is taken off the queue before it is run. Running it may
+                    // add further entries to the queue.
                     Action nextExchange = pendingExchanges[0];
                     pendingExchanges.RemoveAt(0);
                     nextExchange();
