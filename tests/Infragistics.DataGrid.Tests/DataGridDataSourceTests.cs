@@ -69,6 +69,28 @@ namespace Infragistics.DataGrid.Tests
         }
 
         [Fact]
+        public void AColumnFilterGroupChangedFromAndToOrFiltersAgain()
+        {
+            var grid = Grid(Cars());
+            GridScreen.Rows(grid);
+            var model = grid.Implementation.Model;
+            var brandCell = model.GetCellsForColumn(model.Columns[1]).First();
+
+            brandCell.ActionManager.ColumnFilterChanged(FordAndSeat(false));
+            Assert.Empty(Plates(grid));
+            brandCell.ActionManager.ColumnFilterChanged(FordAndSeat(true));
+            Assert.Equal(new[] { "A1", "B2", "C3", "E5" }, Plates(grid));
+        }
+
+        private static ColumnFilterConditionGroup FordAndSeat(bool usesOr)
+        {
+            var group = new ColumnFilterConditionGroup { UsesOrOperator = usesOr };
+            foreach (var brand in new[] { "Ford", "Seat" })
+                group.Add(new ColumnComparisonFilterCondition { Operator = ColumnComparisonConditionOperatorType.Equals, Value = brand });
+            return group;
+        }
+
+        [Fact]
         public void GroupsStartWithAHeaderOfTheirValueAndATapOnItCollapsesAndExpandsThem()
         {
             var grid = Grid(Cars());
@@ -158,6 +180,31 @@ namespace Infragistics.DataGrid.Tests
             d4 = GridScreen.CellsShowing(grid, "D4");
             Assert.Equal(1f, Assert.Single(d4).Alpha);
             Assert.NotEqual(pinned, d4[0].BackgroundColor);
+        }
+
+        [Fact]
+        public void AnUnpinnedRowOfTheMockAdapterGoesBackIntoItsGroup()
+        {
+            var adapter = new Infragistics.Controls.Grid.Implementation.MockAdapter();
+            adapter.GroupDescriptions.Add(new SortDescription("Mock2", ListSortDirection.Ascending));
+            Func<string, Infragistics.Controls.Grid.PrimaryKeyValue> key = k => new Infragistics.Controls.Grid.PrimaryKeyValue(new object[] { k });
+
+            adapter.PinRow(key("4"));
+            adapter.UnpinRow(key("4"));
+            Assert.Equal(new[] { "3", "4", "5" }, MockGroup(adapter, 2));
+
+            adapter.PinRow(key("4"));
+            adapter.PinRow(key("9"));
+            adapter.ClearPinnedRows();
+            Assert.Equal(new[] { "3", "4", "5" }, MockGroup(adapter, 2));
+            Assert.Equal(new[] { "10", "11", "8", "9" }, MockGroup(adapter, 3));
+        }
+
+        private static string[] MockGroup(Infragistics.Controls.Grid.Implementation.MockAdapter adapter, int value)
+        {
+            var rows = Enumerable.Range(0, adapter.GetRowCount()).Select(i => (Infragistics.Controls.Grid.Implementation.MockRowItem)adapter.ResolveRow(i)).ToList();
+            int header = rows.FindIndex(r => r.dataItem == null && Equals(r.Values["Mock2"], value));
+            return rows.Skip(header + 1).TakeWhile(r => r.dataItem != null).Select(r => r.dataItem.Key).OrderBy(k => k).ToArray();
         }
     }
 }

@@ -1794,10 +1794,11 @@ namespace Infragistics.Controls.Grid.Implementation
                 resultType = DataSourceSchemaPropertyType.IntValue;
             }
 
-            object summaryValue = summaryResult.Value;
+            object summaryValue = (summaryResult != null) ? summaryResult.Value : null;
             
 
-            switch (resultType)
+            // Without a result the switch is skipped, so the formatted result stays empty.
+            switch (summaryValue != null ? resultType : (DataSourceSchemaPropertyType?)null)
             {
                 case DataSourceSchemaPropertyType.ByteValue:
                     formattedCalculationResult = ((byte)summaryValue).ToString(summary.ValueFormat);

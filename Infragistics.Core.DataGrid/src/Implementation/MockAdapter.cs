@@ -160,6 +160,22 @@ namespace Infragistics.Controls.Grid.Implementation
             }
         }
 
+        /// <summary>
+        /// Where an unpinned row goes back to, as an index into the view once the row is taken out:
+        /// before the first unpinned row of its group that comes later in MockData, else after the
+        /// last row of its group.
+        /// </summary>
+        int UnpinnedViewIndex(MockRowItem row)
+        {
+            int dataIndex = _mockView.MockData.IndexOf(row.dataItem);
+            int viewIndex = _mockView.FindIndex(r => r.dataItem != null && r.pinnedPriorty == -1 && Comparer.Compare(r, row) == 0 && _mockView.MockData.IndexOf(r.dataItem) > dataIndex);
+            if (viewIndex == -1)
+            {
+                viewIndex = _mockView.FindLastIndex(r => r.dataItem != null && Comparer.Compare(r, row) == 0) + 1;
+            }
+            return _mockView.IndexOf(row) < viewIndex ? viewIndex - 1 : viewIndex;
+        }
+
         void SortDescriptions_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
         }
@@ -248,9 +264,9 @@ namespace Infragistics.Controls.Grid.Implementation
                             itemToUnPin.pinnedPriorty = -1;
 
                             //repositioning
-                            int originalIndex = _mockView.MockData.IndexOf(itemToUnPin.dataItem);
+                            int viewIndex = UnpinnedViewIndex(itemToUnPin);
                             _mockView.Remove(itemToUnPin);
-                            _mockView.Insert(originalIndex, itemToUnPin);
+                            _mockView.Insert(viewIndex, itemToUnPin);
                             //repositioning ends
                         }
                     }
@@ -258,8 +274,8 @@ namespace Infragistics.Controls.Grid.Implementation
                     break;
                 case NotifyCollectionChangedAction.Reset:
 
-                    // Walks backwards so moving a row toward the front does not shift rows that
-                    // are still to be checked.
+                    // Walks backwards so moving a row down below the pinned rows shifts only rows
+                    // already checked.
                     for (int i = _mockView.Count - 1; i >= 0; i--)
                     {
                         var itemVal = _mockView[i];
@@ -270,11 +286,11 @@ namespace Infragistics.Controls.Grid.Implementation
                             itemVal.pinnedPriorty = -1;
 
                             //repositioning
-                            int originalIndex = _mockView.MockData.IndexOf(itemVal.dataItem);
-                            if (originalIndex != i)
+                            int viewIndex = UnpinnedViewIndex(itemVal);
+                            if (viewIndex != i)
                             {
                                 _mockView.Remove(itemVal);
-                                _mockView.Insert(originalIndex, itemVal);
+                                _mockView.Insert(viewIndex, itemVal);
                             }
                             //repositioning ends
                         }

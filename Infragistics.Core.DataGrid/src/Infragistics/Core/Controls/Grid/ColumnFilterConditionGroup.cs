@@ -27,8 +27,7 @@ namespace Infragistics.Core.Controls.Grid
     }
 
     /// <summary>
-    /// Equal when the counts match and the children are equal in order; UsesOrOperator is not
-    /// compared.
+    /// Equal when the operators and the counts match and the children are equal in order.
     /// </summary>
     public override bool Equals(object other)
     {
@@ -43,7 +42,7 @@ namespace Infragistics.Core.Controls.Grid
       }
 
       ColumnFilterConditionGroup o = (ColumnFilterConditionGroup)other;
-      if (o.Count != this.Count)
+      if (o.Count != this.Count || o.UsesOrOperator != this.UsesOrOperator)
       {
         return false;
       }
